@@ -1,0 +1,9 @@
+namespace MarkupToPDF.Controls.Common
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    internal class MarkupToPDF
+    {
+    }
+}

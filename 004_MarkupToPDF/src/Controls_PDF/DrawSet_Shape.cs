@@ -1,0 +1,296 @@
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace MarkupToPDF.Controls_PDF
+{
+    public class DrawSet_Shape : BaseMethod
+    {
+        /// <summary>
+        /// Strokes the outline from the first point through every point and back to the first; the
+        /// caller supplies the corners in drawing order, and an empty list throws at First().
+        /// </summary>
+        public static void DrawRectangle(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
+        {
+            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+
+            contentByte.SaveState();
+            PdfGState gState = new PdfGState();
+
+            gState.FillOpacity = (float)opac;
+            gState.StrokeOpacity = (float)opac;
+
+            // Set the alph
+            contentByte.SetGState(gState);
+
+            Rectangle orgPageSize = contentByte.PdfDocument.PageSize;
+
+            contentByte.SetColorStroke(bs);
+
+            // A single dash value is ignored and the line stays solid; two or more values become
+            // the on/off dash array.
+            if (DashSize.Count > 1)
+            {
+                List<float> DashSet = new List<float>();
+                DashSize.ToList().ForEach(data => DashSet.Add((float)(data * 1)));
+                // The phase passed is the array length minus two, so for a two-value pattern the
+                // dash starts at offset zero.
+                contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
+            }
+
+            contentByte.SetLineWidth((float)lineSize);
+            contentByte.NewPath();
+
+            contentByte.MoveTo((float)points.First().X, (float)points.First().Y);
+
+            foreach (var pp in points)
+            {
+                // Point equality is by value, so any later point equal to the first also takes
+                // this branch and gets the same half-width offset.
+                if (pp == points.First())
+                {
+                    // Shifting the first corner by half the line width minus two closes the joint
+                    // at the start corner; with lineSize 6 the shift is 2 units.
+                    contentByte.LineTo((float)pp.X, (float)pp.Y + ((float)lineSize - 2) / 2);
+                }
+                else
+                {
+                    contentByte.LineTo((float)pp.X, (float)pp.Y);
+                }
+            }
+            // Closing back to the first corner with the same half-width offset on X keeps the
+            // start and end strokes overlapping instead of leaving a notch.
+            contentByte.LineTo((float)points.First().X - ((float)lineSize - 2) / 2, (float)points.First().Y);
+
+            // PaintFill strokes or fills the built path, so it must run before RestoreState ends
+            // the graphics state.
+            PaintFill(contentByte, PaintStyle, bs, opac);
+
+            contentByte.RestoreState();
+            contentByte.ClosePath();
+        }
+
+        /// <summary>
+        /// Draws a closed polygon through every point in order and then paints it with the
+        /// requested fill style.
+        /// </summary>
+        public static void DrawPolygon(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
+        {
+            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+
+            contentByte.SaveState();
+            PdfGState gState = new PdfGState();
+
+            gState.StrokeOpacity = (float)opac;
+            gState.FillOpacity = (float)opac;
+
+            // Set the alph
+            contentByte.SetGState(gState);
+
+            Rectangle orgPageSize = contentByte.PdfDocument.PageSize;
+
+            contentByte.SetColorStroke(bs);
+
+            if (DashSize.Count > 1)
+            {
+                List<float> DashSet = new List<float>();
+                DashSize.ToList().ForEach(data => DashSet.Add((float)(data * 1)));
+                contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
+            }
+
+            contentByte.SetLineWidth((float)lineSize);
+            contentByte.NewPath();
+
+            foreach (System.Windows.Point p in points)
+            {
+                if (p == points.First())
+                {
+                    contentByte.MoveTo((float)p.X, (float)p.Y);
+                }
+                else
+                {
+                    contentByte.LineTo((float)p.X, (float)p.Y);
+                }
+
+                // Drawing back to the first point after the last one closes the polygon before
+                // PaintFill strokes or fills it.
+                if (p == points.Last())
+                {
+                    contentByte.LineTo((float)points.First().X, (float)points.First().Y);
+                }
+            }
+
+            PaintFill(contentByte, PaintStyle, bs, opac);
+            contentByte.RestoreState();
+        }
+
+        /// <summary>
+        /// Draws an ellipse inside the box from sp to ep, rotated by Angle around the middle of
+        /// that box.
+        /// </summary>
+        public static void DrawCircle(Point sp, Point ep, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac, double Angle, List<System.Windows.Point> pointSet)
+        {
+            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+
+            contentByte.SaveState();
+            PdfGState gState = new PdfGState();
+
+            gState.StrokeOpacity = (float)opac;
+            gState.FillOpacity = (float)opac;
+
+            // Set the alph
+            contentByte.SetGState(gState);
+
+            Rectangle orgPageSize = contentByte.PdfDocument.PageSize;
+
+            contentByte.SetColorStroke(bs);
+
+            if (DashSize.Count > 1)
+            {
+                List<float> DashSet = new List<float>();
+                DashSize.ToList().ForEach(data => DashSet.Add((float)(data * 1)));
+                contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
+            }
+
+            contentByte.SetLineWidth((float)lineSize);
+            contentByte.NewPath();
+            Point center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
+
+            // The corners are turned by the angle of the first edge of pointSet so that the box
+            // lies along its own axes before the ellipse is drawn.
+            double rad = MarkupToPDF.Controls.Common.MathSet.AngleMethod(pointSet[0], pointSet[1]);
+            Point rotatedSp = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, rad * 1);
+            Point rotatedEp = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, rad * 1);
+
+            System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
+            // The angle is negated for the PDF transform, then the whole ellipse is turned back by
+            // Angle around its center.
+            matrix.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));
+            contentByte.Transform(matrix);
+
+            contentByte.Ellipse((float)rotatedSp.X, (float)rotatedSp.Y, (float)rotatedEp.X, (float)rotatedEp.Y);
+
+            // Outline is always added, so an ellipse keeps its border whatever style the caller
+            // passes.
+            PaintFill(contentByte, PaintStyle | MarkupToPDF.Controls.Common.PaintSet.Outline, bs, opac);
+            contentByte.RestoreState();
+        }
+
+        /// <summary>
+        /// Paints the current path. Highlight takes priority and fills it yellow at 0.7 opacity.
+        /// Otherwise Fill, Hatch and an outline stroke are applied one after another.
+        /// </summary>
+        public static void PaintFill(PdfContentByte contentByte, MarkupToPDF.Controls.Common.PaintSet PaintStyle, BaseColor bs, double opacity)
+        {
+            //19.08.06 Highlight 적용
+            if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Highlight) == MarkupToPDF.Controls.Common.PaintSet.Highlight)
+            {
+                PdfGState textupGState = new PdfGState();
+                textupGState.FillOpacity = 0.7f;
+                contentByte.SetGState(textupGState);
+
+                contentByte.SetColorFill(BaseColor.YELLOW);
+                if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Fill) == MarkupToPDF.Controls.Common.PaintSet.Fill)
+                {
+                    contentByte.SetColorStroke(bs);
+                    // With Highlight and Fill together, the yellow fill is edged with the line
+                    // color.
+                    contentByte.ClosePathFillStroke();
+                }
+                else
+                    contentByte.Fill();
+            }
+            else
+            {
+                //20.10.13 Fill 적용
+                //20.10.20 Fill 기존적용에서 변경 Fill => Hatch || Outline 일때.. Fill로 채움
+                //21.01.11 Fill 순수 Fill만 적용되게 변경...
+                if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Fill) == MarkupToPDF.Controls.Common.PaintSet.Fill)
+                {
+                    //21.05.21 Transparency Opacity
+                    PdfGState textupGState = new PdfGState();
+                    textupGState.FillOpacity = (float)opacity;
+                    contentByte.SetGState(textupGState);
+
+                    contentByte.SetColorFill(bs);
+                    contentByte.Fill();
+                }
+
+
+                //21.01.13 Pattern10,11,12,13,14,15번
+                if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Hatch) == MarkupToPDF.Controls.Common.PaintSet.Hatch)
+                {
+                    // The hatch cell is an 8 by 8 tile repeated every 6 units, so neighboring
+                    // tiles overlap; the diagonal runs past the tile and is clipped to it.
+                    PdfPatternPainter pattern2 = contentByte.CreatePattern(8, 8, 6, 6, bs);
+                    pattern2.SetLineWidth(1);
+
+                    pattern2.MoveTo(0, 0);
+                    pattern2.LineTo(100, 100);
+                    pattern2.Stroke();
+                    contentByte.SetPatternFill(pattern2);
+
+                    PatternColor pattern = new PatternColor(pattern2);
+
+                    contentByte.SetPatternFill(pattern2);
+                    contentByte.SetColorFill(pattern);
+                    //21.01.11 펄은 라인색을 Outline일때만 적용
+                    if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Outline) == MarkupToPDF.Controls.Common.PaintSet.Outline)
+                    {
+                        contentByte.SetColorStroke(bs);
+                        contentByte.ClosePathFillStroke();
+                    }
+                    else
+                        contentByte.Fill();
+                }
+
+                //None, Fill외에 Outline으로 Parsing시 Line Color반영 수정 19.04.28. None을 default로 변경.
+                if (PaintStyle == MarkupToPDF.Controls.Common.PaintSet.Outline)
+                {
+                    contentByte.SetColorStroke(bs);
+                    contentByte.ClosePathStroke();
+                }
+
+                //None, Fill외에 Outline으로 Parsing시 Line Color반영 수정
+                if (PaintStyle == MarkupToPDF.Controls.Common.PaintSet.None)
+                {
+                    contentByte.SetColorStroke(bs);
+                    contentByte.ClosePathStroke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the bounding box of the points, from the lowest X and Y to the highest. The
+        /// names width and height here hold the maximum coordinates.
+        /// </summary>
+        public static iTextSharp.text.Rectangle GetPointsToRectX(List<System.Windows.Point> point)
+        {
+            double x = 0;
+            double y = 0;
+            double width = 0;
+            double height = 0;
+
+            List<double> xSet = point.Select((System.Windows.Point data) => data.X).ToList();
+            List<double> ySet = point.Select((System.Windows.Point data) => data.Y).ToList();
+
+            x = xSet.Min();
+            width = xSet.Max();
+
+            y = ySet.Min();
+            height = ySet.Max();
+
+            // Building the Rect from two corners turns the maximum coordinates into a real width
+            // and height; for X 10 to 50 the width is 40.
+            System.Windows.Rect rrr = new System.Windows.Rect(new System.Windows.Point(x, y), new System.Windows.Point(width, height));
+
+            return new iTextSharp.text.Rectangle(new System.util.RectangleJ((float)rrr.X, (float)rrr.Y, (float)rrr.Width, (float)rrr.Height));
+        }
+
+
+    }
+}

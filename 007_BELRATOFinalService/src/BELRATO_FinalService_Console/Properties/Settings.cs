@@ -1,0 +1,2 @@
+namespace BELRATO_FinalService_Console.Properties {
+}
