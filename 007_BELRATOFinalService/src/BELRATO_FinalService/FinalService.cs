@@ -38,7 +38,6 @@ namespace BELRATO_FinalService
         public void OnStart()
         {
             _log.Write("OnStart", "Service");
-            _remotingFinal = new RemFinalPDFStation(_log);
             _Timer.Enabled = true;
         }
 

@@ -10,10 +10,11 @@ namespace BELRATO_FinalService_Console
         {
             var FinalServiceStart = new FinalService();
             Console.WriteLine("ConverterStation Start()");
+            FinalServiceStart.OnStart();
             while (true)
             {
-                FinalServiceStart.OnStart();
                 string input = Console.ReadLine();
+                if (input == null) System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
         }
     }

@@ -83,6 +83,9 @@ namespace BELRATO_FinalService.Remoting
         public RemFinalPDFStation(ServiceEventLog eventLog)
         {
             _Log = eventLog;
+            string dllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UploadFinal.dll");
+            if (File.Exists(dllPath))
+                _UploadFinalType = Assembly.LoadFrom(dllPath).GetType("UploadFinal.UploadFinal");
             Init();
         }
 
