@@ -4,6 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build FinalPDF.sln -nologo -v q -clp:ErrorsOnly
 mkdir -p .out
+bash stubs/mariadb/start.sh
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452)
 set +e
 mono "$runner/xunit.console.exe" tests/FinalPDF.Tests/bin/Debug/net48/FinalPDF.Tests.dll \

@@ -7,8 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.Serialization.Json;
 using Newtonsoft.Json;
-using CommonLib.Extension;
-using CommonLib.Repositories;
 using XAMLtoPNG;
 using System.Data.Common;
 using DalroVan;

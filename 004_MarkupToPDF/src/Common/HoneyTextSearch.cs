@@ -3,18 +3,6 @@ using pdftron.PDF;
 
 namespace MarkupToPDF.Common
 {
-    /// <summary>
-    /// Event kinds recorded with each undo or redo step.
-    /// </summary>
-    public enum Event_Type
-    {
-        Create,
-        Select,
-        Option,
-        Thumb,
-        Delete
-    }
-
     public class TextLocation
     {
         public float X { get; set; }

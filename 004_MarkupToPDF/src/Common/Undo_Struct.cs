@@ -7,6 +7,18 @@ using System.Windows.Media;
 namespace MarkupToPDF.Common
 {
     /// <summary>
+    /// Event kinds recorded with each undo or redo step.
+    /// </summary>
+    public enum Event_Type
+    {
+        Create,
+        Select,
+        Option,
+        Thumb,
+        Delete
+    }
+
+    /// <summary>
     /// One undo or redo step, which can cover several markups changed together.
     /// </summary>
     public class Undo_data

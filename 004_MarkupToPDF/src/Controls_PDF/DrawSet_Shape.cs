@@ -14,7 +14,7 @@ namespace MarkupToPDF.Controls_PDF
         /// Strokes the outline from the first point through every point and back to the first; the
         /// caller supplies the corners in drawing order, and an empty list throws at First().
         /// </summary>
-        public static void DrawRectangle(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
+        public static void DrawRectangle(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
         {
             BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
@@ -78,7 +78,7 @@ namespace MarkupToPDF.Controls_PDF
         /// Draws a closed polygon through every point in order and then paints it with the
         /// requested fill style.
         /// </summary>
-        public static void DrawPolygon(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
+        public static void DrawPolygon(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
         {
             BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
@@ -132,7 +132,7 @@ namespace MarkupToPDF.Controls_PDF
         /// Draws an ellipse inside the box from sp to ep, rotated by Angle around the middle of
         /// that box.
         /// </summary>
-        public static void DrawCircle(Point sp, Point ep, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac, double Angle, List<System.Windows.Point> pointSet)
+        public static void DrawCircle(Point sp, Point ep, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac, double Angle, List<System.Windows.Point> pointSet)
         {
             BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
@@ -158,13 +158,13 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.SetLineWidth((float)lineSize);
             contentByte.NewPath();
-            Point center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             // The corners are turned by the angle of the first edge of pointSet so that the box
             // lies along its own axes before the ellipse is drawn.
-            double rad = MarkupToPDF.Controls.Common.MathSet.AngleMethod(pointSet[0], pointSet[1]);
-            Point rotatedSp = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, rad * 1);
-            Point rotatedEp = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, rad * 1);
+            double rad = global::MarkupToPDF.Controls.Common.MathSet.AngleMethod(pointSet[0], pointSet[1]);
+            Point rotatedSp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, rad * 1);
+            Point rotatedEp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, rad * 1);
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             // The angle is negated for the PDF transform, then the whole ellipse is turned back by
@@ -176,7 +176,7 @@ namespace MarkupToPDF.Controls_PDF
 
             // Outline is always added, so an ellipse keeps its border whatever style the caller
             // passes.
-            PaintFill(contentByte, PaintStyle | MarkupToPDF.Controls.Common.PaintSet.Outline, bs, opac);
+            PaintFill(contentByte, PaintStyle | global::MarkupToPDF.Controls.Common.PaintSet.Outline, bs, opac);
             contentByte.RestoreState();
         }
 
@@ -184,17 +184,17 @@ namespace MarkupToPDF.Controls_PDF
         /// Paints the current path. Highlight takes priority and fills it yellow at 0.7 opacity.
         /// Otherwise Fill, Hatch and an outline stroke are applied one after another.
         /// </summary>
-        public static void PaintFill(PdfContentByte contentByte, MarkupToPDF.Controls.Common.PaintSet PaintStyle, BaseColor bs, double opacity)
+        public static void PaintFill(PdfContentByte contentByte, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, BaseColor bs, double opacity)
         {
             //19.08.06 Highlight 적용
-            if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Highlight) == MarkupToPDF.Controls.Common.PaintSet.Highlight)
+            if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Highlight) == global::MarkupToPDF.Controls.Common.PaintSet.Highlight)
             {
                 PdfGState textupGState = new PdfGState();
                 textupGState.FillOpacity = 0.7f;
                 contentByte.SetGState(textupGState);
 
-                contentByte.SetColorFill(BaseColor.YELLOW);
-                if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Fill) == MarkupToPDF.Controls.Common.PaintSet.Fill)
+                contentByte.SetColorFill(BaseColor.Yellow);
+                if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Fill) == global::MarkupToPDF.Controls.Common.PaintSet.Fill)
                 {
                     contentByte.SetColorStroke(bs);
                     // With Highlight and Fill together, the yellow fill is edged with the line
@@ -209,7 +209,7 @@ namespace MarkupToPDF.Controls_PDF
                 //20.10.13 Fill 적용
                 //20.10.20 Fill 기존적용에서 변경 Fill => Hatch || Outline 일때.. Fill로 채움
                 //21.01.11 Fill 순수 Fill만 적용되게 변경...
-                if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Fill) == MarkupToPDF.Controls.Common.PaintSet.Fill)
+                if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Fill) == global::MarkupToPDF.Controls.Common.PaintSet.Fill)
                 {
                     //21.05.21 Transparency Opacity
                     PdfGState textupGState = new PdfGState();
@@ -222,7 +222,7 @@ namespace MarkupToPDF.Controls_PDF
 
 
                 //21.01.13 Pattern10,11,12,13,14,15번
-                if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Hatch) == MarkupToPDF.Controls.Common.PaintSet.Hatch)
+                if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Hatch) == global::MarkupToPDF.Controls.Common.PaintSet.Hatch)
                 {
                     // The hatch cell is an 8 by 8 tile repeated every 6 units, so neighboring
                     // tiles overlap; the diagonal runs past the tile and is clipped to it.
@@ -239,7 +239,7 @@ namespace MarkupToPDF.Controls_PDF
                     contentByte.SetPatternFill(pattern2);
                     contentByte.SetColorFill(pattern);
                     //21.01.11 펄은 라인색을 Outline일때만 적용
-                    if ((PaintStyle & MarkupToPDF.Controls.Common.PaintSet.Outline) == MarkupToPDF.Controls.Common.PaintSet.Outline)
+                    if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Outline) == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
                     {
                         contentByte.SetColorStroke(bs);
                         contentByte.ClosePathFillStroke();
@@ -249,14 +249,14 @@ namespace MarkupToPDF.Controls_PDF
                 }
 
                 //None, Fill외에 Outline으로 Parsing시 Line Color반영 수정 19.04.28. None을 default로 변경.
-                if (PaintStyle == MarkupToPDF.Controls.Common.PaintSet.Outline)
+                if (PaintStyle == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
                 {
                     contentByte.SetColorStroke(bs);
                     contentByte.ClosePathStroke();
                 }
 
                 //None, Fill외에 Outline으로 Parsing시 Line Color반영 수정
-                if (PaintStyle == MarkupToPDF.Controls.Common.PaintSet.None)
+                if (PaintStyle == global::MarkupToPDF.Controls.Common.PaintSet.None)
                 {
                     contentByte.SetColorStroke(bs);
                     contentByte.ClosePathStroke();

@@ -30,7 +30,7 @@ namespace MarkupToPDF.Controls_PDF
             List<Point> points = new List<Point> { r.TopLeft, r.BottomLeft, r.BottomRight, r.TopRight };
             r.Inflate(lineSize * 0.5, lineSize * 0.5);
 
-            Rectangle rect = Controls.Common.MathSet.GetPointsToRectX(points);
+            Rectangle rect = BaseMethod.GetPointsToRectX(points);
             if (lineSize * 2 > rect.Height)
                 lineSize *= 0.3;
 
@@ -192,7 +192,7 @@ namespace MarkupToPDF.Controls_PDF
                 PdfGState gState = new PdfGState();
                 gState.FillOpacity = 0.7f;
                 contentByte.SetGState(gState);
-                contentByte.SetColorFill(BaseColor.YELLOW);
+                contentByte.SetColorFill(BaseColor.Yellow);
                 if ((PaintStyle & PaintSet.Fill) == PaintSet.Fill)
                 {
                     contentByte.SetColorStroke(bs);
@@ -211,7 +211,7 @@ namespace MarkupToPDF.Controls_PDF
                     gState.FillOpacity = 0.7f;
                     contentByte.SetGState(gState);
                     contentByte.SetColorStroke(bs);
-                    contentByte.SetColorFill(BaseColor.WHITE);
+                    contentByte.SetColorFill(BaseColor.White);
                     contentByte.ClosePathFillStroke();
                 }
 

@@ -172,9 +172,9 @@ namespace MarkupToPDF.Controls_PDF
                 gState.FillOpacity = 0.8f;
 
                 if (isHighlight)
-                    contentByte.SetColorFill(BaseColor.YELLOW);
+                    contentByte.SetColorFill(BaseColor.Yellow);
                 else
-                    contentByte.SetColorFill(BaseColor.WHITE);
+                    contentByte.SetColorFill(BaseColor.White);
 
                 contentByte.SetGState(gState);
                 contentByte.Fill();
@@ -193,9 +193,9 @@ namespace MarkupToPDF.Controls_PDF
                 gState.FillOpacity = 0.8f;
 
                 if (isHighlight)
-                    contentByte.SetColorFill(BaseColor.YELLOW);
+                    contentByte.SetColorFill(BaseColor.Yellow);
                 else
-                    contentByte.SetColorFill(BaseColor.WHITE);
+                    contentByte.SetColorFill(BaseColor.White);
 
                 contentByte.SetGState(gState);
                 contentByte.FillStroke();
@@ -219,7 +219,7 @@ namespace MarkupToPDF.Controls_PDF
             tPointSet.Add(WorldRect.TopRight);
             // These four corners go to GetPointsToRectX for the PDF rectangle, and to
             // DrawCloudText in Hatch mode for the cloud border.
-            iTextSharp.text.Rectangle Rect2 = MathSet.GetPointsToRectX(tPointSet);
+            iTextSharp.text.Rectangle Rect2 = GetPointsToRectX(tPointSet);
 
             contentByte.SetLineWidth((float)(lineSize - 2));
 
@@ -231,9 +231,9 @@ namespace MarkupToPDF.Controls_PDF
                     gFill.FillOpacity = 0.7f;
                     gFill.StrokeOpacity = (float)opac;
                     if (isHighlight)
-                        contentByte.SetColorFill(BaseColor.YELLOW);
+                        contentByte.SetColorFill(BaseColor.Yellow);
                     else
-                        contentByte.SetColorFill(BaseColor.WHITE);
+                        contentByte.SetColorFill(BaseColor.White);
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gFill);
@@ -287,9 +287,9 @@ namespace MarkupToPDF.Controls_PDF
                         gState.FillOpacity = 0.3f;
                     gState.StrokeOpacity = (float)opac;
                     if (isHighlight)
-                        contentByte.SetColorFill(BaseColor.YELLOW);
+                        contentByte.SetColorFill(BaseColor.Yellow);
                     else
-                        contentByte.SetColorFill(BaseColor.WHITE);
+                        contentByte.SetColorFill(BaseColor.White);
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gState);
@@ -374,7 +374,7 @@ namespace MarkupToPDF.Controls_PDF
             tPointSet.Add(WorldRect.BottomLeft);
             tPointSet.Add(WorldRect.BottomRight);
             tPointSet.Add(WorldRect.TopRight);
-            iTextSharp.text.Rectangle Rect2 = MathSet.GetPointsToRectX(tPointSet);
+            iTextSharp.text.Rectangle Rect2 = GetPointsToRectX(tPointSet);
 
             contentByte.SetLineWidth((float)(lineSize - 2));
 
@@ -386,9 +386,9 @@ namespace MarkupToPDF.Controls_PDF
                     gFill.FillOpacity = 0.7f;
                     gFill.StrokeOpacity = (float)opac;
                     if (isHighlight)
-                        contentByte.SetColorFill(BaseColor.YELLOW);
+                        contentByte.SetColorFill(BaseColor.Yellow);
                     else
-                        contentByte.SetColorFill(BaseColor.WHITE);
+                        contentByte.SetColorFill(BaseColor.White);
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gFill);
@@ -432,9 +432,9 @@ namespace MarkupToPDF.Controls_PDF
                         gState.FillOpacity = 0.3f;
                     gState.StrokeOpacity = (float)opac;
                     if (isHighlight)
-                        contentByte.SetColorFill(BaseColor.YELLOW);
+                        contentByte.SetColorFill(BaseColor.Yellow);
                     else
-                        contentByte.SetColorFill(BaseColor.WHITE);
+                        contentByte.SetColorFill(BaseColor.White);
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gState);

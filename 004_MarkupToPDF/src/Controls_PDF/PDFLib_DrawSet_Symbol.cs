@@ -22,7 +22,7 @@ namespace MarkupToPDF.Controls_PDF
         {
             contentByte.SaveState();
             BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            Point center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             iTextSharp.text.Rectangle rect = GetPointsToRectX(pointSet);
 
@@ -35,7 +35,7 @@ namespace MarkupToPDF.Controls_PDF
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
 
-            center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + img.ScaledWidth), (double)(vTextPosY + img.ScaledHeight)));
+            center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + img.ScaledWidth), (double)(vTextPosY + img.ScaledHeight)));
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));
@@ -53,12 +53,12 @@ namespace MarkupToPDF.Controls_PDF
         {
             contentByte.SaveState();
             BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            Point center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             List<Point> rotatedPointSet = new List<Point>();
             foreach (Point p in pointSet)
             {
-                rotatedPointSet.Add(MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, p, Angle));
+                rotatedPointSet.Add(global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, p, Angle));
             }
 
             Rectangle rect = GetPointsToRectX(rotatedPointSet);
@@ -102,7 +102,7 @@ namespace MarkupToPDF.Controls_PDF
         {
             contentByte.SaveState();
             BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            Point center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             iTextSharp.text.Rectangle rect = GetPointsToRectX(pointSet);
 
@@ -122,7 +122,7 @@ namespace MarkupToPDF.Controls_PDF
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
 
-            center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + img.ScaledWidth), (double)(vTextPosY + img.ScaledHeight)));
+            center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + img.ScaledWidth), (double)(vTextPosY + img.ScaledHeight)));
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));

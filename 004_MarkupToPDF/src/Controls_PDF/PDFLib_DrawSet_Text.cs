@@ -82,12 +82,12 @@ namespace MarkupToPDF.Controls_PDF
             // CP1252 covers only Western characters, so the date text is expected to use that set.
             BaseFont bf = CommonFont.CreateBaseFont("NanumGothic.ttf", BaseFont.CP1252, true, true);
 
-            Point center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             List<Point> rotatedPointSet = new List<Point>();
             foreach (Point p in pointSet)
             {
-                rotatedPointSet.Add(MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, p, angle));
+                rotatedPointSet.Add(global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, p, angle));
             }
             Rectangle rect = GetPointsToRectX(rotatedPointSet);
 
@@ -139,7 +139,7 @@ namespace MarkupToPDF.Controls_PDF
                 vTextPosX = rect.Left + (rect.Width - tempImage.ScaledWidth) / 2;
                 vTextPosY = rect.Bottom + (rect.Height - tempImage.ScaledHeight) / 2;
 
-                center = MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + tempImage.ScaledWidth), (double)(vTextPosY + tempImage.ScaledHeight)));
+                center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + tempImage.ScaledWidth), (double)(vTextPosY + tempImage.ScaledHeight)));
 
                 System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
                 matrix.RotateAt((float)angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));

@@ -57,10 +57,10 @@ namespace DalroVan.Common
                     new BELRATOEntities(EntityConnectionStringBuilder(sqlStringBuilder, DeepViewMeta).ToString()))
                 {
 
-                    var property = from p in context.PROPERTIES where p.TYPE == InitialCatalogString select p;
+                    var property = from p in context.PROPERTIES where p.TYPE == InitialCatalogString && p.PROPERTY == ProjectNo select p;
                     EntityConnectionStringBuilder entityConnectionStringBuilder = null;
-                    // With no InitialCatalog row, null is returned. With several rows, only the
-                    // first row's VALUE is used.
+                    // With no InitialCatalog row for the project, null is returned. With several
+                    // rows, only the first row's VALUE is used.
                     if (property.Count() > 0)
                     {
                         // VALUE fills the {0} placeholder. For example, VALUE "P100" gives Initial

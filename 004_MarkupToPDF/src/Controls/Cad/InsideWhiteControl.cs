@@ -53,13 +53,13 @@ namespace MarkupToPDF.Controls.Cad
         /// A mode change also triggers a redraw through PointValueChanged.
         /// </summary>
         public static readonly DependencyProperty mousemodeProperty = DependencyProperty.Register(
-          "mousemode", typeof(MarkupToPDF.Controls.Common.MouseMode), typeof(InsideWhiteControl), new PropertyMetadata(MouseMode.None, PointValueChanged));
+          "mousemode", typeof(global::MarkupToPDF.Controls.Common.MouseMode), typeof(InsideWhiteControl), new PropertyMetadata(MouseMode.None, PointValueChanged));
 
-        public MarkupToPDF.Controls.Common.MouseMode mousemode
+        public global::MarkupToPDF.Controls.Common.MouseMode mousemode
         {
             get
             {
-                return (MarkupToPDF.Controls.Common.MouseMode)GetValue(mousemodeProperty);
+                return (global::MarkupToPDF.Controls.Common.MouseMode)GetValue(mousemodeProperty);
             }
             set
             {
@@ -86,7 +86,7 @@ namespace MarkupToPDF.Controls.Cad
         #endregion
         #region ControlType
         public static readonly DependencyProperty ControlTypeProperty = DependencyProperty.Register(
-          "ControlType", typeof(MarkupToPDF.Controls.Common.ControlType), typeof(InsideWhiteControl), new FrameworkPropertyMetadata(ControlType.InsideWhite));
+          "ControlType", typeof(global::MarkupToPDF.Controls.Common.ControlType), typeof(InsideWhiteControl), new FrameworkPropertyMetadata(ControlType.InsideWhite));
 
         public ControlType ControlType
         {
@@ -165,7 +165,7 @@ namespace MarkupToPDF.Controls.Cad
         #endregion
         #region Paint
         public static readonly DependencyProperty PaintProperty = DependencyProperty.Register(
-            "Paint", typeof(MarkupToPDF.Controls.Common.PaintSet), typeof(InsideWhiteControl), new PropertyMetadata(PaintSet.None, PointValueChanged));
+            "Paint", typeof(global::MarkupToPDF.Controls.Common.PaintSet), typeof(InsideWhiteControl), new PropertyMetadata(PaintSet.None, PointValueChanged));
 
         public PaintSet Paint
         {

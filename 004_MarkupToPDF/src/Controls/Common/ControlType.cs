@@ -36,6 +36,7 @@ namespace MarkupToPDF.Controls.Common
         Date, Sign,
         Symbol,
         Mark,
-        Stamp,Ink
+        Stamp,Ink,
+        ClipWhite, Coordinate, InsideWhite, OverlapWhite
     }
 }

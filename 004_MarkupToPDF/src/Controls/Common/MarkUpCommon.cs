@@ -34,6 +34,6 @@ namespace MarkupToPDF.Controls.Common
         /// <summary>
         /// None is zero, so it is the default paint.
         /// </summary>
-        None, Fill, Hatch
+        None, Fill, Hatch, Outline = 4, Highlight = 8
     }
 }

@@ -9,7 +9,7 @@ namespace MarkupToPDF.Controls.Common
     /// Static geometry helpers for markup drawing. Coordinates are WPF screen units, so Y grows
     /// downward and a positive angle turns clockwise on screen unless converted.
     /// </summary>
-    public class MathSet
+    public static class MathSet
     {
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace MarkupToPDF.Controls.Common
         }
 
 
-        public static double DistanceTo(Point p1,Point p2)
+        public static double DistanceTo(this Point p1,Point p2)
         {
             double dx = p2.X - p1.X;
             double dy = p2.Y - p1.Y;
@@ -118,7 +118,7 @@ namespace MarkupToPDF.Controls.Common
         /// sign follows the winding order. The unit square (0,0),(1,0),(1,1),(0,1) gives 2. An
         /// empty list gives 0.
         /// </summary>
-        public static double AreaOf(List<Point> points)
+        public static double AreaOf(this List<Point> points)
         {
             double sum = 0.0;
             int j = 0;

@@ -18,7 +18,7 @@ namespace MarkupToPDF.Controls.Etc
 		private const string PART_ViewBox = "PART_ViewBox";
 		private const string PART_TextBox = "PART_TextBox";
 		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(DateControl), new FrameworkPropertyMetadata(false, IsSelectedChanged));
-		public static readonly DependencyProperty ControlTypeProperty = DependencyProperty.Register("ControlType", typeof(MarkupToPDF.Controls.Common.ControlType), typeof(DateControl), new FrameworkPropertyMetadata(MarkupToPDF.Controls.Common.ControlType.Date));
+		public static readonly DependencyProperty ControlTypeProperty = DependencyProperty.Register("ControlType", typeof(global::MarkupToPDF.Controls.Common.ControlType), typeof(DateControl), new FrameworkPropertyMetadata(global::MarkupToPDF.Controls.Common.ControlType.Date));
 		public static readonly DependencyProperty OverViewPathDataProperty = DependencyProperty.Register("OverViewPathData", typeof(Geometry), typeof(DateControl), null);
 		public static readonly DependencyProperty OverViewStartPointProperty = DependencyProperty.Register("OverViewStartPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(null));
 		public static readonly DependencyProperty OverViewEndPointProperty = DependencyProperty.Register("OverViewEndPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(null));
@@ -196,9 +196,9 @@ namespace MarkupToPDF.Controls.Etc
 				OnPropertyChanged("IsSelected");
 			}
 		}
-		public MarkupToPDF.Controls.Common.ControlType ControlType
+		public global::MarkupToPDF.Controls.Common.ControlType ControlType
 		{
-			get { return (MarkupToPDF.Controls.Common.ControlType)GetValue(ControlTypeProperty); }
+			get { return (global::MarkupToPDF.Controls.Common.ControlType)GetValue(ControlTypeProperty); }
 			set
 			{
 				SetValue(ControlTypeProperty, value);

@@ -24,7 +24,7 @@ namespace MarkupToPDF.Controls.Etc
     /// centroid, set the image size and where the control sits on its Canvas.
     /// </summary>
     [TemplatePart(Name = PART_Image, Type = typeof(Image))]
-    public class SignControl : MarkupToPDF.Common.CommentUserInfo, IDisposable, Common.INormal, INotifyPropertyChanged, Common.IPath, Common.IMarkupCommonData, Common.IViewBox
+    public class SignControl : global::MarkupToPDF.Common.CommentUserInfo, IDisposable, Common.INormal, INotifyPropertyChanged, Common.IPath, Common.IMarkupCommonData, Common.IViewBox
     {
         private const string PART_Image = "PART_Image";
         public static readonly DependencyProperty UserIDProperty = DependencyProperty.Register("UserID", typeof(string), typeof(SignControl), new PropertyMetadata(null));

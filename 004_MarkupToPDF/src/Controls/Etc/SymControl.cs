@@ -27,7 +27,7 @@ namespace MarkupToPDF.Controls.Etc
     /// </summary>
     [TemplatePart(Name = PART_ViewBox, Type = typeof(Viewbox))]
     [TemplatePart(Name = PART_SymPath, Type = typeof(System.Windows.Shapes.Path))]
-    public class SymControl : MarkupToPDF.Common.CommentUserInfo, IDisposable, INotifyPropertyChanged, Common.IPath,Common.IMarkupCommonData,Common.IViewBox
+    public class SymControl : global::MarkupToPDF.Common.CommentUserInfo, IDisposable, INotifyPropertyChanged, Common.IPath,Common.IMarkupCommonData,Common.IViewBox
     {
         private const string PART_ViewBox = "PART_ViewBox";
         private const string PART_SymPath = "PART_SymPath";

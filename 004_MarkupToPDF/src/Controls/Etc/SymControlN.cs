@@ -22,7 +22,7 @@ namespace MarkupToPDF.Controls.Etc
     /// The control template must supply a Viewbox named PART_ViewBox; layout depends on it.
     /// </summary>
     [TemplatePart(Name = PART_ViewBox, Type = typeof(System.Windows.Controls.Viewbox))]
-    public class SymControlN : CommentUserInfo, INotifyPropertyChanged ,MarkupToPDF.Controls.Common.IViewBox, MarkupToPDF.Controls.Common.IPath, MarkupToPDF.Controls.Common.IMarkupCommonData
+    public class SymControlN : CommentUserInfo, INotifyPropertyChanged ,global::MarkupToPDF.Controls.Common.IViewBox, global::MarkupToPDF.Controls.Common.IPath, global::MarkupToPDF.Controls.Common.IMarkupCommonData
     {
         private const string PART_ViewBox = "PART_ViewBox";
 
@@ -113,8 +113,8 @@ namespace MarkupToPDF.Controls.Etc
 
         //컨트롤의 타입
         public static readonly DependencyProperty ControlTypeProperty =
-            DependencyProperty.Register("ControlType", typeof(MarkupToPDF.Controls.Common.ControlType), typeof(SymControlN),
-            new FrameworkPropertyMetadata(MarkupToPDF.Controls.Common.ControlType.Symbol));
+            DependencyProperty.Register("ControlType", typeof(global::MarkupToPDF.Controls.Common.ControlType), typeof(SymControlN),
+            new FrameworkPropertyMetadata(global::MarkupToPDF.Controls.Common.ControlType.Symbol));
 
         /// <summary>
         /// Stays null until OnApplyTemplate, and the change callbacks check this before redrawing.
@@ -333,28 +333,28 @@ namespace MarkupToPDF.Controls.Etc
                   TopRightPoint
             };
 
-            Point center = MarkupToPDF.Controls.Common.MathSet.FindCentroid(figureStrings);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.FindCentroid(figureStrings);
             double Angle = 0;
             PathFigure myPathFigure = new PathFigure();
-            myPathFigure.StartPoint = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, StartPoint, Angle);
+            myPathFigure.StartPoint = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, StartPoint, Angle);
 
             LineSegment firstLineSegment = new LineSegment();
-            firstLineSegment.Point =  MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, StartPoint, Angle);
+            firstLineSegment.Point =  global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, StartPoint, Angle);
             myPathFigure.Segments.Add(firstLineSegment);
 
             LineSegment secondLineSegment = new LineSegment();
-            secondLineSegment.Point = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, LeftBottomPoint, Angle);
+            secondLineSegment.Point = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, LeftBottomPoint, Angle);
   
             myPathFigure.Segments.Add(secondLineSegment);
 
             LineSegment threeLineSegment = new LineSegment();
-            threeLineSegment.Point = MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, EndPoint, Angle);
+            threeLineSegment.Point = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, EndPoint, Angle);
 
             myPathFigure.Segments.Add(threeLineSegment);
 
 
             LineSegment fourLineSegment = new LineSegment();
-            fourLineSegment.Point =  MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, TopRightPoint, Angle);
+            fourLineSegment.Point =  global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, TopRightPoint, Angle);
 
             myPathFigure.Segments.Add(fourLineSegment);
 
@@ -382,8 +382,8 @@ namespace MarkupToPDF.Controls.Etc
 
             // Places the control so its centre sits on the centroid. In the example above, with
             // the centroid at (30,50), the left is 30 - 40/2 = 10 and the top is 50 - 60/2 = 20.
-            Canvas.SetLeft(this, MarkupToPDF.Controls.Common.MathSet.RotateAbout(center,center, Angle).X - Base_ViewBox.Width / 2);
-            Canvas.SetTop(this, MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, center, Angle).Y - Base_ViewBox.Height / 2);
+            Canvas.SetLeft(this, global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center,center, Angle).X - Base_ViewBox.Width / 2);
+            Canvas.SetTop(this, global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, center, Angle).Y - Base_ViewBox.Height / 2);
             
         }
 
@@ -398,7 +398,7 @@ namespace MarkupToPDF.Controls.Etc
             string PathXathString = "eJyycS/KTFHwS8xNtVVKBAMlhYrcnLxiW6WMkpICK3394uSM1NzEYr3czOSi/OL8tBK95Pxc/fLMvLQKfSMDAzP9isTcHP2CotTi1LySxJLM/DwlOxuQqXpOicnZ6UX5pXkpdjbB+TmZKc75OflFTkWlxRkKYKatkrIbFCgp+BckJmeWVNoqGegZKino29noYxgSlJpckpiXnpOqEFxSlFqSnGGr5JaZk6ME4uZnp0KNMwACmFBIRmZydl5qMdA7pjAxn8y8VK/8zDxbpSCQsUpQ38MNV1IIz0wpAZptZADU45GamZ5RYqtkYamk4JyYVwYMCZ/UNKCArpGeKVwoJL8AJqIP8T00DILyy11S0zLzMkEBUwz0AjIfbrgWWBt2OWM9U3zSBviljfBJaiGFM7pDQ1IrSpxy8pOzFUAsWyXHgIAg/zBXFyUFt/y8knCoCa4VJUWJTvk5KRDh4MwqYEgaG4B4RamQaEOJFY/8oswqoMLEHMeczPS8XGCSsVVyBpKpRUoKYalFJZnJWKVgTrRVgqQNdNc5VSqkJKbmZOYS4TwjWjrPGBGkMAoAAAD//w==";
 
             // Decompresses the embedded description into the XAML text that is parsed below.
-            string str = MarkupToPDF.Serialize.Core.JsonSerializerHelper.UnCompressString_NonPrefix(PathXathString);
+            string str = global::MarkupToPDF.Serialize.Core.JsonSerializerHelper.UnCompressString_NonPrefix(PathXathString);
 
             
             // Every lower-case occurrence of this token is rewritten in upper case before parsing.
@@ -436,11 +436,11 @@ namespace MarkupToPDF.Controls.Etc
 
         }
 
-        public MarkupToPDF.Controls.Common.ControlType ControlType
+        public global::MarkupToPDF.Controls.Common.ControlType ControlType
         {
             get
             {
-                return (MarkupToPDF.Controls.Common.ControlType)GetValue(ControlTypeProperty);
+                return (global::MarkupToPDF.Controls.Common.ControlType)GetValue(ControlTypeProperty);
             }
             set
             {

@@ -7,8 +7,8 @@ namespace MarkupToPDF.Controls.Line
     using System.Windows.Media;
     using System.Windows.Media.Animation;
     using System.Windows.Shapes;
-    using MarkupToPDF.Controls.Common;
-    using MarkupToPDF.Common;
+    using global::MarkupToPDF.Controls.Common;
+    using global::MarkupToPDF.Common;
 
     /// <summary>
     /// Draws a quadratic Bezier from StartPoint to EndPoint with MidPoint as the control point, so

@@ -14,7 +14,7 @@ namespace MarkupToPDF.Controls.Line
     /// MiddlePoint, EndPoint, LineSize and DashSize whenever a point or the dash pattern changes
     /// after the template is applied.
     /// </summary>
-    public class ArrowControl_Multi : MarkupToPDF.Common.CommentUserInfo, IDisposable, INotifyPropertyChanged, IMarkupCommonData,IDashControl, IPath
+    public class ArrowControl_Multi : global::MarkupToPDF.Common.CommentUserInfo, IDisposable, INotifyPropertyChanged, IMarkupCommonData,IDashControl, IPath
     {
         public event PropertyChangedEventHandler PropertyChanged;
         public static readonly DependencyProperty IsSelectedProperty;

@@ -454,7 +454,7 @@ DependencyProperty.Register("AngleValue", typeof(double), typeof(RectCloudContro
 
             var dx = p2.X - p1.X;
             var dy = p2.Y - p1.Y;
-            double dist = MarkupToPDF.Controls.Common.MathSet.DistanceTo(p1, p2);
+            double dist = global::MarkupToPDF.Controls.Common.MathSet.DistanceTo(p1, p2);
 
             double angl = Math.Atan2(Math.Abs(dy), Math.Abs(dx)) * 180 / Math.PI;
 
@@ -489,7 +489,7 @@ DependencyProperty.Register("AngleValue", typeof(double), typeof(RectCloudContro
                 if (arcCount > k || arcCount > 0) {
                     // dot is the last full-arc end, or p1 if the loop did not run, so this radius
                     // matches the remaining stretch only.
-                    l = MarkupToPDF.Controls.Common.MathSet.DistanceTo(dot, p2);
+                    l = global::MarkupToPDF.Controls.Common.MathSet.DistanceTo(dot, p2);
                     ArcSegment arcSegment =
                             new ArcSegment() {
                                 Size = new Size(l * 0.8, l * 0.8),

@@ -1,7 +1,7 @@
 namespace MarkupToPDF.Controls.Shape
 {
-    using MarkupToPDF.Common;
-    using MarkupToPDF.Controls.Common;
+    using global::MarkupToPDF.Common;
+    using global::MarkupToPDF.Controls.Common;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

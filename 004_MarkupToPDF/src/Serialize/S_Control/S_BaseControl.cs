@@ -155,7 +155,7 @@ namespace MarkupToPDF.Serialize.S_Control
     public class S_CircleControl:S_BaseControl,IDisposable
     {
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
+        public global::MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
 
         [DataMember]
         public String StrokeColor { get; set; }
@@ -209,7 +209,7 @@ namespace MarkupToPDF.Serialize.S_Control
         public string SizeSet { get; set; }
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
+        public global::MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
 
         // 透明狀態
         [DataMember]
@@ -298,7 +298,7 @@ namespace MarkupToPDF.Serialize.S_Control
     {
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.LineStyleSet LineStyleSet { get; set; }
+        public global::MarkupToPDF.Controls.Common.LineStyleSet LineStyleSet { get; set; }
 
         // 尺寸
         [DataMember]
@@ -378,7 +378,7 @@ namespace MarkupToPDF.Serialize.S_Control
             set;
         }
         [DataMember]
-        public List<MarkupToPDF.Controls.Polygon.StylusPointSet> PointC
+        public List<global::MarkupToPDF.Controls.Polygon.StylusPointSet> PointC
         {
             get;
             set;
@@ -395,14 +395,14 @@ namespace MarkupToPDF.Serialize.S_Control
         }
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet PaintState
+        public global::MarkupToPDF.Controls.Common.PaintSet PaintState
         {
             get;
             set;
         }
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.ControlType Type
+        public global::MarkupToPDF.Controls.Common.ControlType Type
         {
             get;
             set;
@@ -449,7 +449,7 @@ namespace MarkupToPDF.Serialize.S_Control
         public String SizeSet { get; set; }
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
+        public global::MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
 
         [DataMember]
         public System.Windows.Media.DoubleCollection DashSize { get; set; }
@@ -483,7 +483,7 @@ namespace MarkupToPDF.Serialize.S_Control
         public String SizeSet { get; set; }
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
+        public global::MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
 
         [DataMember]
         public System.Windows.Media.DoubleCollection DashSize { get; set; }
@@ -533,7 +533,7 @@ namespace MarkupToPDF.Serialize.S_Control
         public string StrokeColor { get; set; }
 
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
+        public global::MarkupToPDF.Controls.Common.PaintSet PaintState { get; set; }
 
         [DataMember]
         public System.Windows.Point LB { get; set; }
@@ -631,7 +631,7 @@ namespace MarkupToPDF.Serialize.S_Control
     public class S_ArrowTextControl : S_BaseControl, IDisposable
     {
         [DataMember]
-        public MarkupToPDF.Controls.Text.ArrowTextControl.ArrowTextStyleSet ArrowStyle { get; set; }
+        public global::MarkupToPDF.Controls.Text.ArrowTextControl.ArrowTextStyleSet ArrowStyle { get; set; }
 
         [DataMember]
         public Thickness BorderSize { get; set; }
@@ -696,7 +696,7 @@ namespace MarkupToPDF.Serialize.S_Control
         [DataMember]
         public String SizeSet { get; set; }
         [DataMember]
-        public MarkupToPDF.Controls.Common.PaintSet Paint { get; set; }
+        public global::MarkupToPDF.Controls.Common.PaintSet Paint { get; set; }
         [DataMember]
         public System.Windows.Media.DoubleCollection DashSize { get; set; }
 

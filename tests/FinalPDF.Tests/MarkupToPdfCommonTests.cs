@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using System.Windows;
+using MarkupToPDF.Controls.Common;
+using MarkupToPDF.Controls_PDF;
+using MarkupToPDF.Serialize.Core;
+using Xunit;
+
+namespace FinalPDF.Tests
+{
+    public class MarkupToPdfCommonTests
+    {
+        [Fact]
+        public void CompressString_RoundTripsWithOrWithoutMarker()
+        {
+            string text = "{\"Text\":\"마크업 text\"}";
+            string packed = JsonSerializerHelper.CompressString(text);
+            Assert.Equal(text, JsonSerializerHelper.UnCompressString(packed));
+            Assert.Equal(text, JsonSerializerHelper.UnCompressString("|DZ|" + packed));
+        }
+
+        [Fact]
+        public void UnCompressString_NonPrefix_InflatesZlibData()
+        {
+            string text = "M 0,0 L 10,10 Z M 5,5 L 20,0 Z";
+            byte[] raw = Encoding.UTF8.GetBytes(text);
+            var ms = new MemoryStream();
+            ms.WriteByte(0x78); ms.WriteByte(0x9C);
+            using (var d = new DeflateStream(ms, CompressionMode.Compress, true)) d.Write(raw, 0, raw.Length);
+            uint a = 1, b = 0;
+            foreach (byte x in raw) { a = (a + x) % 65521; b = (b + a) % 65521; }
+            uint adler = (b << 16) | a;
+            ms.Write(new[] { (byte)(adler >> 24), (byte)(adler >> 16), (byte)(adler >> 8), (byte)adler }, 0, 4);
+
+            Assert.Equal(text, JsonSerializerHelper.UnCompressString_NonPrefix(Convert.ToBase64String(ms.ToArray())));
+        }
+
+        [Fact]
+        public void RotateAbout_TurnsClockwiseOnScreenAboutTheCentre()
+        {
+            Point p = MathSet.RotateAbout(new Point(10, 10), new Point(20, 10), 90);
+            Assert.Equal(10, p.X, 9);
+            Assert.Equal(20, p.Y, 9);
+        }
+
+        [Fact]
+        public void GetPointsToRectX_BoxesPointsGivenInAnyOrder()
+        {
+            var r = BaseMethod.GetPointsToRectX(new List<Point> { new Point(40, 5), new Point(10, 20), new Point(25, 30) });
+            Assert.Equal(new[] { 10f, 5f, 40f, 30f }, new[] { r.Left, r.Bottom, r.Right, r.Top });
+        }
+    }
+}
