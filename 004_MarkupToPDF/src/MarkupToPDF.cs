@@ -63,7 +63,7 @@ namespace MarkupToPDF
                 {
                     docInfo = context.DOCINFO.Where(d => d.ID == FinalItem.DOCINFO_ID).First();
                     pages = context.DOCPAGE.Where(p => p.DOCINFO_ID == docInfo.ID).ToList();
-                    MARKUP_INFO_VERSION version = context.MARKUP_INFO_VERSION.Where(v => v.MARKUPINFO_ID == FinalItem.MARKUPINFO_ID).OrderBy(v => v.CREATE_DATE).FirstOrDefault();
+                    MARKUP_INFO_VERSION version = context.MARKUP_INFO_VERSION.Where(v => v.MARKUPINFO_ID == FinalItem.MARKUPINFO_ID).OrderByDescending(v => v.CREATE_DATE).FirstOrDefault();
                     if (version != null)
                         markups = context.MARKUP_DATA.Where(m => m.MARKUPINFO_VERSION_ID == version.ID).ToList();
                 }
