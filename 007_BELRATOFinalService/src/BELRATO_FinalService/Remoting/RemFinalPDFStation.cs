@@ -168,6 +168,7 @@ namespace BELRATO_FinalService.Remoting
 
                 Thread.Sleep(100);
             });
+            task.Wait();
 
             FinalPDFDequeueThreadStart();
         }
@@ -205,6 +206,7 @@ namespace BELRATO_FinalService.Remoting
                         {
                             _Log.Write("TryDequeue _item", _item.ID);
 
+                            lock (WorkingThread)
                             if (WorkingThread.Count() < Settings.Default.MultipleFinalCount)
                             {
                                 if (_item.STATUS == 0)
@@ -237,11 +239,11 @@ namespace BELRATO_FinalService.Remoting
                                     SetFinalState(_item.ID, IFinalPDF.FinalStatus.PROCESSING);
                                     _finalThread.SetApartmentState(ApartmentState.STA);
 
-                                    // 파이널 PDF를 만드는 스레드 시작
-                                    _finalThread.Start(_item);
-
                                     // 진행중인 스레드 리스트에 해당 항목 추가
                                     WorkingThread.Add(_item);
+
+                                    // 파이널 PDF를 만드는 스레드 시작
+                                    _finalThread.Start(_item);
                                 }
                             }
                         }
