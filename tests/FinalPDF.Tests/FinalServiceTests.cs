@@ -5,7 +5,6 @@ using System.Threading;
 using BELRATO_FinalService;
 using DalroVan.Common;
 using DalroVan.DataModel;
-using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -21,7 +20,6 @@ namespace FinalPDF.Tests
         {
             SqlServerStandIn.StandIn.Install();
             Settings("");
-            TestDatabase.Create("account", "account.sql");
             Service = new FinalService();
             Service.OnStart();
         }
@@ -72,16 +70,7 @@ namespace FinalPDF.Tests
 
         private string MakeOriginal(string name)
         {
-            string path = Path.Combine(Folder, name);
-            using (var stream = new FileStream(path, FileMode.Create))
-            {
-                var document = new Document(PageSize.A4);
-                PdfWriter.GetInstance(document, stream);
-                document.Open();
-                document.Add(new Paragraph(name));
-                document.Close();
-            }
-            return new Uri(path).AbsoluteUri;
+            return TestPdf.Make(Path.Combine(Folder, name), 1);
         }
 
         private static void Request(string finalId)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using DalroVan.DataModel;
-using iTextSharp.text;
 using iTextSharp.text.pdf;
 using MarkupToPDF;
 using MarkupToPDF.Serialize.Core;
@@ -40,18 +39,7 @@ namespace FinalPDF.Tests
 
         private string MakeOriginal()
         {
-            string path = Path.Combine(folder, "original.pdf");
-            using (var stream = new FileStream(path, FileMode.Create))
-            {
-                var document = new Document(PageSize.A4);
-                PdfWriter.GetInstance(document, stream);
-                document.Open();
-                document.Add(new Paragraph("page 1"));
-                document.NewPage();
-                document.Add(new Paragraph("page 2"));
-                document.Close();
-            }
-            return new Uri(path).AbsoluteUri;
+            return TestPdf.Make(Path.Combine(folder, "original.pdf"), 2);
         }
 
         [Fact]
