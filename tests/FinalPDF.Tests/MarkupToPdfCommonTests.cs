@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Windows;
+using MarkupToPDF.Common;
 using MarkupToPDF.Controls.Common;
 using MarkupToPDF.Controls_PDF;
 using MarkupToPDF.Serialize.Core;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace FinalPDF.Tests
@@ -51,6 +54,39 @@ namespace FinalPDF.Tests
         {
             var r = BaseMethod.GetPointsToRectX(new List<Point> { new Point(40, 5), new Point(10, 20), new Point(25, 30) });
             Assert.Equal(new[] { 10f, 5f, 40f, 30f }, new[] { r.Left, r.Bottom, r.Right, r.Top });
+        }
+
+        [DataContract]
+        public class Labelled
+        {
+            [DataMember] public string Name;
+            [DataMember] public Point Where;
+        }
+
+        [Fact]
+        public void JsonDeserialize_RenamesPointKeysButNotStringValues()
+        {
+            Labelled l = "{\"Name\":\"Yard\",\"Where\":{\"X\":3,\"Y\":4}}".JsonDeserialize<Labelled>();
+            Assert.Equal("Yard", l.Name);
+            Assert.Equal(new Point(3, 4), l.Where);
+        }
+
+        public class Priced
+        {
+            [JsonConverter(typeof(IntTodoubleJsonConvert))] public decimal Amount;
+        }
+
+        [Fact]
+        public void IntTodoubleJsonConvert_FillsDecimalTargets()
+        {
+            Assert.Equal(12.5m, JsonConvert.DeserializeObject<Priced>("{\"Amount\":\"12.5\"}").Amount);
+        }
+
+        [Fact]
+        public void ConverterLineSize_GivesEachSizeItsOwnFactor()
+        {
+            Assert.Equal(1 * 0.75 * 0.5, ConverterLineSize.Convert(1), 9);
+            Assert.Equal(10 * 0.75 * 0.2, ConverterLineSize.Convert(10), 9);
         }
     }
 }

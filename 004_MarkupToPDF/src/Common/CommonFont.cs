@@ -53,7 +53,7 @@ namespace MarkupToPDF.Common
         public static Font CreateFont(FontFamily fontFamilly, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, Rectangle rect,
             String text)
         {
-            // If the text has no non-empty lines, the size stays at double.MaxValue.
+            // If the text has no non-empty lines, the rectangle height is used.
             double fontSize = double.MaxValue;
 
             var bfHori = CreateBaseFont(fontFamilly, BaseFont.IDENTITY_H, true, true);
@@ -75,7 +75,7 @@ namespace MarkupToPDF.Common
 
                 fontSize = (fitSizeH < fontSize) ? fitSizeH : fontSize;
             }
-            var f = new Font(bfHori, (float)fontSize);
+            var f = new Font(bfHori, (float)(textLines.Length > 0 ? fontSize : rect.Height));
 
             f.SetStyle(Font.NORMAL);
 

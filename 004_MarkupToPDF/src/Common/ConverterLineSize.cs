@@ -9,13 +9,12 @@ namespace MarkupToPDF.Common
 
         public static double Convert(int iLineSize)
         {
-            // The factor repeats every 10 sizes: 1 and 11 both use 0.5, and 10 uses the first
-            // entry.
-            double factor = factors[iLineSize % 10];
+            // Sizes 0 to 10 each have their own entry; larger sizes wrap around the table.
+            double factor = factors[iLineSize % factors.Length];
 
             // Converts from 96 to 72 per inch and then scales; size 4 gives 4 * 72 / 96 * 0.4 =
             // 1.2.
-            return iLineSize * 72 / 96 * factor;
+            return iLineSize * 72.0 / 96 * factor;
         }
     }
 }

@@ -18,58 +18,63 @@ namespace XAMLtoPNG
         {
             width = Math.Round(width);
             height = Math.Round(height);
+            Exception error = null;
             try
             {
                 Thread thread = new Thread(() =>
                 {
-                    FrameworkElement targetFE = null;
                     try
                     {
-                        var xamlDoc = XamlReader.Load(xamlInput);
-                        var targetPanel = xamlDoc as FrameworkElement;
-                        var container = new Viewbox() { Stretch = Stretch.Fill, Child = targetPanel, Width = width, Height = height };
-                        targetFE = container as FrameworkElement;
-
-                    }
-                    catch (XamlParseException)
-                    {
-
-                    }
-                    if (targetFE != null)
-                    {
-                        Size size = new Size(width, height);
-                        Rect rect = new Rect(size);
-
-                        targetFE.Measure(size);
-                        targetFE.Arrange(rect);
-
-                        BitmapSource bitmapSource = RenderToBitmap(targetFE, width, height, dpiX, dpiY, thisScale);
+                        FrameworkElement targetFE = null;
                         try
                         {
+                            var xamlDoc = XamlReader.Load(xamlInput);
+                            var targetPanel = xamlDoc as FrameworkElement;
+                            var container = new Viewbox() { Stretch = Stretch.Fill, Child = targetPanel, Width = width, Height = height };
+                            targetFE = container as FrameworkElement;
 
-                            // Use PngBitmapEncoder to encode the image as PNG and save it
-                            PngBitmapEncoder encoder = new PngBitmapEncoder();
-                            encoder.Frames.Add(BitmapFrame.Create(bitmapSource));
-                            encoder.Save(pngOutput);
                         }
+                        catch (XamlParseException e)
+                        {
+                            error = e;
+                        }
+                        if (targetFE != null)
+                        {
+                            Size size = new Size(width, height);
+                            Rect rect = new Rect(size);
 
-                        catch (System.ObjectDisposedException e)
-                        { }
+                            targetFE.Measure(size);
+                            targetFE.Arrange(rect);
 
+                            BitmapSource bitmapSource = RenderToBitmap(targetFE, width, height, dpiX, dpiY, thisScale);
+                            try
+                            {
+
+                                // Use PngBitmapEncoder to encode the image as PNG and save it
+                                PngBitmapEncoder encoder = new PngBitmapEncoder();
+                                encoder.Frames.Add(BitmapFrame.Create(bitmapSource));
+                                encoder.Save(pngOutput);
+                            }
+
+                            catch (System.ObjectDisposedException e)
+                            { }
+
+                        }
                     }
-
+                    catch (Exception e) { error = e; }
 
                 });
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 thread.Join();
+                if (error != null) throw error;
 
             }
             catch (Exception GG) { throw GG; }
             try
             {
-                if (pngOutput.Length == 0)
+                if (pngOutput.CanSeek && pngOutput.Length == 0)
                 {
                     throw new TimeoutException();
                 }
@@ -99,7 +104,7 @@ namespace XAMLtoPNG
 
 
             //The BitmapSource that is returned can be converted to another image type using a BitmapEncoder
-            RenderTargetBitmap bitmap = new RenderTargetBitmap((int)target.ActualWidth, (int)target.ActualHeight, dpiX, dpiY, PixelFormats.Pbgra32);
+            RenderTargetBitmap bitmap = new RenderTargetBitmap((int)(target.ActualWidth * dpiX / 96), (int)(target.ActualHeight * dpiY / 96), dpiX, dpiY, PixelFormats.Pbgra32);
 
 
             DrawingVisual dv = new DrawingVisual(); using (DrawingContext dc = dv.RenderOpen())

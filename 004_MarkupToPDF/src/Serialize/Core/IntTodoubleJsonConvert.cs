@@ -23,19 +23,19 @@ namespace MarkupToPDF.Serialize.Core
 
         public override object ReadJson(JsonReader reader, System.Type objectType, object existingValue, JsonSerializer serializer)
         {
-            // Null tokens and text that does not parse as a double both yield 0 rather than
+            // Null tokens and text that does not parse as a number both yield 0 rather than
             // throwing.
             double value = 0;
             if (reader.TokenType != JsonToken.Null)
             {
                 double.TryParse(reader.Value?.ToString(), out value);
             }
-            return value;
+            return objectType == typeof(decimal) ? (object)(decimal)value : value;
         }
 
         public override bool CanConvert(System.Type objectType)
         {
-            // Decimal targets are claimed too, but ReadJson always returns a boxed double.
+            // Decimal targets are claimed too; ReadJson returns them as a boxed decimal.
             return objectType == typeof(double) || objectType == typeof(decimal);
         }
     }

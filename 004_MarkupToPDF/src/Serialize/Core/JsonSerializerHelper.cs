@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization.Json;
 using System.IO.Compression;
 using System.IO;
+using System.Text.RegularExpressions;
 namespace MarkupToPDF.Serialize.Core
 {
     /// <summary>
@@ -14,13 +15,12 @@ namespace MarkupToPDF.Serialize.Core
         {
             string str = json;
             // Every key starting with X or Y is renamed to start with _x or _y before reading, to
-            // match the member names the point types use. This is a plain text replace, so a
-            // string value that begins with X or Y is renamed as well. Ink JSON is left as it
-            // stands.
+            // match the member names the point types use. Only keys (a string followed by a
+            // colon) are renamed; string values stay as they are. Ink JSON is left as it stands.
             if (!json.Contains("InkPresenter"))
             {
-                str = str.Replace("\"X", "\"_x");
-                str = str.Replace("\"Y", "\"_y");
+                str = Regex.Replace(str, "\"X([^\"]*\"\\s*:)", "\"_x$1");
+                str = Regex.Replace(str, "\"Y([^\"]*\"\\s*:)", "\"_y$1");
 
             }
             // UTF-16 bytes are fed to the reader, which detects the encoding from the input.
