@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using BELRATO_FinalService;
 using DalroVan.Common;
@@ -24,12 +27,12 @@ namespace FinalPDF.Tests
             Service.OnStart();
         }
 
-        public void Settings(string uploadUrl)
+        public void Settings(string uploadUrl, string savePath = null)
         {
             TestSettings.WriteIni(("ConnectionString", "STRING", TestSettings.Encrypt(TestSettings.Connection)),
                 ("UpLoadServiceUrl", "URL", uploadUrl),
                 ("FinalPDFRootUrl", "URL", new Uri(Path.Combine(Folder, "local") + "/").AbsoluteUri),
-                ("DebugSavePath", "URL", Path.Combine(Folder, "storage") + "/{0}/{1}/{2}/"),
+                ("DebugSavePath", "URL", savePath ?? Path.Combine(Folder, "storage") + "/{0}/{1}/{2}/"),
                 ("DebugResultUrlPath", "URL", "http://results.test/{0}/{1}/{2}/{3}"));
         }
 
@@ -79,19 +82,30 @@ namespace FinalPDF.Tests
             remote.SetFinalPDF("PS", finalId);
         }
 
-        private static FINAL_PDF WaitForEnd(string finalId)
+        private static FINAL_PDF WaitForEnd(string finalId, params int[] statuses)
         {
+            if (statuses.Length == 0) statuses = new[] { (int)IFinalPDF.FinalStatus.COMPLETED, (int)IFinalPDF.FinalStatus.EXCEPTION };
             for (int i = 0; i < 200; i++)
             {
                 using (var context = new BELRATOEntities(ConnectStringBuilder.BELRATOConnectionString().ToString()))
                 {
                     FINAL_PDF row = context.FINAL_PDF.First(f => f.ID == finalId);
-                    if (row.STATUS == (int)IFinalPDF.FinalStatus.COMPLETED || row.STATUS == (int)IFinalPDF.FinalStatus.EXCEPTION)
+                    if (statuses.Contains(row.STATUS))
                         return row;
                 }
                 Thread.Sleep(100);
             }
             throw new TimeoutException(finalId + " did not end");
+        }
+
+        /// <summary>Makes F1 of document 5, whose original lies on a local port that holds the fetch; returns that held connection.</summary>
+        private TcpClient StartHeldMake(TcpListener origin)
+        {
+            origin.Start();
+            AddDocument("5", "http://127.0.0.1:" + ((IPEndPoint)origin.LocalEndpoint).Port + "/held.pdf");
+            AddFinal("F1", "5");
+            Request("F1");
+            return origin.AcceptTcpClient();
         }
 
         [Fact]
@@ -134,7 +148,7 @@ namespace FinalPDF.Tests
         }
 
         [Fact]
-        public void MakeThatFails_EndsWithStatus5AndMessage()
+        public void MakeOrStoreThatFails_EndsWithStatus5_AndUnknownRequestIsIgnored()
         {
             AddDocument("8", new Uri(Path.Combine(Folder, "missing.pdf")).AbsoluteUri);
             AddFinal("F1", "8");
@@ -144,6 +158,63 @@ namespace FinalPDF.Tests
             FINAL_PDF row = WaitForEnd("F1");
             Assert.Equal(5, row.STATUS);
             Assert.Contains("missing.pdf", row.EXCEPTION);
+
+            AddDocument("6", MakeOriginal("six.pdf"));
+            AddFinal("F2", "6");
+            fixture.Settings("", "/proc/");
+
+            Request("F2");
+
+            Assert.Equal(5, WaitForEnd("F2").STATUS);
+            using (var context = new CIEntities(ConnectStringBuilder.ProjectCIConnectString("PS").ToString()))
+                Assert.Null(context.DOCUMENT_ITEM.First(d => d.DOCUMENT_ID == "6").RESULT_FILE);
+
+            Request("none");
+        }
+
+        [Fact]
+        public void RequestWaitingForSameDocument_RunsWhenFirstFails()
+        {
+            var origin = new TcpListener(IPAddress.Loopback, 0);
+            TcpClient held = StartHeldMake(origin);
+            AddFinal("F2", "5");
+            Request("F2");
+            WaitForEnd("F2", 1);
+
+            held.Close();
+            origin.Stop();
+
+            Assert.Equal(5, WaitForEnd("F1").STATUS);
+            Assert.Equal(5, WaitForEnd("F2").STATUS);
+        }
+
+        [Fact]
+        public void RequestArrivingWhileAllMakesRun_RunsWhenOneEnds()
+        {
+            object station = typeof(FinalService).GetField("_remotingFinal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fixture.Service);
+            FieldInfo count = station.GetType().GetField("_MultipleFinalCount", BindingFlags.NonPublic | BindingFlags.Instance);
+            object before = count.GetValue(station);
+            count.SetValue(station, 1);
+            try
+            {
+                var origin = new TcpListener(IPAddress.Loopback, 0);
+                TcpClient held = StartHeldMake(origin);
+                AddDocument("4", MakeOriginal("four.pdf"));
+                AddFinal("F2", "4");
+                Request("F2");
+                Thread.Sleep(500);
+
+                held.Close();
+                origin.Stop();
+
+                FINAL_PDF first = WaitForEnd("F1"), second = WaitForEnd("F2");
+                Assert.Equal((int)IFinalPDF.FinalStatus.COMPLETED, second.STATUS);
+                Assert.True(second.START_DATETIME >= first.START_DATETIME);
+            }
+            finally
+            {
+                count.SetValue(station, before);
+            }
         }
 
         [Fact]

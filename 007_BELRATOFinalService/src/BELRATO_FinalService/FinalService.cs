@@ -43,6 +43,7 @@ namespace BELRATO_FinalService
 
         public void OnStop()
         {
+            _Timer.Enabled = false;
             _remotingFinal.Dispose();
         }
     }

@@ -39,6 +39,8 @@ namespace BELRATO_FinalService.Remoting
 
         private readonly Settings _SettingPlace = null;
 
+        private int _MultipleFinalCount = Settings.Default.MultipleFinalCount;
+
         /// <summary>
         ///  응답 대기 큐
         /// </summary>
@@ -53,6 +55,7 @@ namespace BELRATO_FinalService.Remoting
         public RemFinalPDFStation()
         {
             EventLog EventLog = new EventLog();
+            _Log = new ServiceEventLog();
             string dllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UploadFinal.dll");
 
             // DLL로딩처리.
@@ -68,6 +71,8 @@ namespace BELRATO_FinalService.Remoting
         public RemFinalPDFStation(int MultipleFinalCount)
         {
             EventLog EventLog = new EventLog();
+            _Log = new ServiceEventLog();
+            _MultipleFinalCount = MultipleFinalCount;
             string dllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UploadFinal.dll");
 
             // DLL로딩처리.
@@ -119,6 +124,7 @@ namespace BELRATO_FinalService.Remoting
             {
                 if (_Log != null)
                 {
+                    _Log.Write("FinalService", "Init error:" + e.ToString());
                 }
             }
 
@@ -207,7 +213,7 @@ namespace BELRATO_FinalService.Remoting
                             _Log.Write("TryDequeue _item", _item.ID);
 
                             lock (WorkingThread)
-                            if (WorkingThread.Count() < Settings.Default.MultipleFinalCount)
+                            if (WorkingThread.Count() < _MultipleFinalCount)
                             {
                                 if (_item.STATUS == 0)
                                 {
@@ -246,6 +252,11 @@ namespace BELRATO_FinalService.Remoting
                                     _finalThread.Start(_item);
                                 }
                             }
+                            else
+                            {
+                                // 모든 스레드가 진행중이면 다시 큐에 넣어 다음 차례를 기다림
+                                WorkingQueue.Enqueue(_item);
+                            }
                         }
 
                         Thread.Sleep(100);
@@ -274,7 +285,8 @@ namespace BELRATO_FinalService.Remoting
             using (BELRATOEntities context = new BELRATOEntities(ConnectStringBuilder.BELRATOConnectionString().ToString()))
             {
                 _finalPDF = context.FINAL_PDF.Where(final => final.ID == FinalID).FirstOrDefault();
-                FinalPDFEnqueue(_finalPDF);
+                if (_finalPDF != null)
+                    FinalPDFEnqueue(_finalPDF);
             }
 
             IFinalPDF.FinalPDFResult ret = new IFinalPDF.FinalPDFResult();
@@ -288,7 +300,8 @@ namespace BELRATO_FinalService.Remoting
         private void _markuptoPDF_EndFinal(object sender, MarkupToPDF.EndFinalEventArgs e)
         {
             // 파일을 만든 스레드 찾기
-            var _thread = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem);
+            List<FINAL_PDF> _thread;
+            lock (WorkingThread) _thread = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
 
             if (_thread.Count() > 0)
             {
@@ -325,7 +338,7 @@ namespace BELRATO_FinalService.Remoting
                             }
                         }
 
-                        WorkingThread.Remove(_thread.First());
+                        lock (WorkingThread) WorkingThread.Remove(_thread.First());
                     }
                     else /// Storage에 저장할 때
                     {
@@ -346,6 +359,7 @@ namespace BELRATO_FinalService.Remoting
                         catch (Exception ex)
                         {
                             _Log.Write("FinalService", "e.FinalPDFPath:" + e.FinalPDFPath + ",saveFolder:" + saveFolder + ",e.OriginPDFName:" + e.OriginPDFName);
+                            throw;
                         }
 
                         using (CIEntities context = new CIEntities(ConnectStringBuilder.ProjectCIConnectString(_item.PROJECT_NO).ToString()))
@@ -361,7 +375,7 @@ namespace BELRATO_FinalService.Remoting
                             context.SaveChanges();
                             SetFinalState(_item.ID, IFinalPDF.FinalStatus.COMPLETED);
 
-                            WorkingThread.Remove(_thread.First());
+                            lock (WorkingThread) WorkingThread.Remove(_thread.First());
                         }
 
                     }
@@ -372,14 +386,19 @@ namespace BELRATO_FinalService.Remoting
                 {
                     SetFinalState(_item.ID, IFinalPDF.FinalStatus.EXCEPTION);
                     _Log.Write("FinalService", "에러 .." + ex.Message);
-                    WorkingThread.Remove(_thread.First());
+                    lock (WorkingThread) WorkingThread.Remove(_thread.First());
                 }
 
-                var waitItem = WaitThread.Where(t => t.DOCUMENT_ID == _item.DOCUMENT_ID).FirstOrDefault();
+                (sender as MarkupToPDF.MarkupToPDF).FinalMakeError -= _markuptoPDF_FinalMakeError;
+                (sender as MarkupToPDF.MarkupToPDF).EndFinal -= _markuptoPDF_EndFinal;
+                (sender as MarkupToPDF.MarkupToPDF).Dispose();
+
+                FINAL_PDF waitItem;
+                lock (WorkingThread) waitItem = WaitThread.Where(t => t.DOCUMENT_ID == _item.DOCUMENT_ID).FirstOrDefault();
                 if(waitItem != null)
                 {
                     FinalPDFEnqueue(waitItem);
-                    WaitThread.Remove(waitItem);
+                    lock (WorkingThread) WaitThread.Remove(waitItem);
                 }
             }
         }
@@ -389,7 +408,7 @@ namespace BELRATO_FinalService.Remoting
             try
             {
 
-                string STR = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "\t" + name + "\t" + text + "\r\n";
+                string STR = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + name + "\t" + text + "\r\n";
                 
                 //로그파일 핸들러
                 string path2 = @"D:\finalpdf\error";
@@ -435,7 +454,8 @@ namespace BELRATO_FinalService.Remoting
         {
             SetError(e.FinalID, e.Message);
 
-            var _thread = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem);
+            List<FINAL_PDF> _thread;
+            lock (WorkingThread) _thread = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
 
             if (_thread.Count() > 0)
             {
@@ -445,7 +465,16 @@ namespace BELRATO_FinalService.Remoting
                 (sender as MarkupToPDF.MarkupToPDF).EndFinal -= _markuptoPDF_EndFinal;
                 (sender as MarkupToPDF.MarkupToPDF).Dispose();
                 
-                WorkingThread.Remove(_item);
+                lock (WorkingThread) WorkingThread.Remove(_item);
+
+                // 같은 문서로 대기중인 항목을 다시 큐에 넣음
+                FINAL_PDF waitItem;
+                lock (WorkingThread) waitItem = WaitThread.FirstOrDefault(t => t.DOCUMENT_ID == _item.DOCUMENT_ID);
+                if (waitItem != null)
+                {
+                    FinalPDFEnqueue(waitItem);
+                    lock (WorkingThread) WaitThread.Remove(waitItem);
+                }
             }
         }
         #endregion
