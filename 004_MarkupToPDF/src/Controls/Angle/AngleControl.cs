@@ -26,7 +26,7 @@ namespace MarkupToPDF.Controls.Angle
         }
 
         public static readonly DependencyProperty AngleValueProperty = DependencyProperty.Register("AngleValue",typeof(string),typeof(AngleControl), new PropertyMetadata(null));
-        public static readonly DependencyProperty MarginValueProperty = DependencyProperty.Register("instanceMargin", typeof(Thickness), typeof(AngleControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty MarginValueProperty = DependencyProperty.Register("instanceMargin", typeof(Thickness), typeof(AngleControl), new PropertyMetadata(new Thickness()));
 
         public static readonly DependencyProperty StartPointProperty = DependencyProperty.Register("StartPoint", typeof(Point), typeof(AngleControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(PointValueChanged)));
 
@@ -91,10 +91,8 @@ namespace MarkupToPDF.Controls.Angle
         /// </summary>
         private void SetAngleText()
         {
-            // Compares absolute coordinates, so for points on opposite sides of an axis the extent
-            // is the difference of their distances from it: X values -10 and 10 give width 0.
-            double width = Math.Abs(Math.Abs(StartPoint.X) - Math.Abs(EndPoint.X));
-            double height = Math.Abs(Math.Abs(StartPoint.Y) - Math.Abs(EndPoint.Y));
+            double width = Math.Abs(StartPoint.X - EndPoint.X);
+            double height = Math.Abs(StartPoint.Y - EndPoint.Y);
 
        
             

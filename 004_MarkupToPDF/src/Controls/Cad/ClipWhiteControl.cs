@@ -58,8 +58,7 @@ namespace MarkupToPDF.Controls.Cad
         public static readonly DependencyProperty AngleProperty = DependencyProperty.Register("Angle", typeof(double),
             typeof(ClipWhiteControl), new PropertyMetadata(0.0d, AngleValueChanged));
          /// <summary>
-         /// The default list is one instance shared by every control that has not been given its
-         /// own list.
+         /// Each control gets its own list in its constructor.
          /// </summary>
          public static readonly DependencyProperty PointSetProperty =
             DependencyProperty.Register("PointSet", typeof (List<Point>), typeof (ClipWhiteControl),
@@ -451,7 +450,6 @@ namespace MarkupToPDF.Controls.Cad
 
                 pathGeometry.Figures = new PathFigureCollection();
                 pathGeometry.Figures.Add(pathFigure);
-                FillColor = null;
                 PathData = pathGeometry;
                 // The overview shares the same Geometry instance as PathData rather than a copy.
                 ApplyOverViewData();
@@ -473,6 +471,11 @@ namespace MarkupToPDF.Controls.Cad
             ResourceDictionary dict = new ResourceDictionary();
             dict.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
             Application.Current.Resources.MergedDictionaries.Add(dict);
+        }
+
+        public ClipWhiteControl()
+        {
+            PointSet = new List<Point>();
         }
 
 

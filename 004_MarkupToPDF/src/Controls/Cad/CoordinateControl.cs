@@ -493,9 +493,6 @@ new PropertyChangedCallback(OnSetCansvasChanged)));
                 arcGeometry.Figures = new PathFigureCollection();
                 arcGeometry.Figures.Add(arc);
 
-                // FillColor is cleared on every rebuild whatever Paint is, so a fill set
-                // beforehand never survives a redraw.
-                this.FillColor = null;
                 this.PathData = arcGeometry;
                 this.ApplyOverViewData();
             }
@@ -524,6 +521,11 @@ new PropertyChangedCallback(OnSetCansvasChanged)));
             dic.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
             Application.Current.Resources.MergedDictionaries.Add(dic);
 
+        }
+
+        public CoordinateControl()
+        {
+            PointSet = new List<Point>();
         }
 
         /// <summary>

@@ -502,8 +502,6 @@ namespace MarkupToPDF.Controls.Cad
                 pathGeometry.Figures = new PathFigureCollection();
                 pathGeometry.Figures.Add(insideWhite);
 
-                // FillColor is cleared on every redraw, whichever Paint state was handled above.
-                FillColor = null;
                 PathData = pathGeometry;
 
                 ApplyOverViewData();
@@ -535,6 +533,11 @@ namespace MarkupToPDF.Controls.Cad
             dict.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
             Application.Current.Resources.MergedDictionaries.Add(dict);
 
+        }
+
+        public InsideWhiteControl()
+        {
+            PointSet = new List<Point>();
         }
 
         /// <summary>

@@ -80,8 +80,7 @@ namespace MarkupToPDF.Controls.Cad
             AngleProperty =
       DependencyProperty.Register("Angle", typeof(double), typeof(OverlapWhiteControl),
       new PropertyMetadata(0.0, new PropertyChangedCallback(AngleValueChanged)));
-            // Every control that keeps this default shares the same list. A control that fills
-            // PointSet without first assigning its own list changes it for all of them.
+            // Each control gets its own PointSet list in its constructor.
             PointSetProperty =
       DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(OverlapWhiteControl),
       new PropertyMetadata(new List<Point>()));
@@ -96,6 +95,11 @@ namespace MarkupToPDF.Controls.Cad
             ResourceDictionary dic = new ResourceDictionary();
             dic.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
             Application.Current.Resources.MergedDictionaries.Add(dic);
+        }
+
+        public OverlapWhiteControl()
+        {
+            PointSet = new List<Point>();
         }
         public static readonly DependencyProperty UserIDProperty;
         public MouseMode mousemode
@@ -464,9 +468,6 @@ namespace MarkupToPDF.Controls.Cad
                 PathGeometry pthGeo = new PathGeometry();
                 pthGeo.Figures = new PathFigureCollection();
                 pthGeo.Figures.Add(pthFigure);
-                // FillColor is cleared on every redraw whatever Paint holds, so a fill colour set
-                // earlier does not survive one.
-                FillColor = null;
                 PathData = pthGeo;
                 ApplyOverViewData();
             }

@@ -20,8 +20,8 @@ namespace MarkupToPDF.Controls.Etc
 		public static readonly DependencyProperty IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(bool), typeof(DateControl), new FrameworkPropertyMetadata(false, IsSelectedChanged));
 		public static readonly DependencyProperty ControlTypeProperty = DependencyProperty.Register("ControlType", typeof(global::MarkupToPDF.Controls.Common.ControlType), typeof(DateControl), new FrameworkPropertyMetadata(global::MarkupToPDF.Controls.Common.ControlType.Date));
 		public static readonly DependencyProperty OverViewPathDataProperty = DependencyProperty.Register("OverViewPathData", typeof(Geometry), typeof(DateControl), null);
-		public static readonly DependencyProperty OverViewStartPointProperty = DependencyProperty.Register("OverViewStartPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(null));
-		public static readonly DependencyProperty OverViewEndPointProperty = DependencyProperty.Register("OverViewEndPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(null));
+		public static readonly DependencyProperty OverViewStartPointProperty = DependencyProperty.Register("OverViewStartPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(new Point(0, 0)));
+		public static readonly DependencyProperty OverViewEndPointProperty = DependencyProperty.Register("OverViewEndPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(new Point(0, 0)));
 		public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(DateControl), new PropertyMetadata(null));
 		public static readonly DependencyProperty UserIDProperty = DependencyProperty.Register("UserID", typeof(string), typeof(DateControl), new PropertyMetadata(null));
 		public static readonly DependencyProperty FontColorProperty = DependencyProperty.Register("FontColor", typeof(SolidColorBrush), typeof(DateControl), new PropertyMetadata(new SolidColorBrush(Colors.Red)));
@@ -30,8 +30,7 @@ namespace MarkupToPDF.Controls.Etc
 		public static readonly DependencyProperty LineSizeProperty = DependencyProperty.Register("LineSize", typeof(double), typeof(DateControl), new PropertyMetadata(3.0));
 		public static readonly DependencyProperty TopRightPointProperty = DependencyProperty.Register("TopRightPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(new Point(0, 0), TRPointValueChanged));
 		/// <summary>
-		/// The default list is one instance shared by every DateControl that has not been given its
-		/// own list. Assign a new list instead of adding points to the default.
+		/// Each DateControl gets its own list in its constructor.
 		/// </summary>
 		public static readonly DependencyProperty PointSetProperty = DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(DateControl), new PropertyMetadata(new List<Point>()));
 		public static readonly DependencyProperty LeftBottomPointProperty = DependencyProperty.Register("LeftBottomPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(new Point(0, 0), LBPointValueChanged));
@@ -72,6 +71,7 @@ namespace MarkupToPDF.Controls.Etc
 		public DateControl()
 		{
 			DefaultStyleKey = typeof(DateControl);
+			PointSet = new List<Point>();
 		}
 		#endregion
 		#region DependencyProperty CLR접근자 & 프로퍼티 이벤트 핸들러

@@ -53,8 +53,7 @@ namespace MarkupToPDF.Controls.Etc
 
             StartPointProperty = DependencyProperty.Register("StartPoint", typeof(Point), typeof(ImgControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(PointValueChanged)));
             EndPointProperty = DependencyProperty.Register("EndPoint", typeof(Point), typeof(ImgControl), new PropertyMetadata(new Point(100, 100), new PropertyChangedCallback(PointValueChanged)));
-            // This default list is a single instance shared by every control that never assigns
-            // PointSet.
+            // Each control gets its own PointSet list in its constructor.
             PointSetProperty = DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(ImgControl), new PropertyMetadata(new List<Point>()));
             
             TopRightPointProperty = DependencyProperty.Register("TopRightPoint", typeof(Point), typeof(ImgControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(PointValueChanged)));
@@ -77,6 +76,7 @@ namespace MarkupToPDF.Controls.Etc
         public ImgControl()
         {
             this.DefaultStyleKey = typeof(ImgControl);
+            this.PointSet = new List<Point>();
         }
 
         /// <summary>

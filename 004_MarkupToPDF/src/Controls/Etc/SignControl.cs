@@ -60,6 +60,11 @@ namespace MarkupToPDF.Controls.Etc
 
 
         }
+
+        public SignControl()
+        {
+            PointSet = new List<Point>();
+        }
         /// <summary>
         /// GC
         /// </summary>

@@ -66,6 +66,11 @@ namespace MarkupToPDF.Controls.Etc
 
         }
 
+        public SymControl()
+        {
+            PointSet = new List<Point>();
+        }
+
         /// <summary>
         /// GC
         /// </summary>

@@ -134,6 +134,11 @@ namespace MarkupToPDF.Controls.Etc
             Debug.WriteLine("resource Count :" + Application.Current.Resources.MergedDictionaries.Count);
         }
 
+        public SymControlN()
+        {
+            PointSet = new List<Point>();
+        }
+
         /// <summary>
         /// PropertyChanged is raised only when the value actually differs.
         /// </summary>
@@ -334,7 +339,6 @@ namespace MarkupToPDF.Controls.Etc
             };
 
             Point center = global::MarkupToPDF.Controls.Common.MathSet.FindCentroid(figureStrings);
-            double Angle = 0;
             PathFigure myPathFigure = new PathFigure();
             myPathFigure.StartPoint = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, StartPoint, Angle);
 

@@ -89,9 +89,8 @@ namespace MarkupToPDF.Controls.Line
                 typeof(ArcControl), new PropertyMetadata(new Point(0, 0), PointValueChanged));
 
 
-            // The default list is one instance shared by all controls, so assign a new list rather
-            // than adding to the default. Changing its contents in place raises no change
-            // callback.
+            // Each control gets its own list in its constructor. Changing its contents in place
+            // raises no change callback.
             PointSetProperty = DependencyProperty.Register("PointSet"
                 , typeof(List<Point>), typeof(ArcControl)
                 , new PropertyMetadata(new List<Point>(), PointValueChanged));
@@ -137,6 +136,7 @@ namespace MarkupToPDF.Controls.Line
         public ArcControl()
         {
             this.DefaultStyleKey = typeof(ArcControl);
+            this.PointSet = new List<Point>();
         }
         /// <summary>
         /// 플러그인 종료 혹은 포커스 해제 시 Dispose() 실행

@@ -90,8 +90,7 @@ namespace MarkupToPDF.Controls.Line
             StartPointProperty = DependencyProperty.Register("StartPoint", typeof(Point), typeof(ArrowArcControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(ArrowArcControl.PointValueChanged)));
             MidPointProperty = DependencyProperty.Register("MidPoint", typeof(Point), typeof(ArrowArcControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(ArrowArcControl.PointValueChanged)));
             EndPointProperty = DependencyProperty.Register("EndPoint", typeof(Point), typeof(ArrowArcControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(ArrowArcControl.PointValueChanged)));
-            // A default value is shared, so every control that has not assigned its own PointSet
-            // uses this same list instance.
+            // Each control gets its own PointSet list in its constructor.
             PointSetProperty = DependencyProperty.Register(
                 "PointSet",
                 typeof(List<Point>),
@@ -142,6 +141,7 @@ namespace MarkupToPDF.Controls.Line
         public ArrowArcControl()
         {
             this.DefaultStyleKey = typeof(ArrowArcControl);
+            this.PointSet = new List<Point>();
         }
 
         #endregion //constructor
@@ -417,6 +417,9 @@ namespace MarkupToPDF.Controls.Line
             this.ApplyTemplate();
 
             Base_ArcPath.StrokeDashArray.Clear();
+            // The group is reused across calls. Clearing it here leaves only the curve and the
+            // two arrowheads that are added below.
+            instanceGroup.Children.Clear();
             if (DashSize != null)
             {
                 foreach (var item in DashSize)
@@ -424,9 +427,6 @@ namespace MarkupToPDF.Controls.Line
                     Base_ArcPath.StrokeDashArray.Add(item);
                 }
                 Base_ArcPath.StrokeDashCap = PenLineCap.Square;
-                // The group is reused across calls. Clearing it here leaves only the curve and the
-                // two arrowheads that are added below.
-                instanceGroup.Children.Clear();
             }
             PathFigure pathFigure = new PathFigure();
             pathFigure.StartPoint = StartPoint;

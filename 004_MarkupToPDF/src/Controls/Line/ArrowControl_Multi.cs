@@ -79,6 +79,7 @@ namespace MarkupToPDF.Controls.Line
         public ArrowControl_Multi()
         {
             this.DefaultStyleKey = typeof(ArrowControl_Multi);
+            this.PointSet = new List<Point>();
         }
 
         public static void IsSelectedChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)

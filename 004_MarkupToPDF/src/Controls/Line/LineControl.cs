@@ -64,6 +64,7 @@ namespace MarkupToPDF.Controls.Line
 		public LineControl()
 		{
 			this.DefaultStyleKey = typeof(LineControl);
+			this.PointSet = new List<Point>();
 		}
 
 		#endregion
@@ -111,7 +112,7 @@ namespace MarkupToPDF.Controls.Line
 			DependencyProperty.Register("EndPoint", typeof(Point), typeof(LineControl), new PropertyMetadata(new Point(100, 100), PointValueChanged));
 
 		/// <summary>
-		/// This default list is one instance shared by every control that never sets its own.
+		/// Each control gets its own list in its constructor.
 		/// Replacing PointSet redraws; adding to or changing the list in place does not.
 		/// </summary>
 		public static readonly DependencyProperty PointSetProperty =

@@ -26,6 +26,8 @@ namespace MarkupToPDF.Controls.Polygon
             // DefaultStyleKey ties each instance to the theme style registered in the static
             // constructor.
             DefaultStyleKey = typeof(InkControl);
+            PointSet = new List<Point>();
+            PointC = new List<StylusPointSet>();
         }
         #region DependencyProperty
         public static readonly DependencyProperty UserIDProperty = DependencyProperty.Register("UserID", typeof(string), typeof(InkControl), new PropertyMetadata(null));
@@ -56,8 +58,7 @@ namespace MarkupToPDF.Controls.Polygon
             DependencyProperty.Register("EndPoint", typeof(Point),
                 typeof(InkControl), new PropertyMetadata(new Point(100, 100), PointValueChanged));
         /// <summary>
-        /// The default List&lt;Point&gt; is created once and shared by every instance that has not
-        /// assigned its own list. Assign a new list before mutating it.
+        /// Each instance gets its own list in the constructor, as it does for PointC.
         /// </summary>
         public static readonly DependencyProperty PointSetProperty =
             DependencyProperty.Register("PointSet", typeof(List<Point>),
@@ -489,10 +490,9 @@ namespace MarkupToPDF.Controls.Polygon
         /// </summary>
         public void updateControl()
         {
-            // A fresh list is assigned before AddRange. This is needed because the registered
-            // default List<Point> is one instance shared by every InkControl. AddRange itself
-            // raises no change notification. The geometry is rebuilt through the setter above and
-            // through the StartPoint and EndPoint assignments below.
+            // A fresh list is assigned before AddRange, so points of an earlier call are not kept.
+            // AddRange itself raises no change notification. The geometry is rebuilt through the
+            // setter above and through the StartPoint and EndPoint assignments below.
             PointSet = new List<Point>();
             foreach (StylusPointSet item in PointC)
             {
@@ -561,12 +561,15 @@ namespace MarkupToPDF.Controls.Polygon
                     {
                         polyLineSegment.Points.Add(item);
                     }
-                    // First() and Last() throw on an empty PointSet. Assigning StartPoint or
-                    // EndPoint to a different value raises PointValueChanged, which calls
-                    // SetPolyPath again before this call finishes.
-                    StartPoint = polyLineSegment.Points.First();
-                    pathFigure.StartPoint = StartPoint;
-                    EndPoint = polyLineSegment.Points.Last();
+                    // An empty PointSet keeps StartPoint and EndPoint and gives an empty figure.
+                    // Assigning StartPoint or EndPoint to a different value raises
+                    // PointValueChanged, which calls SetPolyPath again before this call finishes.
+                    if (polyLineSegment.Points.Count > 0)
+                    {
+                        StartPoint = polyLineSegment.Points.First();
+                        pathFigure.StartPoint = StartPoint;
+                        EndPoint = polyLineSegment.Points.Last();
+                    }
                     pathFigure.Segments.Add(polyLineSegment);
                     pathGeometry.Figures.Add(pathFigure);
 

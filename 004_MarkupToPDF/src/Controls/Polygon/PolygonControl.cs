@@ -110,6 +110,7 @@ namespace MarkupToPDF.Controls.Polygon
 		{
 
 			DefaultStyleKey = typeof(PolygonControl);
+			PointSet = new List<Point>();
 		}
 
 		public override void OnApplyTemplate()
@@ -476,7 +477,6 @@ namespace MarkupToPDF.Controls.Polygon
 				PathGeometry myPathGeometry = new PathGeometry();
 				PathFigure myPathFigure = new PathFigure();
 				PolyLineSegment myLineSegment = new PolyLineSegment();
-				// An empty PointSet leaves no points, so First() below throws.
 				foreach (Point item in PointSet)
 				{
 					myLineSegment.Points.Add(item);
@@ -485,11 +485,15 @@ namespace MarkupToPDF.Controls.Polygon
 				// The first point is both the figure start and the first segment point, which
 				// gives a zero-length first segment. Assigning StartPoint and EndPoint re-enters
 				// SetPolyPath through PointValueChanged when either value changes. WPF skips the
-				// callback when the value is equal, so that second pass goes no further.
-				StartPoint = myLineSegment.Points.First();
-				myPathFigure.StartPoint = StartPoint;
+				// callback when the value is equal, so that second pass goes no further. An empty
+				// PointSet keeps StartPoint and EndPoint and gives an empty figure.
+				if (myLineSegment.Points.Count > 0)
+				{
+					StartPoint = myLineSegment.Points.First();
+					myPathFigure.StartPoint = StartPoint;
 
-				EndPoint = myLineSegment.Points.Last();
+					EndPoint = myLineSegment.Points.Last();
+				}
 				// The figure is left open. WPF still fills an open figure as though it were
 				// closed, so a fill covers the polygon area.
 				myPathFigure.Segments.Add(myLineSegment);

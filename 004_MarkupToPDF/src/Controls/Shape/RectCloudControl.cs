@@ -213,7 +213,7 @@ new PropertyChangedCallback(PointValueChanged)));
         new PropertyMetadata(new List<Point>(), new PropertyChangedCallback(PointValueChanged)));
 
         public static readonly DependencyProperty AngleProperty =
-DependencyProperty.Register("AngleValue", typeof(double), typeof(RectCloudControl),
+DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
         new PropertyMetadata(0.0, new PropertyChangedCallback(PointValueChanged)));
 
         public static readonly DependencyProperty CenterXProperty =
@@ -238,6 +238,11 @@ DependencyProperty.Register("AngleValue", typeof(double), typeof(RectCloudContro
             ResourceDictionary resourceDictionaryContorlStyle = new ResourceDictionary();
             resourceDictionaryContorlStyle.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
             Application.Current.Resources.MergedDictionaries.Add(resourceDictionaryContorlStyle);
+        }
+
+        public RectCloudControl()
+        {
+            PointSet = new List<Point>();
         }
 
         public static void PointValueChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)

@@ -577,8 +577,7 @@ namespace MarkupToPDF.Controls.Shape
             #endregion
 
             #region PointSetProperty
-            // This default list is one instance shared by every control that has not been given
-            // its own PointSet.
+            // Each control gets its own PointSet list in its constructor.
             PointSetProperty =
                 DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(RectangleControl), new PropertyMetadata(new List<Point>()));
             #endregion
@@ -598,6 +597,11 @@ namespace MarkupToPDF.Controls.Shape
             ResourceDictionary dict = new ResourceDictionary();
             dict.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
             Application.Current.Resources.MergedDictionaries.Add(dict);
+        }
+
+        public RectangleControl()
+        {
+            PointSet = new List<Point>();
         }
 
         /// <summary>

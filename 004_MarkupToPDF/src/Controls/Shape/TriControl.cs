@@ -87,8 +87,7 @@ namespace MarkupToPDF.Controls.Shape
 
         /// <summary>
         /// Only assigning a new list fires the callback; adding to or editing the current list does
-        /// not redraw. The default list instance is shared by every control that has not assigned
-        /// its own.
+        /// not redraw. Each control gets its own list in its constructor.
         /// </summary>
         public static readonly DependencyProperty PointSetProperty = DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(TriControl), new PropertyMetadata(new List<Point>(), new PropertyChangedCallback(PointValueChanged)));
         public static readonly DependencyProperty AngleProperty = DependencyProperty.Register("Angle", typeof(double), typeof(TriControl), new PropertyMetadata((double)0, new PropertyChangedCallback(AngleValueChanged)));
@@ -105,6 +104,11 @@ namespace MarkupToPDF.Controls.Shape
             ResourceDictionary res = new ResourceDictionary() { Source = new System.Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute) };
             
             Application.Current.Resources.MergedDictionaries.Add(res);
+        }
+
+        public TriControl()
+        {
+            PointSet = new List<Point>();
         }
 
         public SolidColorBrush FillColor

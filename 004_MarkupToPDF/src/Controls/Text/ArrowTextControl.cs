@@ -146,7 +146,7 @@ namespace MarkupToPDF.Controls.Text
 
         public static readonly DependencyProperty BorderSizeProperty =
              DependencyProperty.Register("BorderSize", typeof(Thickness), typeof(ArrowTextControl),
-             new PropertyMetadata(null));
+             new PropertyMetadata(new Thickness()));
 
         public static readonly DependencyProperty ArrowTextProperty =
              DependencyProperty.Register("ArrowText", typeof(string), typeof(ArrowTextControl),
@@ -172,11 +172,11 @@ namespace MarkupToPDF.Controls.Text
 
         public static readonly DependencyProperty OverViewStartPointProperty =
               DependencyProperty.Register("OverViewStartPoint", typeof(Point), typeof(ArrowTextControl),
-              new PropertyMetadata(null));
+              new PropertyMetadata(new Point(0d, 0d)));
 
         public static readonly DependencyProperty OverViewEndPointProperty =
               DependencyProperty.Register("OverViewEndPoint", typeof(Point), typeof(ArrowTextControl),
-              new PropertyMetadata(null));
+              new PropertyMetadata(new Point(0d, 0d)));
 
         public static readonly DependencyProperty TextBoxVisibilityProperty =
              DependencyProperty.Register("TextBoxVisibility", typeof(Visibility), typeof(ArrowTextControl),
@@ -218,6 +218,7 @@ namespace MarkupToPDF.Controls.Text
         public ArrowTextControl()
         {
             this.DefaultStyleKey = typeof(ArrowTextControl);
+            this.PointSet = new List<Point>();
         }
 
         /// <summary>
@@ -960,11 +961,13 @@ namespace MarkupToPDF.Controls.Text
             inter.Add(new Point((Canvas.GetLeft(Base_TextBox)) + BoxWidth, Canvas.GetTop(Base_TextBox) + BoxHeight));
             if (isTrans)
             {
-                // Only an absolute angle that prints exactly as "90" or "270" swaps the
-                // candidates. 180, 45 or 90.5 keep the unrotated set, and -90 is treated as 90.
-                switch (Math.Abs(Angle).ToString())
+                // The cloud path turns by Angle, clockwise on screen, so the switch uses the
+                // opposite turn, 360 - Angle, wrapped to 0..360: Angle -90 or 270 gives "90",
+                // and Angle 90 or -270 gives "270". Any other angle, such as 180, 45 or 90.5,
+                // keeps the unrotated set.
+                switch (((360 - Angle) % 360).ToString())
                 {
-                    // At 90 degrees the box is laid out upward and rightward from its anchor, with
+                    // At "90" the box is laid out upward and rightward from its anchor, with
                     // BoxWidth along -Y and BoxHeight along +X. Example: anchor (100,200), width
                     // 80 and height 30 give a far corner of (130,120).
                     case "90":
@@ -978,7 +981,7 @@ namespace MarkupToPDF.Controls.Text
                         inter.Add(new Point((Canvas.GetLeft(Base_TextBox)) + BoxHeight, Canvas.GetTop(Base_TextBox) - BoxWidth));
                         inter.Add(new Point((Canvas.GetLeft(Base_TextBox)) + BoxHeight / 2, Canvas.GetTop(Base_TextBox) - BoxWidth));
                         break;
-                    // At 270 the box runs downward and leftward, with BoxWidth along +Y and
+                    // At "270" the box runs downward and leftward, with BoxWidth along +Y and
                     // BoxHeight along -X, so the same box reaches (70,280).
                     case "270":
                         inter.Clear();
@@ -1000,7 +1003,7 @@ namespace MarkupToPDF.Controls.Text
             }
             else
             {
-                switch (Math.Abs(Angle).ToString())
+                switch (((360 - Angle) % 360).ToString())
                 {
                     case "90":
                         inter.Clear();

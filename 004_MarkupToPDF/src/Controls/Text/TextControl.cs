@@ -160,6 +160,7 @@ namespace MarkupToPDF.Controls.Text
         public TextControl()
         {
             this.DefaultStyleKey = typeof(TextControl);
+            this.PointSet = new List<Point>();
         }
 
         static TextControl()
@@ -208,8 +209,7 @@ namespace MarkupToPDF.Controls.Text
             LineSizeProperty = DependencyProperty.Register("LineSize", typeof(Thickness), typeof(TextControl),
                                                 new PropertyMetadata(new Thickness(4))); // 선 굵기 기본값 4
 
-            // This default list is one instance shared by every control that has not been given
-            // its own list.
+            // Each control gets its own list in its constructor.
             PointSetProperty = DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(TextControl),
                                                             new PropertyMetadata(new List<Point>()));
 
