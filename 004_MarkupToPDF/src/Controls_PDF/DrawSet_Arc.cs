@@ -47,9 +47,8 @@ namespace MarkupToPDF.Controls_PDF
                 contentByte.CurveTo((float)p1.X, (float)p1.Y, (float)p2.X, (float)p2.Y - 10f, (float)p3.X, (float)p3.Y);
             }
 
-            // The path is stroked before ClosePath, so the end points stay unjoined.
+            // The path is stroked open, so the end points stay unjoined.
             contentByte.Stroke();
-            contentByte.ClosePath();
 
             contentByte.RestoreState();
 

@@ -43,7 +43,6 @@ namespace MarkupToPDF.Controls_PDF
             double dy = (p1.Y - p2.Y) / distance;
             Point pt2 = MathSet.RotateAbout(new Point(0, 0), new Point(dx, dy), 90);
             contentByte.NewPath();
-            contentByte.MoveTo((float)p1.X, (float)p1.Y);
 
             // Keeps the head at least 0.9 long and 0.6 wide even for hairline strokes; the stroke
             // width itself is already set above.
@@ -52,8 +51,9 @@ namespace MarkupToPDF.Controls_PDF
             // Head corners sit 3*lineSize back from p1 and 1*lineSize to each side, e.g. lineSize
             // 2 gives a head 6 deep and 4 wide.
             contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * 1 * lineSize, p1.Y - dy * 3 *lineSize - pt2.Y * 1 * lineSize);
+            contentByte.LineTo(p1.X, p1.Y);
             contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * 1 * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * 1 * lineSize);
-            contentByte.LineTo(p1.X - dx * 3 * lineSize - pt2.X * 1 * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * 1 * lineSize);
+            contentByte.MoveTo((float)p1.X, (float)p1.Y);
 
             // The control point is pushed 10 units up or down off p2 so the curve bows and does
             // not collapse into straight segments.
@@ -65,7 +65,7 @@ namespace MarkupToPDF.Controls_PDF
             {
                 contentByte.CurveTo((float)p1.X, (float)p1.Y, (float)p2.X, (float)p2.Y - 10f, (float)p3.X, (float)p3.Y);
             }
-            contentByte.ClosePathStroke();
+            contentByte.Stroke();
 
             contentByte.RestoreState();
 

@@ -19,6 +19,7 @@ namespace MarkupToPDF.Controls_PDF
 
             iTextSharp.text.pdf.PdfGState gState = new iTextSharp.text.pdf.PdfGState();
             gState.StrokeOpacity = (float)(opac);
+            gState.FillOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
             iTextSharp.text.Rectangle pageSize = contentByte.PdfDocument.PageSize;

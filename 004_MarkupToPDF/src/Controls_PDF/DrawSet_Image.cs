@@ -137,7 +137,7 @@ namespace MarkupToPDF.Controls_PDF
             imgSource.SetAbsolutePosition((float)startPoint.X, (float)startPoint.Y - rect.Height);
 
             iTextSharp.awt.geom.AffineTransform MrTransform = new iTextSharp.awt.geom.AffineTransform();
-            MrTransform.Rotate(Angle * -1, startPoint.X, startPoint.Y);
+            MrTransform.Rotate(Math.PI * Angle * -1 / 180, startPoint.X, startPoint.Y);
             contentByte.Transform(MrTransform);
 
             PdfGState gState = new PdfGState();
@@ -152,10 +152,11 @@ namespace MarkupToPDF.Controls_PDF
         {
             HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(uri);
             req.AllowWriteStreamBuffering = true;
-            WebResponse response = req.GetResponse();
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(response.GetResponseStream());
-            response.Close();
-            return img;
+            using (WebResponse response = req.GetResponse())
+            {
+                iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(response.GetResponseStream());
+                return img;
+            }
         }
     }
 }

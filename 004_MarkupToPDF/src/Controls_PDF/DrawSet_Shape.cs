@@ -71,7 +71,6 @@ namespace MarkupToPDF.Controls_PDF
             PaintFill(contentByte, PaintStyle, bs, opac);
 
             contentByte.RestoreState();
-            contentByte.ClosePath();
         }
 
         /// <summary>
@@ -105,9 +104,10 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.SetLineWidth((float)lineSize);
             contentByte.NewPath();
 
-            foreach (System.Windows.Point p in points)
+            for (int i = 0; i < points.Count; i++)
             {
-                if (p == points.First())
+                System.Windows.Point p = points[i];
+                if (i == 0)
                 {
                     contentByte.MoveTo((float)p.X, (float)p.Y);
                 }
@@ -118,7 +118,7 @@ namespace MarkupToPDF.Controls_PDF
 
                 // Drawing back to the first point after the last one closes the polygon before
                 // PaintFill strokes or fills it.
-                if (p == points.Last())
+                if (i == points.Count - 1)
                 {
                     contentByte.LineTo((float)points.First().X, (float)points.First().Y);
                 }
@@ -182,7 +182,8 @@ namespace MarkupToPDF.Controls_PDF
 
         /// <summary>
         /// Paints the current path. Highlight takes priority and fills it yellow at 0.7 opacity.
-        /// Otherwise Fill, Hatch and an outline stroke are applied one after another.
+        /// Otherwise Fill, or else Hatch, fills it and also strokes it when Outline is set; Outline
+        /// or None alone only strokes it.
         /// </summary>
         public static void PaintFill(PdfContentByte contentByte, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, BaseColor bs, double opacity)
         {
@@ -217,12 +218,18 @@ namespace MarkupToPDF.Controls_PDF
                     contentByte.SetGState(textupGState);
 
                     contentByte.SetColorFill(bs);
-                    contentByte.Fill();
+                    if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Outline) == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
+                    {
+                        contentByte.SetColorStroke(bs);
+                        contentByte.ClosePathFillStroke();
+                    }
+                    else
+                        contentByte.Fill();
                 }
 
 
                 //21.01.13 Pattern10,11,12,13,14,15번
-                if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Hatch) == global::MarkupToPDF.Controls.Common.PaintSet.Hatch)
+                else if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Hatch) == global::MarkupToPDF.Controls.Common.PaintSet.Hatch)
                 {
                     // The hatch cell is an 8 by 8 tile repeated every 6 units, so neighboring
                     // tiles overlap; the diagonal runs past the tile and is clipped to it.

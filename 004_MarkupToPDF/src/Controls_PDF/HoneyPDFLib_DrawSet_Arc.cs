@@ -57,7 +57,6 @@ namespace MarkupToPDF.Controls_PDF
                 contentByte.CurveTo((float)p1.X, (float)p1.Y, (float)(p2.X), (float)(p2.Y + 10), (float)(p3.X), (float)(p3.Y));
             }
             contentByte.Stroke();
-            contentByte.ClosePath();
             // 完成繪圖
             contentByte.RestoreState();
 

@@ -26,6 +26,7 @@ namespace MarkupToPDF.Controls_PDF
             iTextSharp.text.pdf.PdfGState gState = new iTextSharp.text.pdf.PdfGState();
 
             gState.StrokeOpacity = (float)opac;  // 設定線條透明度
+            gState.FillOpacity = (float)opac;
             contentByte.SetGState(gState);
 
             iTextSharp.text.Rectangle rec = contentByte.PdfDocument.PageSize;
@@ -171,7 +172,7 @@ namespace MarkupToPDF.Controls_PDF
             iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SetColorFill(colors);
             contentByte.SetColorStroke(colors);
-            contentByte.SetLineWidth(lineSize - 2f);
+            contentByte.SetLineWidth(Math.Max(lineSize - 2f, 0f));
 
             // Here the angle runs from p1 to p2, the opposite of the arrow methods, and is used
             // unrotated.

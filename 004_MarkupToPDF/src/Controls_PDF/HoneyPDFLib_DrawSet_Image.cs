@@ -114,13 +114,13 @@ namespace MarkupToPDF.Controls_PDF
             HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(uri);
             // Buffering lets the request be resent without the caller supplying the body again.
             webRequest.AllowWriteStreamBuffering = true;
-            WebResponse webResponse = webRequest.GetResponse();
+            using (WebResponse webResponse = webRequest.GetResponse())
+            {
+                // The image is read in full here, so the response can be closed right after.
+                iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(webResponse.GetResponseStream());
 
-            // The image is read in full here, so the response can be closed right after.
-            iTextSharp.text.Image image = iTextSharp.text.Image.GetInstance(webResponse.GetResponseStream());
-
-            webResponse.Close();
-            return image;
+                return image;
+            }
         }
 
         #endregion

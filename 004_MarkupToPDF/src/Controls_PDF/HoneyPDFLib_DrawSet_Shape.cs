@@ -67,7 +67,6 @@ namespace MarkupToPDF.Controls_PDF
             PaintFill(contentByte, PaintStyle, bs);
 
             contentByte.RestoreState();
-            contentByte.ClosePath();
         }
 
         #endregion
@@ -100,11 +99,10 @@ namespace MarkupToPDF.Controls_PDF
             }
             contentByte.SetLineWidth((float)lineSize - 2);
             contentByte.NewPath();
-            // Equality is by value, so repeated coordinates matching the first or last point also
-            // trigger the move or the closing line.
-            foreach (var item in points)
+            for (int i = 0; i < points.Count; i++)
             {
-                if (item == points.First())
+                var item = points[i];
+                if (i == 0)
                 {
                     contentByte.MoveTo((float)item.X, (float)item.Y);
                 }
@@ -112,7 +110,7 @@ namespace MarkupToPDF.Controls_PDF
                 {
                     contentByte.LineTo((float)item.X, (float)item.Y);
                 }
-                if (item == points.Last())
+                if (i == points.Count - 1)
                 {
                     contentByte.LineTo((float)points.First().X, (float)points.First().Y);
                 }
@@ -196,7 +194,6 @@ namespace MarkupToPDF.Controls_PDF
                     contentByte.SetColorFill(patternFillColor);
                     // The fill colour is the pattern, while the outline keeps the stroke colour
                     // set by the caller.
-                    contentByte.FillStroke();
                     contentByte.ClosePathFillStroke();
                     break;
                 // None only closes and strokes the outline; any value not listed draws nothing and

@@ -120,6 +120,14 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.SetLineWidth((float)(lineSize - 2));
             System.Windows.Point centroid = MathSet.FindCentroid(points);
 
+            #region 旋轉,調整
+            Matrix m = new Matrix();
+            // The rotation pivots on points[1], so at least two points are required. The Matrix is
+            // a System.Drawing matrix, and it is applied before the cloud path is built.
+            m.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(points.ToList()[1].X), (float)(points.ToList()[1].Y)));
+            contentByte.Transform(m);
+            #endregion
+
             contentByte.NewPath();
 
             double orientation = MathSet.AreaOf(points);
@@ -141,15 +149,6 @@ namespace MarkupToPDF.Controls_PDF
             System.Windows.Point tTemp = points.First<System.Windows.Point>();
             boundAngle = returnAngle(points[points.Count - 1], ref tTemp) + fixAngle;
             GenerateLineWithCloud(points[points.Count - 1], points[0], arcLength, contentByte, boundAngle, fixAngle);
-            #endregion
-
-            #region 旋轉,調整
-            Matrix m = new Matrix();
-            // The rotation pivots on points[1], so at least two points are required. The Matrix is
-            // a System.Drawing matrix, and it is applied after the cloud path has already been
-            // built.
-            m.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(points.ToList()[1].X), (float)(points.ToList()[1].Y)));
-            contentByte.Transform(m);
             #endregion
 
             // 如果有填滿顏色
@@ -237,12 +236,11 @@ namespace MarkupToPDF.Controls_PDF
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gFill);
-                    contentByte.NewPath();
-                    contentByte.Rectangle(Rect2.Left, Rect2.Bottom, Rect2.Width, Rect2.Height);
-
                     Matrix r = new Matrix();
                     r.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)sp.X, (float)sp.Y));
                     contentByte.Transform(r);
+                    contentByte.NewPath();
+                    contentByte.Rectangle(Rect2.Left, Rect2.Bottom, Rect2.Width, Rect2.Height);
                     contentByte.ClosePathFillStroke();
                     contentByte.RestoreState();
                     // The state is saved again straight after the restore, so the
@@ -293,13 +291,12 @@ namespace MarkupToPDF.Controls_PDF
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gState);
-                    contentByte.NewPath();
-                    contentByte.Rectangle(Rect2.Left,Rect2.Bottom, Rect2.Width, Rect2.Height);
-                    contentByte.ClosePath();
-
                     Matrix m = new Matrix();
                     m.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)sp.X, (float)sp.Y));
                     contentByte.Transform(m);
+                    contentByte.NewPath();
+                    contentByte.Rectangle(Rect2.Left,Rect2.Bottom, Rect2.Width, Rect2.Height);
+                    contentByte.ClosePath();
                     contentByte.Fill();
                     contentByte.RestoreState();
                     contentByte.SaveState();
@@ -348,7 +345,7 @@ namespace MarkupToPDF.Controls_PDF
 
             font.Size -= (float)0.3;
             ct.SetText(new iTextSharp.text.Phrase(new iTextSharp.text.Chunk(text, font)));
-            ct.Alignment = Element.ALIGN_MIDDLE;
+            ct.Alignment = Element.ALIGN_LEFT;
             // Leading is one unit more than the font size after scaling, which gives tight
             // single-line spacing.
             ct.SetLeading(font.CalculatedSize + 1, ct.MultipliedLeading);
@@ -392,12 +389,11 @@ namespace MarkupToPDF.Controls_PDF
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gFill);
-                    contentByte.NewPath();
-                    contentByte.Rectangle(Rect2.Left, Rect2.Bottom, Rect2.Width, Rect2.Height);
-
                     Matrix r = new Matrix();
                     r.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)sp.X, (float)sp.Y));
                     contentByte.Transform(r);
+                    contentByte.NewPath();
+                    contentByte.Rectangle(Rect2.Left, Rect2.Bottom, Rect2.Width, Rect2.Height);
                     contentByte.ClosePathFillStroke();
                     contentByte.RestoreState();
                     contentByte.SaveState();
@@ -438,13 +434,12 @@ namespace MarkupToPDF.Controls_PDF
 
                     contentByte.SetColorStroke(iColor);
                     contentByte.SetGState(gState);
-                    contentByte.NewPath();
-                    contentByte.Rectangle(Rect2.Left, Rect2.Bottom, Rect2.Width, Rect2.Height);
-                    contentByte.ClosePath();
-
                     Matrix m = new Matrix();
                     m.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)sp.X, (float)sp.Y));
                     contentByte.Transform(m);
+                    contentByte.NewPath();
+                    contentByte.Rectangle(Rect2.Left, Rect2.Bottom, Rect2.Width, Rect2.Height);
+                    contentByte.ClosePath();
                     contentByte.Fill();
                     contentByte.RestoreState();
                     contentByte.SaveState();
@@ -503,7 +498,7 @@ namespace MarkupToPDF.Controls_PDF
 
             font.Size -= (float)0.3;
             ct.SetText(new iTextSharp.text.Phrase(new iTextSharp.text.Chunk(text, font)));
-            ct.Alignment = Element.ALIGN_MIDDLE;
+            ct.Alignment = Element.ALIGN_LEFT;
             ct.SetLeading(font.CalculatedSize + 1, ct.MultipliedLeading);
             Rectangle rect;
 
@@ -662,6 +657,7 @@ namespace MarkupToPDF.Controls_PDF
                 // build tRect.
                 m.RotateAt((float)angle * -1, new System.Drawing.PointF((float)MiddlePoint.X, (float)MiddlePoint.Y));
                 contentByte.Transform(m);
+                m.Dispose();
 
                 PdfGState gState = new PdfGState();
                 gState.FillOpacity = (float)opac;
@@ -678,6 +674,7 @@ namespace MarkupToPDF.Controls_PDF
                 IsExceptionHappen = true;
                 contentByte.RestoreState();
                 pdfTemplate.EndText();
+                throw;
             }
 
             if (!IsExceptionHappen)

@@ -28,9 +28,7 @@ namespace MarkupToPDF.Controls_PDF
 
             iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(new Uri(ApprovedImgPath));
             img.ScaleToFit(rect.Width, rect.Height);
-            // A fifth of the free space is put before the image on each axis, while the rotation
-            // center below is taken from the centered position, which uses half.
-            img.SetAbsolutePosition(rect.Left + (rect.Width - img.ScaledWidth) / 5, rect.Bottom + (rect.Height - img.ScaledHeight) / 5);
+            img.SetAbsolutePosition(rect.Left + (rect.Width - img.ScaledWidth) / 2, rect.Bottom + (rect.Height - img.ScaledHeight) / 2);
             float hTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
@@ -83,15 +81,13 @@ namespace MarkupToPDF.Controls_PDF
                         // PDF coordinates, where Y grows upward.
                         img.SetAbsolutePosition((float)sp.X, (float)sp.Y - rect.Height);
                         iTextSharp.awt.geom.AffineTransform matrix = new iTextSharp.awt.geom.AffineTransform();
-                        matrix.Rotate(Angle * -1, sp.X, sp.Y);
+                        matrix.Rotate(Math.PI * Angle * -1 / 180, sp.X, sp.Y);
                         contentByte.Transform(matrix);
                         contentByte.AddImage(img);
-                        // The state is restored only when an image was produced; an empty render
-                        // leaves the SaveState above it open.
-                        contentByte.RestoreState();
                     }
                 }
             }
+            contentByte.RestoreState();
         }
 
         /// <summary>
@@ -181,9 +177,12 @@ namespace MarkupToPDF.Controls_PDF
                 }
             }
 
-            MemoryStream ms = new MemoryStream();
-            bmp.Save(ms, ImageFormat.Png);
-            return ms.ToArray();
+            using (bmp)
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
         }
     }
 }

@@ -144,6 +144,7 @@ namespace MarkupToPDF.Controls_PDF
                 System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
                 matrix.RotateAt((float)angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));
                 contentByte.Transform(matrix);
+                matrix.Dispose();
 
                 PdfGState gState = new PdfGState();
                 gState.FillOpacity = (float)opac;
@@ -156,6 +157,7 @@ namespace MarkupToPDF.Controls_PDF
                 InvalidOpeation = true;
                 contentByte.RestoreState();
                 hText.EndText();
+                throw;
             }
 
             if (!InvalidOpeation)
