@@ -124,7 +124,7 @@ namespace MarkupToPDF.Controls_PDF
 
                 columnText.SetLeading(font.CalculatedSize + (strs.Length > 1 ? space : 0), columnText.MultipliedLeading); // 換行用
                 columnText.SetSimpleColumn(rect);
-                columnText.Alignment = Element.ALIGN_LEFT;
+                columnText.Alignment = Element.ALIGN_CENTER;
                 columnText.SetText(new Phrase(new Chunk(text, font)));
 
                 columnText.Go();

@@ -345,7 +345,7 @@ namespace MarkupToPDF.Controls_PDF
 
             font.Size -= (float)0.3;
             ct.SetText(new iTextSharp.text.Phrase(new iTextSharp.text.Chunk(text, font)));
-            ct.Alignment = Element.ALIGN_LEFT;
+            ct.Alignment = Element.ALIGN_CENTER;
             // Leading is one unit more than the font size after scaling, which gives tight
             // single-line spacing.
             ct.SetLeading(font.CalculatedSize + 1, ct.MultipliedLeading);
@@ -498,7 +498,7 @@ namespace MarkupToPDF.Controls_PDF
 
             font.Size -= (float)0.3;
             ct.SetText(new iTextSharp.text.Phrase(new iTextSharp.text.Chunk(text, font)));
-            ct.Alignment = Element.ALIGN_LEFT;
+            ct.Alignment = Element.ALIGN_CENTER;
             ct.SetLeading(font.CalculatedSize + 1, ct.MultipliedLeading);
             Rectangle rect;
 
