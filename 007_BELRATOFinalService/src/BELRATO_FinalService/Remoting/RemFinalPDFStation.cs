@@ -179,6 +179,20 @@ namespace BELRATO_FinalService.Remoting
             FinalPDFDequeueThreadStart();
         }
 
+        /// <summary>
+        /// 같은 문서로 대기중인 항목을 다시 큐에 넣음
+        /// </summary>
+        private void FinalPDFEnqueueWaitItem(FINAL_PDF endedItem)
+        {
+            FINAL_PDF waitItem;
+            lock (WorkingThread) waitItem = WaitThread.Where(t => t.DOCUMENT_ID == endedItem.DOCUMENT_ID).FirstOrDefault();
+            if(waitItem != null)
+            {
+                FinalPDFEnqueue(waitItem);
+                lock (WorkingThread) WaitThread.Remove(waitItem);
+            }
+        }
+
         private void FinalPDFDequeueThreadStart()
         {
             _FinalPDFThread = new Thread(FinalPDFDequeueandProcessing);
@@ -393,13 +407,7 @@ namespace BELRATO_FinalService.Remoting
                 (sender as MarkupToPDF.MarkupToPDF).EndFinal -= _markuptoPDF_EndFinal;
                 (sender as MarkupToPDF.MarkupToPDF).Dispose();
 
-                FINAL_PDF waitItem;
-                lock (WorkingThread) waitItem = WaitThread.Where(t => t.DOCUMENT_ID == _item.DOCUMENT_ID).FirstOrDefault();
-                if(waitItem != null)
-                {
-                    FinalPDFEnqueue(waitItem);
-                    lock (WorkingThread) WaitThread.Remove(waitItem);
-                }
+                FinalPDFEnqueueWaitItem(_item);
             }
         }
 
@@ -467,14 +475,7 @@ namespace BELRATO_FinalService.Remoting
                 
                 lock (WorkingThread) WorkingThread.Remove(_item);
 
-                // 같은 문서로 대기중인 항목을 다시 큐에 넣음
-                FINAL_PDF waitItem;
-                lock (WorkingThread) waitItem = WaitThread.FirstOrDefault(t => t.DOCUMENT_ID == _item.DOCUMENT_ID);
-                if (waitItem != null)
-                {
-                    FinalPDFEnqueue(waitItem);
-                    lock (WorkingThread) WaitThread.Remove(waitItem);
-                }
+                FinalPDFEnqueueWaitItem(_item);
             }
         }
         #endregion
