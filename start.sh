@@ -8,10 +8,10 @@ dotnet build FinalPDF.sln -nologo -v q -clp:ErrorsOnly
 bash stubs/mariadb/start.sh
 db() { mariadb -h 127.0.0.1 -u finalpdf -pfinalpdf "$@"; }
 db -e 'DROP DATABASE IF EXISTS account; CREATE DATABASE account; DROP DATABASE IF EXISTS p100; CREATE DATABASE p100;'
-db account < 006_DalroVan/sql/account.sql
-db p100 < 006_DalroVan/sql/project.sql
-db account < 007_BELRATOFinalService/sample/account.sql
-db p100 < 007_BELRATOFinalService/sample/project.sql
+db account < DalroVan/sql/account.sql
+db p100 < DalroVan/sql/project.sql
+db account < BELRATO_FinalService/sample/account.sql
+db p100 < BELRATO_FinalService/sample/project.sql
 data=/var/lib/finalpdf
 mkdir -p $data/original $data/local $data/storage
 # The sample original: a plain two-page PDF.
@@ -46,6 +46,6 @@ URL=$data/storage/{0}/{1}/{2}/
 [DebugResultUrlPath]
 URL=file://$data/storage/{0}/{1}/{2}/{3}
 INI
-bin=007_BELRATOFinalService/bin/Debug/net48
+bin=BELRATO_FinalService/bin/Debug/net48
 cp stubs/UploadFinal/bin/Debug/net48/UploadFinal.dll $bin/
 exec mono stubs/SqlServerStandIn/bin/Debug/net48/SqlServerStandIn.exe $bin/BELRATO_FinalService_Console.exe

@@ -9,10 +9,10 @@ namespace FinalPDF.Tests
     {
         private const string Server = "Data Source=127.0.0.1;User ID=finalpdf;Password=finalpdf";
 
-        /// <summary>Drops and creates the database, then loads a schema file of 006_DalroVan/sql (e.g. "account.sql").</summary>
+        /// <summary>Drops and creates the database, then loads a schema file of DalroVan/sql (e.g. "account.sql").</summary>
         public static void Create(string database, string schemaFile)
         {
-            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../006_DalroVan/sql", schemaFile));
+            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../DalroVan/sql", schemaFile));
             using (var connection = new MySqlConnection(Server))
             {
                 connection.Open();
