@@ -4,8 +4,8 @@ namespace DalroVan
     /// <summary>
     /// Declares no fields or behaviour; only a parameterless constructor that does nothing.
     /// </summary>
-    public class BELRATODatabaModel
+    public class BELRATODataModel
     {
-        public BELRATODatabaModel() { }
+        public BELRATODataModel() { }
     }
 }
