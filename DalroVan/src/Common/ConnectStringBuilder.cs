@@ -21,7 +21,7 @@ namespace DalroVan.Common
         private const string providerName = "System.Data.SqlClient";
 
         //Entity Framework Built-in Connection String
-        private const string DeepViewMeta = "res://*/DataModel.BELRATO_Model.csdl|res://*/DataModel.BELRATO_Model.ssdl|res://*/DataModel.BELRATO_Model.msl";
+        private const string BELRATOMeta = "res://*/DataModel.BELRATO_Model.csdl|res://*/DataModel.BELRATO_Model.ssdl|res://*/DataModel.BELRATO_Model.msl";
 
         /// <summary>
         /// Model resources for the per-project database, selected by the catalog read from the
@@ -34,7 +34,7 @@ namespace DalroVan.Common
             // The shared connection string is a format template whose {0} placeholder gets the
             // catalog, here "account".
             SqlConnectionStringBuilder sqlStringBuilder = new SqlConnectionStringBuilder(String.Format(CommonLib.Common.GetConnectionString(), "account"));
-            return EntityConnectionStringBuilder(sqlStringBuilder, DeepViewMeta);
+            return EntityConnectionStringBuilder(sqlStringBuilder, BELRATOMeta);
         }
 
         public static EntityConnectionStringBuilder ProjectCIConnectString(string ProjectNo)
@@ -54,23 +54,21 @@ namespace DalroVan.Common
                 // Settings are always read from the "account" catalog through the BELRATO model.
                 SqlConnectionStringBuilder sqlStringBuilder = new SqlConnectionStringBuilder(String.Format(CommonLib.Common.GetConnectionString(), "account"));
                 using (BELRATOEntities context =
-                    new BELRATOEntities(EntityConnectionStringBuilder(sqlStringBuilder, DeepViewMeta).ToString()))
+                    new BELRATOEntities(EntityConnectionStringBuilder(sqlStringBuilder, BELRATOMeta).ToString()))
                 {
 
                     var property = from p in context.PROPERTIES where p.TYPE == InitialCatalogString && p.PROPERTY == ProjectNo select p;
-                    EntityConnectionStringBuilder entityConnectionStringBuilder = null;
                     // With no InitialCatalog row for the project, null is returned. With several
                     // rows, only the first row's VALUE is used.
                     if (property.Count() > 0)
                     {
                         // VALUE fills the {0} placeholder. For example, VALUE "P100" gives Initial
                         // Catalog=P100 if the template holds "Initial Catalog={0}".
-                        string celectString = String.Format(adoConnectionString, property.First().VALUE);
-                        SqlConnectionStringBuilder sqlConnectionStringBuilder = new SqlConnectionStringBuilder(celectString);
-                        entityConnectionStringBuilder = EntityConnectionStringBuilder(sqlConnectionStringBuilder, Metadata);
-                        return entityConnectionStringBuilder;
+                        string connectString = String.Format(adoConnectionString, property.First().VALUE);
+                        SqlConnectionStringBuilder sqlConnectionStringBuilder = new SqlConnectionStringBuilder(connectString);
+                        return EntityConnectionStringBuilder(sqlConnectionStringBuilder, Metadata);
                     }
-                    return entityConnectionStringBuilder;
+                    return null;
 
                 }
             }
