@@ -32,13 +32,9 @@ namespace DalroVan.Common
 
                         // A NULL column comes back as DBNull.Value rather than null, so it becomes
                         // an empty string instead of null.
-                        string strNAME = record["NAME"]?.ToString().Trim();
-                        string strID = record["ID"]?.ToString().Trim();
-                        string strDEPARTMENT = record["DEPARTMENT"]?.ToString().Trim();                     
-
-                        memberRecord.NAME = strNAME;
-                        memberRecord.ID = strID;
-                        memberRecord.DEPARTMENT = strDEPARTMENT;
+                        memberRecord.NAME = record["NAME"]?.ToString().Trim();
+                        memberRecord.ID = record["ID"]?.ToString().Trim();
+                        memberRecord.DEPARTMENT = record["DEPARTMENT"]?.ToString().Trim();
 
                         lstmember.Add(memberRecord);
                     }
