@@ -81,16 +81,16 @@ namespace DalroVan.DataModel
             }
             set
             {
-                OnSERVICE_NAMELChanging(value);
+                OnSERVICE_NAMEChanging(value);
                 ReportPropertyChanging("SERVICE_NAME");
                 _SERVICE_NAME = StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("SERVICE_NAME");
-                OnSERVICE_NAMELChanged();
+                OnSERVICE_NAMEChanged();
             }
         }
         private string _SERVICE_NAME;
-        partial void OnSERVICE_NAMELChanging(global::System.String value);
-        partial void OnSERVICE_NAMELChanged();
+        partial void OnSERVICE_NAMEChanging(global::System.String value);
+        partial void OnSERVICE_NAMEChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
