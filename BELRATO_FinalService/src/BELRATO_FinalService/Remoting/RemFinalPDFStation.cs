@@ -54,7 +54,6 @@ namespace BELRATO_FinalService.Remoting
 
         public RemFinalPDFStation()
         {
-            EventLog EventLog = new EventLog();
             _Log = new ServiceEventLog();
             string dllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UploadFinal.dll");
 
@@ -70,7 +69,6 @@ namespace BELRATO_FinalService.Remoting
 
         public RemFinalPDFStation(int MultipleFinalCount)
         {
-            EventLog EventLog = new EventLog();
             _Log = new ServiceEventLog();
             _MultipleFinalCount = MultipleFinalCount;
             string dllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UploadFinal.dll");
@@ -303,9 +301,7 @@ namespace BELRATO_FinalService.Remoting
                     FinalPDFEnqueue(_finalPDF);
             }
 
-            IFinalPDF.FinalPDFResult ret = new IFinalPDF.FinalPDFResult();
-
-            return ret;
+            return new IFinalPDF.FinalPDFResult();
         }
         #endregion
 
@@ -419,13 +415,12 @@ namespace BELRATO_FinalService.Remoting
                 string STR = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\t" + name + "\t" + text + "\r\n";
                 
                 //로그파일 핸들러
-                string path2 = @"D:\finalpdf\error";
-                string folder = Path.Combine(path2);
+                string folder = @"D:\finalpdf\error";
                 if (!Directory.Exists(folder))
                     Directory.CreateDirectory(folder);
 
-                int minu = DateTime.Now.Minute / 1;
-                string _LogFileName = folder + "/Log_" + DateTime.Now.ToString("yyyy-MM-dd HH-") + minu + ".txt";
+                int minute = DateTime.Now.Minute;
+                string _LogFileName = folder + "/Log_" + DateTime.Now.ToString("yyyy-MM-dd HH-") + minute + ".txt";
                 //파일이 없으면 자동으로 파일을 만들어주고, 파일안에 내용을 계속추가시킨다.
                 File.AppendAllText(_LogFileName, STR);
 
