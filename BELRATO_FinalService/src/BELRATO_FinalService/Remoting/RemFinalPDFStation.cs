@@ -309,13 +309,13 @@ namespace BELRATO_FinalService.Remoting
 
         private void _markuptoPDF_EndFinal(object sender, MarkupToPDF.EndFinalEventArgs e)
         {
-            // 파일을 만든 스레드 찾기
-            List<FINAL_PDF> _thread;
-            lock (WorkingThread) _thread = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
+            // 파일을 만든 항목 찾기
+            List<FINAL_PDF> _items;
+            lock (WorkingThread) _items = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
 
-            if (_thread.Count() > 0)
+            if (_items.Count() > 0)
             {
-                FINAL_PDF _item = _thread.First();
+                FINAL_PDF _item = _items.First();
 
                 SetFinalState(_item.ID, IFinalPDF.FinalStatus.UPLOAD);
 
@@ -330,14 +330,14 @@ namespace BELRATO_FinalService.Remoting
 
                     if (!string.IsNullOrEmpty(UpLoadServiceUrl) && _UploadFinalType != null)
                     {
-                        var pRI = _UploadFinalType.GetMethod("UploadFinalPDF", new Type[] { typeof(string), typeof(string), typeof(FINAL_PDF), typeof(string) });
+                        var uploadMethod = _UploadFinalType.GetMethod("UploadFinalPDF", new Type[] { typeof(string), typeof(string), typeof(FINAL_PDF), typeof(string) });
 
-                        if (null != pRI)
+                        if (null != uploadMethod)
                         {
-                            var r = Activator.CreateInstance(_UploadFinalType, null);
+                            var uploader = Activator.CreateInstance(_UploadFinalType, null);
                             object[] arguments = new object[] { filePath, e.OriginPDFName, e.FinalPDF, UpLoadServiceUrl };
 
-                            if (((KeyValuePair<bool, string>)pRI.Invoke(r, arguments)).Key)
+                            if (((KeyValuePair<bool, string>)uploadMethod.Invoke(uploader, arguments)).Key)
                             {
                                 SetFinalState(_item.ID, IFinalPDF.FinalStatus.COMPLETED);
                             }
@@ -348,7 +348,7 @@ namespace BELRATO_FinalService.Remoting
                             }
                         }
 
-                        lock (WorkingThread) WorkingThread.Remove(_thread.First());
+                        lock (WorkingThread) WorkingThread.Remove(_items.First());
                     }
                     else /// Storage에 저장할 때
                     {
@@ -385,7 +385,7 @@ namespace BELRATO_FinalService.Remoting
                             context.SaveChanges();
                             SetFinalState(_item.ID, IFinalPDF.FinalStatus.COMPLETED);
 
-                            lock (WorkingThread) WorkingThread.Remove(_thread.First());
+                            lock (WorkingThread) WorkingThread.Remove(_items.First());
                         }
 
                     }
@@ -396,7 +396,7 @@ namespace BELRATO_FinalService.Remoting
                 {
                     SetFinalState(_item.ID, IFinalPDF.FinalStatus.EXCEPTION);
                     _Log.Write("FinalService", "에러 .." + ex.Message);
-                    lock (WorkingThread) WorkingThread.Remove(_thread.First());
+                    lock (WorkingThread) WorkingThread.Remove(_items.First());
                 }
 
                 (sender as MarkupToPDF.MarkupToPDF).FinalMakeError -= _markuptoPDF_FinalMakeError;
@@ -457,12 +457,12 @@ namespace BELRATO_FinalService.Remoting
         {
             SetError(e.FinalID, e.Message);
 
-            List<FINAL_PDF> _thread;
-            lock (WorkingThread) _thread = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
+            List<FINAL_PDF> _items;
+            lock (WorkingThread) _items = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
 
-            if (_thread.Count() > 0)
+            if (_items.Count() > 0)
             {
-                FINAL_PDF _item = _thread.First();
+                FINAL_PDF _item = _items.First();
 
                 (sender as MarkupToPDF.MarkupToPDF).FinalMakeError -= _markuptoPDF_FinalMakeError;
                 (sender as MarkupToPDF.MarkupToPDF).EndFinal -= _markuptoPDF_EndFinal;
