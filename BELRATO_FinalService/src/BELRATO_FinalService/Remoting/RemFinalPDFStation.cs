@@ -46,11 +46,11 @@ namespace BELRATO_FinalService.Remoting
         /// </summary>
         private ConcurrentQueue<FINAL_PDF> WorkingQueue = null;
 
-        private List<FINAL_PDF> WaitThread = null;
+        private List<FINAL_PDF> WaitItems = null;
         /// <summary>
-        ///  진행중인 스레드
+        ///  진행중인 항목
         /// </summary>
-        private List<FINAL_PDF> WorkingThread = null;
+        private List<FINAL_PDF> WorkingItems = null;
 
         public RemFinalPDFStation()
         {
@@ -110,8 +110,8 @@ namespace BELRATO_FinalService.Remoting
                 RemotingConfiguration.RegisterWellKnownServiceType(typeof(RemFinalPDFObject), "remFinalPDF", WellKnownObjectMode.Singleton);
 
                 WorkingQueue = new ConcurrentQueue<FINAL_PDF>();
-                WorkingThread = new List<FINAL_PDF>();
-                WaitThread = new List<FINAL_PDF>();
+                WorkingItems = new List<FINAL_PDF>();
+                WaitItems = new List<FINAL_PDF>();
 
                 if(WorkingQueue != null)
                     _Log.Write("WorkingQueue : ", WorkingQueue.GetType().Name);
@@ -183,11 +183,11 @@ namespace BELRATO_FinalService.Remoting
         private void FinalPDFEnqueueWaitItem(FINAL_PDF endedItem)
         {
             FINAL_PDF waitItem;
-            lock (WorkingThread) waitItem = WaitThread.Where(t => t.DOCUMENT_ID == endedItem.DOCUMENT_ID).FirstOrDefault();
+            lock (WorkingItems) waitItem = WaitItems.Where(t => t.DOCUMENT_ID == endedItem.DOCUMENT_ID).FirstOrDefault();
             if(waitItem != null)
             {
                 FinalPDFEnqueue(waitItem);
-                lock (WorkingThread) WaitThread.Remove(waitItem);
+                lock (WorkingItems) WaitItems.Remove(waitItem);
             }
         }
 
@@ -224,8 +224,8 @@ namespace BELRATO_FinalService.Remoting
                         {
                             _Log.Write("TryDequeue _item", _item.ID);
 
-                            lock (WorkingThread)
-                            if (WorkingThread.Count() < _MultipleFinalCount)
+                            lock (WorkingItems)
+                            if (WorkingItems.Count() < _MultipleFinalCount)
                             {
                                 if (_item.STATUS == 0)
                                 {
@@ -240,11 +240,11 @@ namespace BELRATO_FinalService.Remoting
                                     }
                                 }
 
-                                var sameDocumentItem = WorkingThread.Where(item => item.DOCUMENT_ID == _item.DOCUMENT_ID);
+                                var sameDocumentItem = WorkingItems.Where(item => item.DOCUMENT_ID == _item.DOCUMENT_ID);
 
                                 if(sameDocumentItem.Count() > 0)
                                 {
-                                    WaitThread.Add(_item);
+                                    WaitItems.Add(_item);
                                 }
                                 else
                                 {
@@ -257,8 +257,8 @@ namespace BELRATO_FinalService.Remoting
                                     SetFinalState(_item.ID, IFinalPDF.FinalStatus.PROCESSING);
                                     _finalThread.SetApartmentState(ApartmentState.STA);
 
-                                    // 진행중인 스레드 리스트에 해당 항목 추가
-                                    WorkingThread.Add(_item);
+                                    // 진행중인 항목 리스트에 해당 항목 추가
+                                    WorkingItems.Add(_item);
 
                                     // 파이널 PDF를 만드는 스레드 시작
                                     _finalThread.Start(_item);
@@ -311,7 +311,7 @@ namespace BELRATO_FinalService.Remoting
         {
             // 파일을 만든 항목 찾기
             List<FINAL_PDF> _items;
-            lock (WorkingThread) _items = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
+            lock (WorkingItems) _items = WorkingItems.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
 
             if (_items.Count() > 0)
             {
@@ -348,7 +348,7 @@ namespace BELRATO_FinalService.Remoting
                             }
                         }
 
-                        lock (WorkingThread) WorkingThread.Remove(_items.First());
+                        lock (WorkingItems) WorkingItems.Remove(_items.First());
                     }
                     else /// Storage에 저장할 때
                     {
@@ -385,7 +385,7 @@ namespace BELRATO_FinalService.Remoting
                             context.SaveChanges();
                             SetFinalState(_item.ID, IFinalPDF.FinalStatus.COMPLETED);
 
-                            lock (WorkingThread) WorkingThread.Remove(_items.First());
+                            lock (WorkingItems) WorkingItems.Remove(_items.First());
                         }
 
                     }
@@ -396,7 +396,7 @@ namespace BELRATO_FinalService.Remoting
                 {
                     SetFinalState(_item.ID, IFinalPDF.FinalStatus.EXCEPTION);
                     _Log.Write("FinalService", "에러 .." + ex.Message);
-                    lock (WorkingThread) WorkingThread.Remove(_items.First());
+                    lock (WorkingItems) WorkingItems.Remove(_items.First());
                 }
 
                 (sender as MarkupToPDF.MarkupToPDF).FinalMakeError -= _markuptoPDF_FinalMakeError;
@@ -458,7 +458,7 @@ namespace BELRATO_FinalService.Remoting
             SetError(e.FinalID, e.Message);
 
             List<FINAL_PDF> _items;
-            lock (WorkingThread) _items = WorkingThread.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
+            lock (WorkingItems) _items = WorkingItems.Where(t => t == (sender as MarkupToPDF.MarkupToPDF).FinalItem).ToList();
 
             if (_items.Count() > 0)
             {
@@ -468,7 +468,7 @@ namespace BELRATO_FinalService.Remoting
                 (sender as MarkupToPDF.MarkupToPDF).EndFinal -= _markuptoPDF_EndFinal;
                 (sender as MarkupToPDF.MarkupToPDF).Dispose();
                 
-                lock (WorkingThread) WorkingThread.Remove(_item);
+                lock (WorkingItems) WorkingItems.Remove(_item);
 
                 FinalPDFEnqueueWaitItem(_item);
             }
