@@ -441,7 +441,7 @@ namespace BELRATO_FinalService.Remoting
                     _item = context.FINAL_PDF.Where(data => data.ID == FinalID).FirstOrDefault();
                     if (_item != null)
                     {
-                        _item.STATUS = 5;
+                        _item.STATUS = (int)IFinalPDF.FinalStatus.EXCEPTION;
                         _item.EXCEPTION = DateTime.Now.ToShortDateString() + " " + Msg;
                         context.SaveChanges();
                     }
