@@ -56,15 +56,15 @@ namespace Ixlano.Fonts
                 FamilyNames = new string[] { "Arial" }
             };
 
-            foreach (var fontName in GetIxlanoFonts())
+            foreach (var ixlanoFont in GetIxlanoFonts())
             {
                 // Only the text after the last '#' is compared, so a source like
                 // ".../Resources/#NanumGothic" matches "NanumGothic" and a bare name matches
                 // itself. The comparison is exact and case-sensitive.
-                bool result = fontName.FamilyNames.Contains(fontFamily.Source.Split('#').LastOrDefault());
+                bool result = ixlanoFont.FamilyNames.Contains(fontFamily.Source.Split('#').LastOrDefault());
                 if(result == true)
                 {
-                    font = fontName;
+                    font = ixlanoFont;
                     break;
                 }
             }
