@@ -71,7 +71,7 @@ namespace MarkupToPDF
                 string folder;
                 using (BELRATOEntities context = new BELRATOEntities(ConnectStringBuilder.BELRATOConnectionString().ToString()))
                 {
-                    folder = context.PROPERTIES.Where(p => p.TYPE == PropertiesType.Const_FinalPDFStorgeLocal && p.PROPERTY == FinalItem.PROJECT_NO).First().VALUE;
+                    folder = context.PROPERTIES.Where(p => p.TYPE == PropertiesType.Const_FinalPDFStorageLocal && p.PROPERTY == FinalItem.PROJECT_NO).First().VALUE;
                 }
 
                 // ORIGINAL_FILE is an address; WebClient also reads file:// and local paths.
