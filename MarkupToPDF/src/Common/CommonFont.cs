@@ -13,8 +13,8 @@ namespace MarkupToPDF.Common
         public static BaseFont CreateBaseFont(String name, String encoding,
             bool embedded, bool cached, Stream fontStream, byte[] pfb)
         {
-            byte[] fonBytedStream = ReadFully(fontStream);
-            return BaseFont.CreateFont(name, encoding, embedded, cached, fonBytedStream, pfb);
+            byte[] fontBytes = ReadFully(fontStream);
+            return BaseFont.CreateFont(name, encoding, embedded, cached, fontBytes, pfb);
         }
 
         /// <summary>
@@ -35,8 +35,8 @@ namespace MarkupToPDF.Common
             {
                 Stream s = Ixlano.Fonts.FontHelper.GetFontStream(Name);
 
-                byte[] fonBytedStream = CommonFont.ReadFully(s);
-                return BaseFont.CreateFont(Name, encoding, embedded, cached, fonBytedStream, null);
+                byte[] fontBytes = CommonFont.ReadFully(s);
+                return BaseFont.CreateFont(Name, encoding, embedded, cached, fontBytes, null);
             }
             catch (Exception)
             {
@@ -50,13 +50,13 @@ namespace MarkupToPDF.Common
         /// measured at the rectangle height and then scaled; for a line 200 wide in a 100 wide, 20
         /// high box, the size is 10.
         /// </summary>
-        public static Font CreateFont(FontFamily fontFamilly, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, Rectangle rect,
+        public static Font CreateFont(FontFamily fontFamily, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, Rectangle rect,
             String text)
         {
             // If the text has no non-empty lines, the rectangle height is used.
             double fontSize = double.MaxValue;
 
-            var bfHori = CreateBaseFont(fontFamilly, BaseFont.IDENTITY_H, true, true);
+            var bfHori = CreateBaseFont(fontFamily, BaseFont.IDENTITY_H, true, true);
 
             // Splitting on both CR and LF and dropping empty entries makes CRLF pairs count as one
             // break.
@@ -65,10 +65,10 @@ namespace MarkupToPDF.Common
             foreach (var str in textLines)
             {
                 // Get Width
-                float hTextPosX = bfHori.GetWidthPoint(str, rect.Height);
+                float hTextWidth = bfHori.GetWidthPoint(str, rect.Height);
 
                 // Get fit font size
-                double hRatio = rect.Width / hTextPosX;
+                double hRatio = rect.Width / hTextWidth;
 
                 // fitSizeH
                 double fitSizeH = rect.Height * hRatio;
