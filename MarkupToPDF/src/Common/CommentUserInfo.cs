@@ -35,9 +35,7 @@ namespace MarkupToPDF.Common
          /// </summary>
          protected override GeometryHitTestResult HitTestCore(GeometryHitTestParameters hitTestParameters)
          {
-                GeometryHitTestResult temp = base.HitTestCore(hitTestParameters);
-            
-             return temp;
+             return base.HitTestCore(hitTestParameters);
          }
 
          void CommentUserInfo_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
