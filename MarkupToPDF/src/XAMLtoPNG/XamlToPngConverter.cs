@@ -31,7 +31,7 @@ namespace XAMLtoPNG
                             var xamlDoc = XamlReader.Load(xamlInput);
                             var targetPanel = xamlDoc as FrameworkElement;
                             var container = new Viewbox() { Stretch = Stretch.Fill, Child = targetPanel, Width = width, Height = height };
-                            targetFE = container as FrameworkElement;
+                            targetFE = container;
 
                         }
                         catch (XamlParseException e)
@@ -71,7 +71,7 @@ namespace XAMLtoPNG
                 if (error != null) throw error;
 
             }
-            catch (Exception GG) { throw GG; }
+            catch (Exception ex) { throw ex; }
             try
             {
                 if (pngOutput.CanSeek && pngOutput.Length == 0)
