@@ -67,9 +67,9 @@ namespace MarkupToPDF.Serialize.Core
                 // flushed; reading ms inside this block would give truncated output.
                 using (GZipStream gzip = new GZipStream(ms, CompressionMode.Compress))
                 {
-                    using (var streamWriter = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(str)))
+                    using (var input = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(str)))
                     {
-                        streamWriter.CopyTo(gzip);
+                        input.CopyTo(gzip);
                     }
                 }
                 // Output is Base64 of gzip over UTF-8 with no prefix, so UnCompressString reads it
@@ -93,10 +93,10 @@ namespace MarkupToPDF.Serialize.Core
                 {
                     using (GZipStream gzip = new GZipStream(ms, CompressionMode.Decompress))
                     {
-                        using (var ms2 = new MemoryStream())
+                        using (var output = new MemoryStream())
                         {
-                            gzip.CopyTo(ms2);
-                            return System.Text.Encoding.UTF8.GetString(ms2.ToArray());
+                            gzip.CopyTo(output);
+                            return System.Text.Encoding.UTF8.GetString(output.ToArray());
                         }
                     }
                 }
