@@ -32,7 +32,6 @@ namespace MarkupToPDF.Common
         /// </summary>
         public List<HoneyheadTEXT> GetPageText(string inputPdf, int pageNumber, bool IsSearchAllPage)
         {
-            IList<TextLocation> ls = null;
             List<HoneyheadTEXT> datasets = new List<HoneyheadTEXT>();
 
             using (PDFDoc doc = new PDFDoc(inputPdf))
@@ -56,10 +55,10 @@ namespace MarkupToPDF.Common
                         for (TextExtractor.Word word = line.GetFirstWord(); word.IsValid(); word = word.GetNextWord())
                         {
                             string text1 = word.GetString();
-                            Rect PdfSize1 = word.GetBBox();
+                            Rect bounds1 = word.GetBBox();
                                 // Each word keeps its own page number so that results from
                                 // different pages can be told apart.
-                                datasets.Add(new HoneyheadTEXT() { Text = text1, Bounds = PdfSize1,PageNo=i });
+                                datasets.Add(new HoneyheadTEXT() { Text = text1, Bounds = bounds1,PageNo=i });
 
                         }
                     }
@@ -83,8 +82,8 @@ namespace MarkupToPDF.Common
                                 for (TextExtractor.Word word = line.GetFirstWord(); word.IsValid(); word = word.GetNextWord())
                                 {
                                     string text = word.GetString();
-                            Rect PdfSize = word.GetBBox();
-                                    datasets.Add(new HoneyheadTEXT() { Text = text, Bounds = PdfSize, PageNo = pageNumber });
+                            Rect bounds = word.GetBBox();
+                                    datasets.Add(new HoneyheadTEXT() { Text = text, Bounds = bounds, PageNo = pageNumber });
 
                                 }
                             }
