@@ -152,7 +152,7 @@ namespace MarkupToPDF.Controls.Line
         {
             GC.Collect();
             GC.SuppressFinalize(this);
-            Control control = new Control();
+            new Control();
         }
 
         protected void OnPropertyChanged(string propName)
@@ -473,14 +473,14 @@ namespace MarkupToPDF.Controls.Line
             pathFigure.IsFilled = false;
             pathFigure.IsClosed = false;
 
-            instanceGroup.Children.Add((Geometry)(pathGeometry));
+            instanceGroup.Children.Add(pathGeometry);
 
             // The start arrowhead has its tip on StartPoint and is aimed along the line from
             // MidPoint. That is the Bezier tangent at the start, so the head follows the curve.
-            instanceGroup.Children.Add((Geometry)(SingleAllow(MidPoint, StartPoint, LineSize)));
+            instanceGroup.Children.Add(SingleAllow(MidPoint, StartPoint, LineSize));
             // The end arrowhead has its tip on EndPoint and is aimed along the tangent from
             // MidPoint.
-            instanceGroup.Children.Add((Geometry)(ConverseAllow(EndPoint, MidPoint, LineSize)));
+            instanceGroup.Children.Add(ConverseAllow(EndPoint, MidPoint, LineSize));
 
             // The arrowheads are filled with the stroke colour so they draw solid in the same
             // colour as the line.
