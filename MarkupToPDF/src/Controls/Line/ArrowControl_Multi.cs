@@ -71,9 +71,9 @@ namespace MarkupToPDF.Controls.Line
             // Merges the theme dictionary into the application resources once, when the type is
             // first used. Application.Current must exist at that point, or type initialisation
             // fails.
-            ResourceDictionary ddic = new ResourceDictionary();
-            ddic.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
-            Application.Current.Resources.MergedDictionaries.Add(ddic);
+            ResourceDictionary dictionary = new ResourceDictionary();
+            dictionary.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
+            Application.Current.Resources.MergedDictionaries.Add(dictionary);
             Debug.WriteLine("resource Count :" + Application.Current.Resources.MergedDictionaries.Count);
         }
         public ArrowControl_Multi()
@@ -300,12 +300,12 @@ namespace MarkupToPDF.Controls.Line
             instanceGroup.Children.Clear();
 
 
-            PathFigure r_Figure = new PathFigure();
-            r_Figure.StartPoint = StartPoint;
+            PathFigure pathFigure = new PathFigure();
+            pathFigure.StartPoint = StartPoint;
 
-            LineSegment l = new LineSegment();
-            l.Point = StartPoint;
-            r_Figure.Segments.Add(l);
+            LineSegment startSegment = new LineSegment();
+            startSegment.Point = StartPoint;
+            pathFigure.Segments.Add(startSegment);
 
             // A MiddlePoint of exactly (0,0), which is also its default, means there is no middle
             // point. The line then runs straight from start to end, so a real middle point at the
@@ -320,23 +320,23 @@ namespace MarkupToPDF.Controls.Line
             else
             {
                 instanceGroup.Children.Add(SingleAllow(MiddlePoint, EndPoint, LineSize));
-                LineSegment lc = new LineSegment();
-                lc.Point = MiddlePoint;
-                r_Figure.Segments.Add(lc);
+                LineSegment middleSegment = new LineSegment();
+                middleSegment.Point = MiddlePoint;
+                pathFigure.Segments.Add(middleSegment);
             }
-            LineSegment l2 = new LineSegment();
-            l2.Point = EndPoint;
+            LineSegment endSegment = new LineSegment();
+            endSegment.Point = EndPoint;
 
-            r_Figure.Segments.Add(l2);
+            pathFigure.Segments.Add(endSegment);
 
-            PathGeometry rpath = new PathGeometry();
-            rpath.Figures.Add(r_Figure);
+            PathGeometry pathGeometry = new PathGeometry();
+            pathGeometry.Figures.Add(pathFigure);
 
 
             // The polyline stays an open stroke. Without this, the area it encloses with the start
             // point would be filled.
-            r_Figure.IsFilled = false;
-            instanceGroup.Children.Add(rpath);
+            pathFigure.IsFilled = false;
+            instanceGroup.Children.Add(pathGeometry);
             // PathData and OverViewPathData end up referring to the same group object that is
             // reused by later rebuilds.
             this.PathData = instanceGroup;
@@ -354,7 +354,7 @@ namespace MarkupToPDF.Controls.Line
         public static PathGeometry SingleAllow(Point p2, Point p1, double lineSize)
         {
             double dRotation = Math.Atan2(p2.Y - p1.Y, p2.X - p1.X) * 180.0 / Math.PI;//屏幕坐标系下，顺时针单位：度
-            PathGeometry gg = new PathGeometry();
+            PathGeometry geometry = new PathGeometry();
             PathFigure figure = new PathFigure();
             figure.StartPoint = p1;
             Point p12 = new Point(p1.X + lineSize * 3, p1.Y + lineSize * 6);
@@ -372,17 +372,17 @@ namespace MarkupToPDF.Controls.Line
             figure.Segments.Add(l4);
             figure.IsClosed = true;
             figure.IsFilled = true;
-            gg.Figures.Add(figure);
-            gg.FillRule = FillRule.Nonzero;
-            RotateTransform rtp = new RotateTransform();
+            geometry.Figures.Add(figure);
+            geometry.FillRule = FillRule.Nonzero;
+            RotateTransform rotateTransform = new RotateTransform();
             // The unrotated triangle points up, which is the -90 degree direction. If p2=(0,100)
             // and p1=(0,0), dRotation is 90, the angle is 0, and the tip at p1 points away from
             // p2.
-            rtp.Angle = dRotation - 90;
-            rtp.CenterX = p1.X;
-            rtp.CenterY = p1.Y;
-            gg.Transform = rtp;
-            return gg;
+            rotateTransform.Angle = dRotation - 90;
+            rotateTransform.CenterX = p1.X;
+            rotateTransform.CenterY = p1.Y;
+            geometry.Transform = rotateTransform;
+            return geometry;
         }
 
         protected void OnPropertyChanged(string propName)
