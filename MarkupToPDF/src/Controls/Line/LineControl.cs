@@ -122,19 +122,19 @@ namespace MarkupToPDF.Controls.Line
 			DependencyProperty.Register("MiddlePoint", typeof(Point), typeof(LineControl), new PropertyMetadata(new Point(0, 0)));
 
 		public static readonly DependencyProperty DimSizeProperty =
-			DependencyProperty.Register("DimSize", typeof(double), typeof(LineControl), new PropertyMetadata((Double)5.0));
+			DependencyProperty.Register("DimSize", typeof(double), typeof(LineControl), new PropertyMetadata(5.0));
 
 		/// <summary>
 		/// This property is registered as AngleValue. Both AngleValue and Angle read and write it.
 		/// </summary>
 		public static readonly DependencyProperty AngleProperty =
-			DependencyProperty.Register("AngleValue", typeof(double), typeof(LineControl), new PropertyMetadata((Double)0.0, new PropertyChangedCallback(AngleValueChanged)));
+			DependencyProperty.Register("AngleValue", typeof(double), typeof(LineControl), new PropertyMetadata(0.0, new PropertyChangedCallback(AngleValueChanged)));
 
 		public static readonly DependencyProperty CenterXProperty =
-		DependencyProperty.Register("CenterX", typeof(double), typeof(LineControl), new PropertyMetadata((Double)0.0, new PropertyChangedCallback(OnCenterXYChanged)));
+		DependencyProperty.Register("CenterX", typeof(double), typeof(LineControl), new PropertyMetadata(0.0, new PropertyChangedCallback(OnCenterXYChanged)));
 
 		public static readonly DependencyProperty CenterYProperty =
-		DependencyProperty.Register("CenterY", typeof(double), typeof(LineControl), new PropertyMetadata((Double)0.0, new PropertyChangedCallback(OnCenterXYChanged)));
+		DependencyProperty.Register("CenterY", typeof(double), typeof(LineControl), new PropertyMetadata(0.0, new PropertyChangedCallback(OnCenterXYChanged)));
 		#endregion
 
 		#region Property set and get
@@ -583,8 +583,7 @@ namespace MarkupToPDF.Controls.Line
 					instanceGroup.Children.Add(ConverseAllow(StartPoint, EndPoint, LineSize));
 					break;
 				case LineStyleSet.DimLine:
-					List<LineGeometry> resultLineGeo = new List<LineGeometry>();
-					resultLineGeo = DimAllow(StartPoint, EndPoint, LineSize, DimSize);
+					List<LineGeometry> resultLineGeo = DimAllow(StartPoint, EndPoint, LineSize, DimSize);
 					instanceGroup.Children.Add(resultLineGeo[0]);
 					instanceGroup.Children.Add(resultLineGeo[1]);
 					instanceGroup.Children.Add(SingleAllow(StartPoint, EndPoint, LineSize));
