@@ -468,14 +468,14 @@ namespace MarkupToPDF.Controls.Line
             }
 
             PathFigure pFigure;
-            QuadraticBezierSegment lineSegment;
+            QuadraticBezierSegment bezierSegment;
             // instanceGroup and pathGeometry are reused on every redraw, so PathData always refers
             // to the same group object.
             this.instanceGroup.Children.Clear();
             pFigure = new PathFigure();
 
             pFigure.StartPoint = StartPoint;
-            lineSegment = new QuadraticBezierSegment();
+            bezierSegment = new QuadraticBezierSegment();
             Point MiddlePoint = MidPoint;
             // A MidPoint of exactly (0,0) is read as "not set", so a real control point at the
             // origin cannot be kept.
@@ -510,9 +510,9 @@ namespace MarkupToPDF.Controls.Line
                 // redraws use it and ignore Clock.
                 MidPoint = new Point(vector.X + getMiddle.X, vector.Y + getMiddle.Y);
             }
-            lineSegment.Point1 = MidPoint;
-            lineSegment.Point2 = EndPoint;
-            pFigure.Segments.Add(lineSegment);
+            bezierSegment.Point1 = MidPoint;
+            bezierSegment.Point2 = EndPoint;
+            pFigure.Segments.Add(bezierSegment);
                         
             pathGeometry.Figures = new PathFigureCollection();
             pathGeometry.Figures.Add(pFigure);
