@@ -24,9 +24,9 @@ namespace MarkupToPDF.Controls.Polygon
 		{
 			FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(PolygonControl), new FrameworkPropertyMetadata(typeof(PolygonControl)));
 
-			ResourceDictionary r = new ResourceDictionary();
-			r.Source = new Uri(@"/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
-			Application.Current.Resources.MergedDictionaries.Add(r);
+			ResourceDictionary dictionary = new ResourceDictionary();
+			dictionary.Source = new Uri(@"/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
+			Application.Current.Resources.MergedDictionaries.Add(dictionary);
 		}
 
 		public static readonly DependencyProperty UserIDProperty =
