@@ -312,8 +312,8 @@ namespace MarkupToPDF.Controls.Shape
                     // Canvas position always comes from SetPoint, not from the CanvasX or CanvasY
                     // value that changed. Moving the control therefore needs SetPoint to be
                     // updated.
-                    Canvas.SetLeft((UIElement)d, d.SetPoint.X);
-                    Canvas.SetTop((UIElement)d, d.SetPoint.Y);
+                    Canvas.SetLeft(d, d.SetPoint.X);
+                    Canvas.SetTop(d, d.SetPoint.Y);
                 }
             }
         }
