@@ -235,9 +235,9 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
             
             // Merges the control styles into the application resources once for this type, so
             // Application.Current must exist before the first instance is created.
-            ResourceDictionary resourceDictionaryContorlStyle = new ResourceDictionary();
-            resourceDictionaryContorlStyle.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
-            Application.Current.Resources.MergedDictionaries.Add(resourceDictionaryContorlStyle);
+            ResourceDictionary resourceDictionaryControlStyle = new ResourceDictionary();
+            resourceDictionaryControlStyle.Source = new Uri("/MarkupToPDF;component/themes/generic.xaml", UriKind.RelativeOrAbsolute);
+            Application.Current.Resources.MergedDictionaries.Add(resourceDictionaryControlStyle);
         }
 
         public RectCloudControl()
@@ -297,7 +297,7 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
             // The template parts must exist before they are used below, because this can run
             // before the control is loaded.
             ApplyTemplate();
-            PathFigure lineSegment = new PathFigure();
+            PathFigure bodyFigure = new PathFigure();
             // The dash arrays are cleared first, so repeated rebuilds replace the pattern instead
             // of appending to it.
             Base_ArcPath.StrokeDashArray.Clear();
@@ -308,7 +308,7 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
             }
             switch (Paint) {
                 case PaintSet.None:
-                    lineSegment.IsFilled = false;
+                    bodyFigure.IsFilled = false;
                     Base_BodyPath.Fill = null;
                     Base_BodyPath.Stroke = null;
                     break;
@@ -326,7 +326,7 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
                     Base_BodyPath.StrokeThickness = 2.0;
                     Base_BodyPath.Fill = HatchMake.CreateHatchBrush(StrokeColor, 0.3);
                     Base_ArcPath.Fill = HatchMake.CreateHatchBrush(StrokeColor, 0.3);
-                    lineSegment.IsFilled = true;
+                    bodyFigure.IsFilled = true;
                     break;
                 default:
                     break;
@@ -335,30 +335,30 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
             // StartPoint and EndPoint are opposite corners. When Paint is None, PathSubData keeps
             // whatever it held before.
             if(Paint != PaintSet.None) {
-                lineSegment.StartPoint = StartPoint;
+                bodyFigure.StartPoint = StartPoint;
                 LineSegment ls0 = new LineSegment();
                 ls0.Point = StartPoint;
-                lineSegment.Segments.Add(ls0);
+                bodyFigure.Segments.Add(ls0);
                 LineSegment ls1 = new LineSegment();
                 ls1.Point = LeftBottomPoint;
-                lineSegment.Segments.Add(ls1);
+                bodyFigure.Segments.Add(ls1);
                 LineSegment ls2 = new LineSegment();
                 ls2.Point = EndPoint;
-                lineSegment.Segments.Add(ls2);
+                bodyFigure.Segments.Add(ls2);
                 LineSegment ls3 = new LineSegment();
                 ls3.Point = TopRightPoint;
-                lineSegment.Segments.Add(ls3);
+                bodyFigure.Segments.Add(ls3);
                 PathGeometry subValue = new PathGeometry();
                 subValue.Figures = new PathFigureCollection();
-                lineSegment.IsClosed = true;
-                subValue.Figures.Add(lineSegment);
+                bodyFigure.IsClosed = true;
+                subValue.Figures.Add(bodyFigure);
                 PathSubData = subValue;
             }
             // Scallop size follows the StartPoint–EndPoint diagonal at 5%, with a floor of 10. A
             // 400 diagonal gives 20, and a 150 diagonal gives 7.5, raised to 10. Any ArcLength set
             // from outside is overwritten here.
-            double ts = MathSet.DistanceTo(StartPoint, EndPoint);
-            ArcLength = ts*0.05;
+            double diagonal = MathSet.DistanceTo(StartPoint, EndPoint);
+            ArcLength = diagonal*0.05;
 
             if (ArcLength <=10) {
                 ArcLength = 10;
@@ -371,22 +371,21 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
 
             // The sign of the corner area is handed to all four edges, so every edge uses the same
             // sweep direction and the bumps sit on one side of the whole outline.
-            bool flag =area>0;
+            bool reverseArc =area>0;
             // A new geometry each call keeps the one already held by PathData and OverViewPathData
             // from being changed in place.
             _pathGeometry = new PathGeometry();
-            int itemCount = PointSet.Count;
             // The edges are chained corner to corner in the same order as the body figure, each
             // starting where the previous one ended, so the four figures close the loop.
-            var geometry = GenerateLineWithCloud(StartPoint, LeftBottomPoint, ArcLength, flag);
+            var geometry = GenerateLineWithCloud(StartPoint, LeftBottomPoint, ArcLength, reverseArc);
 
             _pathGeometry.Figures.Add(geometry);
-            geometry = GenerateLineWithCloud(LeftBottomPoint, EndPoint, ArcLength, flag);
+            geometry = GenerateLineWithCloud(LeftBottomPoint, EndPoint, ArcLength, reverseArc);
             _pathGeometry.Figures.Add(geometry);
-            geometry = GenerateLineWithCloud(EndPoint, TopRightPoint, ArcLength, flag);
+            geometry = GenerateLineWithCloud(EndPoint, TopRightPoint, ArcLength, reverseArc);
 
             _pathGeometry.Figures.Add(geometry);
-            geometry = GenerateLineWithCloud(TopRightPoint, StartPoint, ArcLength, flag);
+            geometry = GenerateLineWithCloud(TopRightPoint, StartPoint, ArcLength, reverseArc);
             _pathGeometry.Figures.Add(geometry);
             // Arc figures are generated unfilled, so painting needs this pass for the cloud itself
             // to be filled or hatched.
@@ -447,21 +446,21 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
 
         /// <summary>
         /// Builds one edge of the cloud from p1 to p2 as a single open figure of arcs. For a
-        /// 100-long edge with arcLength_ 20, arcs end at 20, 40 and 60, and a last arc spans the
+        /// 100-long edge with arcLength 20, arcs end at 20, 40 and 60, and a last arc spans the
         /// remaining 40. The last arc therefore covers between one and two arc lengths.
         /// </summary>
-        public static PathFigure GenerateLineWithCloud(Point p1, Point p2,double arcLength_,bool reverse) {
-            PathFigure lineSegment = new PathFigure();
+        public static PathFigure GenerateLineWithCloud(Point p1, Point p2,double arcLength,bool reverse) {
+            PathFigure figure = new PathFigure();
             
-            lineSegment.StartPoint = p1;
+            figure.StartPoint = p1;
 
-            double l = arcLength_;
+            double l = arcLength;
 
             var dx = p2.X - p1.X;
             var dy = p2.Y - p1.Y;
             double dist = global::MarkupToPDF.Controls.Common.MathSet.DistanceTo(p1, p2);
 
-            double angl = Math.Atan2(Math.Abs(dy), Math.Abs(dx)) * 180 / Math.PI;
+            double angle = Math.Atan2(Math.Abs(dy), Math.Abs(dx)) * 180 / Math.PI;
 
             
             var dot = new Point(p1.X, p1.Y);
@@ -472,7 +471,6 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
             dx /= dist; dy /= dist;
             double k = 1;
             
-                k = 1;
                 // The loop stops one step short of arcCount, so a short remainder is folded into
                 // the final arc instead of leaving a tiny one. With arcCount below 2 it never
                 // runs, and the final arc goes straight from p1 to p2.
@@ -485,11 +483,11 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
                     dot = arcSegment.Point;
                     // Width and height are equal, so the arcs are circular and RotationAngle has
                     // no visible effect on their shape.
-                    arcSegment.RotationAngle = (angl + 90);
+                    arcSegment.RotationAngle = (angle + 90);
                     // Without reverse, WPF's default counterclockwise sweep is kept. This one flag
                     // decides which side of the edge the bumps face.
                     if(reverse) arcSegment.SweepDirection = SweepDirection.Clockwise;
-                    lineSegment.Segments.Add(arcSegment);
+                    figure.Segments.Add(arcSegment);
                 }
                 if (arcCount > k || arcCount > 0) {
                     // dot is the last full-arc end, or p1 if the loop did not run, so this radius
@@ -501,9 +499,9 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
                                 Point = new Point(p2.X, p2.Y)
                             };
                
-                    arcSegment.RotationAngle = angl;
+                    arcSegment.RotationAngle = angle;
                     if(reverse) arcSegment.SweepDirection = SweepDirection.Clockwise;
-                    lineSegment.Segments.Add(arcSegment);
+                    figure.Segments.Add(arcSegment);
                 }
             
             
@@ -511,11 +509,11 @@ DependencyProperty.Register("Angle", typeof(double), typeof(RectCloudControl),
 
             // Edges stay open and unfilled here; SetRectCloud sets IsFilled on every figure when a
             // paint mode is active.
-            lineSegment.IsClosed = false;
-            lineSegment.IsFilled = false;
+            figure.IsClosed = false;
+            figure.IsFilled = false;
 
 
-            return lineSegment;
+            return figure;
         }
 
 
