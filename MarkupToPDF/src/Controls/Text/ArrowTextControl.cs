@@ -997,8 +997,8 @@ namespace MarkupToPDF.Controls.Text
                 }
                 // In this mode the line bends at MidPoint: StartPoint to MidPoint, then MidPoint
                 // to the chosen box point. The arrowhead is aimed along MidPoint to StartPoint.
-                Point x12 = MathSet.getNearPoint(inter, MidPoint);
-                connectorMEGeometry.EndPoint = x12;
+                Point attachPoint = MathSet.getNearPoint(inter, MidPoint);
+                connectorMEGeometry.EndPoint = attachPoint;
                 instanceGroup.Children.Add(SingleAllow(MidPoint, StartPoint, this.LineSize));
             }
             else
@@ -1030,39 +1030,39 @@ namespace MarkupToPDF.Controls.Text
                 }
                 // The attach point on the box is the candidate that MathSet.getNearPoint returns
                 // for MidPoint.
-                Point t = MathSet.getNearPoint(inter, MidPoint);
-                connectorMEGeometry.EndPoint = t;
-                // Without isFixed, x12 stays t. The first connector then runs straight from
-                // StartPoint to the box and the second has zero length, so MidPoint only chooses
-                // which attach point is used and is not drawn.
-                Point x12 = t;
+                Point attachPoint = MathSet.getNearPoint(inter, MidPoint);
+                connectorMEGeometry.EndPoint = attachPoint;
+                // Without isFixed, bendPoint stays attachPoint. The first connector then runs
+                // straight from StartPoint to the box and the second has zero length, so MidPoint
+                // only chooses which attach point is used and is not drawn.
+                Point bendPoint = attachPoint;
                 if (isFixed)
                 {
                     // The index test depends on list order. In the unrotated list, entries 0 to 3
                     // are the top, bottom, left and right edge midpoints, so the connector gets a
                     // 50-unit leg pointing straight out from that edge. A corner (entries 4 to 7),
-                    // or no match, leaves x12 equal to t. Matching uses exact Point equality, so
-                    // it only hits when t is one of the list's own entries.
-                    if (inter[0] == t)
+                    // or no match, leaves bendPoint equal to attachPoint. Matching uses exact Point
+                    // equality, so it only hits when attachPoint is one of the list's own entries.
+                    if (inter[0] == attachPoint)
                     {
-                        x12 = new Point(t.X, t.Y - 50);
+                        bendPoint = new Point(attachPoint.X, attachPoint.Y - 50);
                     }
-                    else if (inter[1] == t)
+                    else if (inter[1] == attachPoint)
                     {
-                        x12 = new Point(t.X, t.Y + 50);
+                        bendPoint = new Point(attachPoint.X, attachPoint.Y + 50);
                     }
-                    else if (inter[2] == t)
+                    else if (inter[2] == attachPoint)
                     {
-                        x12 = new Point(t.X - 50, t.Y);
+                        bendPoint = new Point(attachPoint.X - 50, attachPoint.Y);
                     }
-                    else if (inter[3] == t)
+                    else if (inter[3] == attachPoint)
                     {
-                        x12 = new Point(t.X + 50, t.Y);
+                        bendPoint = new Point(attachPoint.X + 50, attachPoint.Y);
                     }
                 }
-                connectorSMGeometry.EndPoint = x12;
-                connectorMEGeometry.StartPoint = x12;
-                instanceGroup.Children.Add(SingleAllow(x12, StartPoint, this.LineSize));
+                connectorSMGeometry.EndPoint = bendPoint;
+                connectorMEGeometry.StartPoint = bendPoint;
+                instanceGroup.Children.Add(SingleAllow(bendPoint, StartPoint, this.LineSize));
             }
             // Normal and Cloud clear the border so only the drawn shape frames the text. Any other
             // style, Rect included, gets a 3-unit border and only the inner fill. SubPathData is
@@ -1101,7 +1101,7 @@ namespace MarkupToPDF.Controls.Text
 
             instanceGroup.Children.Add(connectorSMGeometry);
             instanceGroup.Children.Add(connectorMEGeometry);
-            PathData = (Geometry)instanceGroup;
+            PathData = instanceGroup;
             OverViewPathData = PathData;
             OverViewArrowText = ArrowText;
             // For previews, the end stored here is the attach point on the box rather than
@@ -1112,8 +1112,8 @@ namespace MarkupToPDF.Controls.Text
             // control then turns about its own centre, while the paths and text box turn about
             // their top-left. The cloud path is always rotated by Angle about EndPoint, the box
             // anchor, so it stays aligned with the text box.
-            double Anglex = Math.Abs(Angle);
-            if (Anglex == Convert.ToDouble(90) || Anglex == Convert.ToDouble(270))
+            double absAngle = Math.Abs(Angle);
+            if (absAngle == 90 || absAngle == 270)
             {
                 this.RenderTransformOrigin = new Point(0.5, 0.5);
                 Base_ArrowPath.RenderTransformOrigin = new Point(0, 0);
@@ -1175,17 +1175,16 @@ namespace MarkupToPDF.Controls.Text
         }
 
         /// <summary>
-        /// Approximates the segment p1 to p2 with a row of arcs, each arcLength_ long along the
+        /// Approximates the segment p1 to p2 with a row of arcs, each arcLength long along the
         /// line with radius 0.8 of that length, plus one closing arc that ends exactly on p2.
-        /// Example: a 100-unit edge with arcLength_ 20 gives arcN 5. The loop places arcs ending at
+        /// Example: a 100-unit edge with arcLength 20 gives arcN 5. The loop places arcs ending at
         /// 20, 40 and 60 with radius 16, then a final arc covers the remaining 40 with radius 32.
         /// </summary>
-        public static PathFigure GenerateLineWithCloud(Point p1, Point p2, double arcLength_, bool reverse)
+        public static PathFigure GenerateLineWithCloud(Point p1, Point p2, double arcLength, bool reverse)
         {
             PathFigure figure = new PathFigure();
             figure.StartPoint = p1;
 
-            var arcLength = arcLength_;
             var dx = p2.X - p1.X;
             var dy = p2.Y - p1.Y;
             var length = MathSet.DistanceTo(p1, p2);
@@ -1200,8 +1199,8 @@ namespace MarkupToPDF.Controls.Text
             dx = dx / length;
             dy = dy / length;
             var i = 1.0;
-            // Stops early so that more than one arcLength_ of line is left for the closing arc. An
-            // edge shorter than twice arcLength_ gets only the closing arc, which starts at p1.
+            // Stops early so that more than one arcLength of line is left for the closing arc. An
+            // edge shorter than twice arcLength gets only the closing arc, which starts at p1.
             for (i = 1.0; i < arcN - 1.0; i++)
             {
                 ArcSegment item = new ArcSegment();
@@ -1264,12 +1263,6 @@ namespace MarkupToPDF.Controls.Text
         {
             var result = new PathGeometry();
 
-            var area = MathSet.AreaOf(pData);
-            var reverseArc = area > 0.0;
-
-            var len = pData.Count;
-
-
             var figure = new PathFigure();
             figure.StartPoint = pData[0];
 
@@ -1326,11 +1319,11 @@ namespace MarkupToPDF.Controls.Text
             result.Figures.Add(figure);
 
             result.FillRule = FillRule.Nonzero;
-            RotateTransform mef = new RotateTransform();
-            mef.Angle = angle-90;
-            mef.CenterX = p1.X;
-            mef.CenterY = p1.Y;
-            result.Transform = mef;
+            RotateTransform rotateTransform = new RotateTransform();
+            rotateTransform.Angle = angle-90;
+            rotateTransform.CenterX = p1.X;
+            rotateTransform.CenterY = p1.Y;
+            result.Transform = rotateTransform;
             return result;
         }
 
