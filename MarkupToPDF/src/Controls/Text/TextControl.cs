@@ -458,14 +458,14 @@ namespace MarkupToPDF.Controls.Text
             if (IsHighLight)
             {
                 // The inner background uses alpha 153 of 255, about 60 percent opaque.
-                BackInnerColor = new SolidColorBrush(Color.FromArgb(Convert.ToByte(153), Colors.Yellow.R, Colors.Yellow.G, Colors.Yellow.B));
+                BackInnerColor = new SolidColorBrush(Color.FromArgb(153, Colors.Yellow.R, Colors.Yellow.G, Colors.Yellow.B));
                 // Convert.ToByte rounds 25.5 to the even value 26, so the outer background is
                 // about 10 percent opaque.
                 BackColor = new SolidColorBrush(Color.FromArgb(Convert.ToByte(25.5), Colors.Yellow.R, Colors.Yellow.G, Colors.Yellow.B));
             }
             else
             {
-                BackInnerColor = new SolidColorBrush(Color.FromArgb(Convert.ToByte(153), Colors.White.R, Colors.White.G, Colors.White.B));
+                BackInnerColor = new SolidColorBrush(Color.FromArgb(153, Colors.White.R, Colors.White.G, Colors.White.B));
                 BackColor = new SolidColorBrush(Color.FromArgb(Convert.ToByte(25.5), Colors.White.R, Colors.White.G, Colors.White.B));
             }
 
@@ -493,7 +493,7 @@ namespace MarkupToPDF.Controls.Text
             // Five points trace the text box and repeat the first point to close it. The width
             // gets 2 extra units. With a box of 100 by 40 the points are (0,0), (0,40), (102,40),
             // (102,0), (0,0). Both sizes stay 0 until the first SizeChanged.
-            List<Point> _pritPoints = new List<Point>()
+            List<Point> boxPoints = new List<Point>()
                     {
                         new Point(0, 0),
                         new Point(0, 0 + BoxHeight + 0),
@@ -511,17 +511,17 @@ namespace MarkupToPDF.Controls.Text
                 {
                     case 0:
                         PathData = new PathGeometry();
-                        PathDataInner = GenerateInner(_pritPoints);
+                        PathDataInner = GenerateInner(boxPoints);
                         break;
 
                     case 1:
-                        PathData = Generate_Rect(_pritPoints);
-                        PathDataInner = GenerateInner(_pritPoints);
+                        PathData = Generate_Rect(boxPoints);
+                        PathDataInner = GenerateInner(boxPoints);
                         break;
 
                     case 2:
-                        PathData = Generate(_pritPoints);
-                        PathDataInner = GenerateInner(_pritPoints);
+                        PathData = Generate(boxPoints);
+                        PathDataInner = GenerateInner(boxPoints);
                         break;
                 }
             }
@@ -621,10 +621,6 @@ namespace MarkupToPDF.Controls.Text
         {
             PathGeometry _pg = new PathGeometry();
 
-            double _fArea = pData.AreaOf();
-            bool _isreverse = _fArea > 0;
-
-            int count = pData.Count;
             {
                 PathFigure _pf = new PathFigure();
                 //start point
