@@ -338,7 +338,7 @@ namespace MarkupToPDF.Controls.Shape
             // Square caps extend each dash by half the stroke thickness at both ends.
             Base_TriPath.StrokeDashCap = PenLineCap.Square;
 
-            PathFigure eachPath = new PathFigure();
+            PathFigure pathFigure = new PathFigure();
 
             // PaintSet.Fill sets FillColor to StrokeColor. Hatch builds its brush from StrokeColor
             // and leaves FillColor alone. None clears FillColor and marks the figure unfilled, so
@@ -347,27 +347,27 @@ namespace MarkupToPDF.Controls.Shape
             {
                 case PaintSet.None:
                     FillColor = null;
-                    eachPath.IsFilled = false;
+                    pathFigure.IsFilled = false;
                     break;
                 case PaintSet.Fill:
                     FillColor = StrokeColor;
                     Base_TriPath.Fill = FillColor;
-                    eachPath.IsFilled = true;
+                    pathFigure.IsFilled = true;
                     break;
                 case PaintSet.Hatch:
                     Base_TriPath.Fill = HatchMake.CreateHatchBrush(StrokeColor, 0.3);
-                    eachPath.IsFilled = true;
+                    pathFigure.IsFilled = true;
                     break;
             }
 
-            eachPath.StartPoint = StartPoint;
+            pathFigure.StartPoint = StartPoint;
 
 
             // The figure already starts at StartPoint, so this segment has zero length. The
             // visible edges come from the segments below and from IsClosed.
             LineSegment firstStroke = new LineSegment();
             firstStroke.Point = StartPoint;
-            eachPath.Segments.Add(firstStroke);
+            pathFigure.Segments.Add(firstStroke);
    
 
             LineSegment middleStroke = new LineSegment();
@@ -378,24 +378,24 @@ namespace MarkupToPDF.Controls.Shape
             if (MidPoint.X != 0 && MidPoint.Y != 0)
             {
                 middleStroke.Point = MidPoint;
-                eachPath.Segments.Add(middleStroke);
+                pathFigure.Segments.Add(middleStroke);
             }
             else
             {
                 middleStroke.Point = EndPoint;
-                eachPath.Segments.Add(middleStroke);
+                pathFigure.Segments.Add(middleStroke);
             }
 
             LineSegment endStroke = new LineSegment();
             endStroke.Point = EndPoint;
-            eachPath.Segments.Add(endStroke);
+            pathFigure.Segments.Add(endStroke);
 
-            PathGeometry eachPathGeometry = new PathGeometry();
-            eachPathGeometry.Figures = new PathFigureCollection();
+            PathGeometry pathGeometry = new PathGeometry();
+            pathGeometry.Figures = new PathFigureCollection();
             // Closing the figure adds the third edge, from EndPoint back to StartPoint.
-            eachPath.IsClosed = true;
-            eachPathGeometry.Figures.Add(eachPath);
-            PathData = eachPathGeometry;
+            pathFigure.IsClosed = true;
+            pathGeometry.Figures.Add(pathFigure);
+            PathData = pathGeometry;
 
 
             ApplyOverViewData();
