@@ -39,7 +39,6 @@ namespace MarkupToPDF.Controls.Common
             {
                 YourAngle += 360;
             }
-            double metricAngle = YourAngle;
             double returnAngle = 0;
             double oldsum = 0;
        
@@ -51,7 +50,7 @@ namespace MarkupToPDF.Controls.Common
             {
 
                 double sum = 0;
-                sum = metricAngle - c;
+                sum = YourAngle - c;
                 sum = (sum < 0 ? -sum : sum);
                 if (sum < oldsum)
                 {
@@ -70,12 +69,11 @@ namespace MarkupToPDF.Controls.Common
         public static Point getNearPoint(List<Point> pointList,Point setPoint)
         {
  
-            var qq = pointList
+            return pointList
             .Select(n => new { Point = n, distance = Math.Sqrt(Math.Pow(n.X - setPoint.X, 2) + Math.Pow(n.Y - setPoint.Y, 2)) })
             .OrderBy(p => p.distance).First()
             .Point;
 
-           return qq;
  
         }
 
@@ -177,7 +175,7 @@ namespace MarkupToPDF.Controls.Common
                 totalY += pt.Y;
             }
 
-            double sampleCount = Convert.ToDouble(pntSet.Count);
+            double sampleCount = pntSet.Count;
 
             return new Point(totalX / sampleCount, totalY / sampleCount);
         }
@@ -253,7 +251,7 @@ namespace MarkupToPDF.Controls.Common
         public static string returnAngleString(Point start,ref Point end,bool PressShift)
         {
             var getangle = getAngle(start.X,start.Y,end.X,end.Y);
-            var getmultangle =getMultipleAngle(15, getangle);
+            var getmultangle =getMultipleAngle(UnitAngle, getangle);
 
             // With Shift, end is moved onto the snapped direction at its original distance. The
             // text then shows the screen angle followed by the snapped value: an end at -30 gives
@@ -347,44 +345,44 @@ namespace MarkupToPDF.Controls.Common
             /// </summary>
             public int IntersectWith(ref Point intsec, ClipLine line2d)
             {
-                double namda, s, t;
+                double lambda;
                 double a, b, c, d, denom;
                 double maxX, minX, maxY, minY;
 
                 a = this._end.X - this._start.X;
                 b = line2d._start.X - line2d._end.X;
-                // minX ends up holding the larger X of this segment and maxX the smaller; the
+                // maxX ends up holding the larger X of this segment and minX the smaller; the
                 // bounding-box checks below rely on that pairing.
                 if (a < 0.0)
                 {
-                    maxX = this._end.X;
-                    minX = this._start.X;
-                }
-                else {
                     minX = this._end.X;
                     maxX = this._start.X;
                 }
+                else {
+                    maxX = this._end.X;
+                    minX = this._start.X;
+                }
                 if (b > 0.0) {
-                    if (minX < line2d._end.X || line2d._start.X < maxX)
+                    if (maxX < line2d._end.X || line2d._start.X < minX)
                         return DONT_INTERSECT;
                 }
                 else {
-                    if (minX < line2d._start.X || line2d._end.X < maxX)
+                    if (maxX < line2d._start.X || line2d._end.X < minX)
                         return DONT_INTERSECT;
                 }
 
                 c = this._end.Y - this._start.Y;
                 d = line2d._start.Y - line2d._end.Y;
-                if (c < 0.0) { maxY = this._end.Y; minY = this._start.Y; }
-                else { minY = this._end.Y; maxY = this._start.Y; }
+                if (c < 0.0) { minY = this._end.Y; maxY = this._start.Y; }
+                else { maxY = this._end.Y; minY = this._start.Y; }
                 if (d > 0.0)
                 {
-                    if (minY < line2d._end.Y || line2d._start.Y < maxY)
+                    if (maxY < line2d._end.Y || line2d._start.Y < minY)
                         return DONT_INTERSECT;
                 }
                 else
                 {
-                    if (minY < line2d._start.Y || line2d._end.Y < maxY)
+                    if (maxY < line2d._start.Y || line2d._end.Y < minY)
                         return DONT_INTERSECT;
                 }
 
@@ -422,15 +420,15 @@ namespace MarkupToPDF.Controls.Common
 
                 // A vertical or horizontal segment copies its fixed coordinate, so rounding cannot
                 // move the point off it.
-                namda = fx / denom;
+                lambda = fx / denom;
                 if (this._start.X == this._end.X)
                     intsec.X = this._start.X;
                 else
-                    intsec.X = this._start.X + namda * a;
+                    intsec.X = this._start.X + lambda * a;
                 if (this._start.Y == this._end.Y)
                     intsec.Y = this._start.Y;
                 else
-                    intsec.Y = this._start.Y + namda * c;
+                    intsec.Y = this._start.Y + lambda * c;
                 return INTERSECT;
 
             }
