@@ -48,15 +48,15 @@ namespace MarkupToPDF.Controls.Common.ValueConverter
                 color = "#FFFF0000";
             }
             // STEP 1. 문자열 ‘#’으로 시작하는지 판단, 아니면 전체를 사용
-            int c = color.StartsWith("#") ? 1 : 0;
-            byte a = byte.Parse(color.Substring(c, 2), NumberStyles.HexNumber);
-            byte b = byte.Parse(color.Substring(2 + c, 2), NumberStyles.HexNumber);
-            byte r = byte.Parse(color.Substring(4 + c, 2), NumberStyles.HexNumber);
-            byte g = byte.Parse(color.Substring(6 + c, 2), NumberStyles.HexNumber);
+            int offset = color.StartsWith("#") ? 1 : 0;
+            byte a = byte.Parse(color.Substring(offset, 2), NumberStyles.HexNumber);
+            byte r = byte.Parse(color.Substring(2 + offset, 2), NumberStyles.HexNumber);
+            byte g = byte.Parse(color.Substring(4 + offset, 2), NumberStyles.HexNumber);
+            byte b = byte.Parse(color.Substring(6 + offset, 2), NumberStyles.HexNumber);
 
             // FromArgb takes alpha, red, green and blue by position. Digits 3-4, 5-6 and 7-8
-            // therefore land in red, green and blue, whatever the locals are called.
-            return Color.FromArgb(a, b, r, g);
+            // therefore land in red, green and blue.
+            return Color.FromArgb(a, r, g, b);
         }
     }
 }
