@@ -49,7 +49,7 @@ namespace MarkupToPDF.Controls.Common
         public StrokeCollection PointGetStroke(List<Point> lstPoint, double lineSize)
         {
 
-            StrokeCollection ss = new StrokeCollection();
+            StrokeCollection strokes = new StrokeCollection();
             StylusPointCollection stylusPoints = new StylusPointCollection();
             foreach (Point point in lstPoint)
             {
@@ -64,15 +64,15 @@ namespace MarkupToPDF.Controls.Common
             // A Stroke cannot be built from an empty point collection, so an empty list returns an
             // empty collection instead.
             if (stylusPoints.Count == 0)
-                return ss;
+                return strokes;
 
             Stroke stroke = new Stroke(stylusPoints);
             stroke.DrawingAttributes.Color = System.Windows.Media.Colors.Red;
             stroke.DrawingAttributes.Width = lineSize;
             stroke.DrawingAttributes.Height = lineSize;
-            ss.Add(stroke);
+            strokes.Add(stroke);
 
-            return ss;
+            return strokes;
         }
 
         /// <summary>
