@@ -135,7 +135,7 @@ namespace MarkupToPDF.Controls.Cad
 
         public static readonly DependencyProperty ControlTypeProperty = DependencyProperty.Register("ControlType", typeof(ControlType), typeof(CoordinateControl), new FrameworkPropertyMetadata(ControlType.Coordinate));
 
-        public static readonly DependencyProperty StrokeColorProperty = DependencyProperty.Register("StrokeColor", typeof(SolidColorBrush), typeof(CoordinateControl), new PropertyMetadata((SolidColorBrush)new SolidColorBrush(Colors.Black)));
+        public static readonly DependencyProperty StrokeColorProperty = DependencyProperty.Register("StrokeColor", typeof(SolidColorBrush), typeof(CoordinateControl), new PropertyMetadata(new SolidColorBrush(Colors.Black)));
 
         /// <summary>
         /// Default stroke thickness is 10.
@@ -146,7 +146,7 @@ namespace MarkupToPDF.Controls.Cad
         /// Default dash pattern is one unit on, one unit off, in multiples of the stroke thickness.
         /// A change redraws the outline.
         /// </summary>
-        public static readonly DependencyProperty DashSizeProperty = DependencyProperty.Register("DashSize", typeof(DoubleCollection), typeof(CoordinateControl), new PropertyMetadata((DoubleCollection)new DoubleCollection() { 1, 1 }, new PropertyChangedCallback(PointValueChanged)));
+        public static readonly DependencyProperty DashSizeProperty = DependencyProperty.Register("DashSize", typeof(DoubleCollection), typeof(CoordinateControl), new PropertyMetadata(new DoubleCollection() { 1, 1 }, new PropertyChangedCallback(PointValueChanged)));
         public static readonly DependencyProperty PathDataProperty = DependencyProperty.Register("PathData", typeof(Geometry), typeof(CoordinateControl), new PropertyMetadata());
 
         public static readonly DependencyProperty OverViewPathDataProperty = DependencyProperty.Register("OverViewPathData", typeof(Geometry), typeof(CoordinateControl), new PropertyMetadata());
@@ -448,7 +448,7 @@ new PropertyChangedCallback(OnSetCansvasChanged)));
                     Base_RectPath.StrokeDashCap = PenLineCap.Square;
                 }
 
-                var arc = new PathFigure
+                var pathFigure = new PathFigure
                 {
                     IsClosed = true,
                 };
@@ -462,38 +462,38 @@ new PropertyChangedCallback(OnSetCansvasChanged)));
                         case PaintSet.None:
                             {
                                 this.FillColor = null;
-                                arc.IsFilled = false;
+                                pathFigure.IsFilled = false;
                             }
                             break;
                     }
                 }
                 // Corner order is StartPoint, LeftBottomPoint, EndPoint, TopRightPoint and back.
                 // Swapping the middle two would draw crossing diagonals instead of an outline.
-                arc.StartPoint = this.StartPoint;
+                pathFigure.StartPoint = this.StartPoint;
 
                 var lineSegment1 = new LineSegment();
                 lineSegment1.Point = this.LeftBottomPoint;
-                arc.Segments.Add(lineSegment1);
+                pathFigure.Segments.Add(lineSegment1);
 
                 var lineSegment2 = new LineSegment();
                 lineSegment2.Point = this.EndPoint;
-                arc.Segments.Add(lineSegment2);
+                pathFigure.Segments.Add(lineSegment2);
 
                 var lineSegment3 = new LineSegment();
                 lineSegment3.Point = this.TopRightPoint;
-                arc.Segments.Add(lineSegment3);
+                pathFigure.Segments.Add(lineSegment3);
 
                 var lineSegment4 = new LineSegment();
                 // The last segment returns to StartPoint explicitly, and IsClosed also closes the
                 // figure.
                 lineSegment4.Point = this.StartPoint;
-                arc.Segments.Add(lineSegment4);
+                pathFigure.Segments.Add(lineSegment4);
 
-                var arcGeometry = new PathGeometry();
-                arcGeometry.Figures = new PathFigureCollection();
-                arcGeometry.Figures.Add(arc);
+                var pathGeometry = new PathGeometry();
+                pathGeometry.Figures = new PathFigureCollection();
+                pathGeometry.Figures.Add(pathFigure);
 
-                this.PathData = arcGeometry;
+                this.PathData = pathGeometry;
                 this.ApplyOverViewData();
             }
         }
