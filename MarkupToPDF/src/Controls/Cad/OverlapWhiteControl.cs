@@ -318,13 +318,13 @@ namespace MarkupToPDF.Controls.Cad
         /// </summary>
         public static void OnSetCansvasChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            OverlapWhiteControl line = (OverlapWhiteControl)sender;
-            if ((e.OldValue != e.NewValue) && (line != null))
+            OverlapWhiteControl control = (OverlapWhiteControl)sender;
+            if ((e.OldValue != e.NewValue) && (control != null))
             {
 
-                line.SetValue(e.Property, e.NewValue);
-                Canvas.SetLeft(line, line.SetPoint.X);
-                Canvas.SetTop(line, line.SetPoint.Y);
+                control.SetValue(e.Property, e.NewValue);
+                Canvas.SetLeft(control, control.SetPoint.X);
+                Canvas.SetTop(control, control.SetPoint.Y);
             }
         }
 
@@ -368,24 +368,24 @@ namespace MarkupToPDF.Controls.Cad
         }
         public static void OnUpdateChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            OverlapWhiteControl line = (OverlapWhiteControl)sender;
-            if ((e.OldValue != e.NewValue) && (line != null))
+            OverlapWhiteControl control = (OverlapWhiteControl)sender;
+            if ((e.OldValue != e.NewValue) && (control != null))
             {
 
-                line.SetValue(e.Property, e.NewValue);
-                line.SetRectPath();
+                control.SetValue(e.Property, e.NewValue);
+                control.SetRectPath();
 
             }
         }
 
         public static void AngleValueChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            OverlapWhiteControl line = (OverlapWhiteControl)sender;
-            if ((e.OldValue != e.NewValue) && (line.Base_RectPath != null))
+            OverlapWhiteControl control = (OverlapWhiteControl)sender;
+            if ((e.OldValue != e.NewValue) && (control.Base_RectPath != null))
             {
 
-                line.SetValue(e.Property, e.NewValue);
-                line.SetRectPath();
+                control.SetValue(e.Property, e.NewValue);
+                control.SetRectPath();
 
             }
         }
@@ -396,14 +396,14 @@ namespace MarkupToPDF.Controls.Cad
 
         public static void PointValueChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            OverlapWhiteControl line = (OverlapWhiteControl)sender;
+            OverlapWhiteControl control = (OverlapWhiteControl)sender;
             // Before OnApplyTemplate finds the Path part, changes are stored but nothing is drawn.
             // OnApplyTemplate then draws once from whatever values are set by then.
-            if ((e.OldValue != e.NewValue) && (line.Base_RectPath != null))
+            if ((e.OldValue != e.NewValue) && (control.Base_RectPath != null))
             {
 
-                line.SetValue(e.Property, e.NewValue);
-                line.SetRectPath();
+                control.SetValue(e.Property, e.NewValue);
+                control.SetRectPath();
 
 
             }
