@@ -261,7 +261,7 @@ namespace MarkupToPDF.Controls.Etc
         /// </summary>
         public static void PointValueChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            SymControlN obj = (SymControlN)(object)sender;
+            SymControlN obj = (SymControlN)sender;
             if (e.OldValue != e.NewValue)
             {
                 if (obj.Base_ViewBox != null)
@@ -277,7 +277,7 @@ namespace MarkupToPDF.Controls.Etc
         /// </summary>
         public static void OnCenterXYChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            SymControlN obj = (SymControlN)(object)sender;
+            SymControlN obj = (SymControlN)sender;
             if (e.OldValue != e.NewValue)
             {
                 if (obj.Base_ViewBox != null)
@@ -292,7 +292,7 @@ namespace MarkupToPDF.Controls.Etc
         /// </summary>
         public static void AngleValueChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            SymControlN obj = (SymControlN)(object)sender;
+            SymControlN obj = (SymControlN)sender;
             if (e.OldValue != e.NewValue)
             {
                 if (obj.Base_ViewBox != null)
@@ -331,14 +331,14 @@ namespace MarkupToPDF.Controls.Etc
 
             // The corners are listed in the order they are walked around the outline. The geometry
             // kept in Tag follows this order.
-            List<Point> figureStrings = new List<Point> { 
+            List<Point> corners = new List<Point> { 
                   StartPoint, 
                   LeftBottomPoint, 
                   EndPoint, 
                   TopRightPoint
             };
 
-            Point center = global::MarkupToPDF.Controls.Common.MathSet.FindCentroid(figureStrings);
+            Point center = global::MarkupToPDF.Controls.Common.MathSet.FindCentroid(corners);
             PathFigure myPathFigure = new PathFigure();
             myPathFigure.StartPoint = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, StartPoint, Angle);
 
@@ -417,11 +417,9 @@ namespace MarkupToPDF.Controls.Etc
             // from the start. Without both steps it would see nothing.
             stream.Position = 0L;
 
-                object _xaml = XamlReader.Load(stream);
-
                 // If the loaded root is not a UIElement, the child stays null and the next
                 // SetViewBox loads it again.
-                UIElement uielement = _xaml as UIElement;
+                UIElement uielement = XamlReader.Load(stream) as UIElement;
                 // The compressed form is stored, not the decompressed XAML.
                 PathXathData = PathXathString;
                 Base_ViewBox.Child = uielement;
