@@ -32,7 +32,7 @@ namespace MarkupToPDF.Controls.Etc
         public static readonly DependencyProperty StartPointProperty = DependencyProperty.Register("StartPoint", typeof(Point), typeof(SignControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(PointValueChanged)));
         public static readonly DependencyProperty EndPointProperty = DependencyProperty.Register("EndPoint", typeof(Point), typeof(SignControl), new PropertyMetadata(new Point(0, 0), new PropertyChangedCallback(PointValueChanged)));
         public static readonly DependencyProperty PointSetProperty = DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(SignControl), new PropertyMetadata(new List<Point>()));
-        public static readonly DependencyProperty UserNubmerProperty = DependencyProperty.Register("UserNumber", typeof(string), typeof(SignControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty UserNumberProperty = DependencyProperty.Register("UserNumber", typeof(string), typeof(SignControl), new PropertyMetadata(null));
 
         
 
@@ -193,13 +193,13 @@ namespace MarkupToPDF.Controls.Etc
         public string UserNumber
         {
             get {
-                return (string)this.GetValue(UserNubmerProperty);
+                return (string)this.GetValue(UserNumberProperty);
             }
             set { 
                 if(this.UserNumber != value)
                 {
                     
-                    this.SetValue(UserNubmerProperty, value);
+                    this.SetValue(UserNumberProperty, value);
                     this.RaisePropertyChanged("UserNumber");
                 }
             }
