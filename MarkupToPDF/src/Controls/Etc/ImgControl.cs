@@ -306,29 +306,29 @@ namespace MarkupToPDF.Controls.Etc
             // once before the rest of this call.
             this.ApplyTemplate();
 
-            Point tangleCenter = MathSet.FindCentroid(new List<Point>() { StartPoint, LeftBottomPoint, EndPoint, TopRightPoint });
+            Point center = MathSet.FindCentroid(new List<Point>() { StartPoint, LeftBottomPoint, EndPoint, TopRightPoint });
 
             double angle = this.Angle * -1;
 
             // The outline visits the corners in PointSet order 0, 1, 2, 3, as updateControl maps
             // them. IsClosed adds the edge back to StartPoint.
             PathFigure pf = new PathFigure();
-            pf.StartPoint = MathSet.RotateAbout(tangleCenter, StartPoint, angle);
+            pf.StartPoint = MathSet.RotateAbout(center, StartPoint, angle);
 
             LineSegment ls1 = new LineSegment();
-            ls1.Point = MathSet.RotateAbout(tangleCenter, StartPoint, angle);
+            ls1.Point = MathSet.RotateAbout(center, StartPoint, angle);
             pf.Segments.Add(ls1);
 
             LineSegment ls2 = new LineSegment();
-            ls2.Point = MathSet.RotateAbout(tangleCenter, LeftBottomPoint,angle);
+            ls2.Point = MathSet.RotateAbout(center, LeftBottomPoint,angle);
             pf.Segments.Add(ls2);
 
             LineSegment ls3 = new LineSegment();
-            ls3.Point = MathSet.RotateAbout(tangleCenter, EndPoint,angle);
+            ls3.Point = MathSet.RotateAbout(center, EndPoint,angle);
             pf.Segments.Add(ls3);
 
             LineSegment ls4 = new LineSegment();
-            ls4.Point = MathSet.RotateAbout(tangleCenter, TopRightPoint, angle);
+            ls4.Point = MathSet.RotateAbout(center, TopRightPoint, angle);
             pf.Segments.Add(ls4);
 
             PathGeometry pg = new PathGeometry();
@@ -345,8 +345,8 @@ namespace MarkupToPDF.Controls.Etc
             this.Tag = pg;
             // Left and top center the image box on the quad center. For example, center (50,50)
             // with a 100-wide box gives Left 0.
-            Canvas.SetLeft(this, MathSet.RotateAbout(tangleCenter, tangleCenter, angle).X - Base_Image.Width / 2);
-            Canvas.SetTop(this, MathSet.RotateAbout(tangleCenter, tangleCenter, angle).Y - Base_Image.Height / 2);
+            Canvas.SetLeft(this, MathSet.RotateAbout(center, center, angle).X - Base_Image.Width / 2);
+            Canvas.SetTop(this, MathSet.RotateAbout(center, center, angle).Y - Base_Image.Height / 2);
         }
 
         /// <summary>
