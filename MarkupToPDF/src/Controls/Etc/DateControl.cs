@@ -35,7 +35,7 @@ namespace MarkupToPDF.Controls.Etc
 		public static readonly DependencyProperty PointSetProperty = DependencyProperty.Register("PointSet", typeof(List<Point>), typeof(DateControl), new PropertyMetadata(new List<Point>()));
 		public static readonly DependencyProperty LeftBottomPointProperty = DependencyProperty.Register("LeftBottomPoint", typeof(Point), typeof(DateControl), new PropertyMetadata(new Point(0, 0), LBPointValueChanged));
 		public static readonly DependencyProperty PathDataProperty = DependencyProperty.Register("PathData", typeof(Geometry), typeof(DateControl), null);
-		public static readonly DependencyProperty AngleProperty = DependencyProperty.Register("Angle", typeof(double), typeof(DateControl), new PropertyMetadata((double)0.0, AngleValueChanged));
+		public static readonly DependencyProperty AngleProperty = DependencyProperty.Register("Angle", typeof(double), typeof(DateControl), new PropertyMetadata(0.0, AngleValueChanged));
 		public static readonly DependencyProperty CenterXProperty = DependencyProperty.Register("CenterX", typeof(double), typeof(DateControl), new PropertyMetadata((double)0, OnCenterXYChanged));
 		public static readonly DependencyProperty CenterYProperty = DependencyProperty.Register("CenterY", typeof(double), typeof(DateControl), new PropertyMetadata((double)0, OnCenterXYChanged));
 		#endregion
@@ -368,27 +368,27 @@ namespace MarkupToPDF.Controls.Etc
 			//각도 회전 변환 
 			Point CenterPoint = MathSet.FindCentroid(new List<Point> { this.StartPoint, this.LeftBottomPoint, this.EndPoint, this.TopRightPoint });
 			double angle = this.Angle * -1;
-			PathFigure pg = new PathFigure();
-			pg.StartPoint = MathSet.RotateAbout(CenterPoint, this.StartPoint, angle);
+			PathFigure pathFigure = new PathFigure();
+			pathFigure.StartPoint = MathSet.RotateAbout(CenterPoint, this.StartPoint, angle);
 			LineSegment p1line = new LineSegment();
 			p1line.Point = MathSet.RotateAbout(CenterPoint, this.StartPoint, angle);
-			pg.Segments.Add(p1line);
+			pathFigure.Segments.Add(p1line);
 			LineSegment p2line = new LineSegment();
 			p2line.Point = MathSet.RotateAbout(CenterPoint, this.LeftBottomPoint, angle);
-			pg.Segments.Add(p2line);
+			pathFigure.Segments.Add(p2line);
 			LineSegment p3line = new LineSegment();
 			p3line.Point = MathSet.RotateAbout(CenterPoint, this.EndPoint, angle);
-			pg.Segments.Add(p3line);
+			pathFigure.Segments.Add(p3line);
 			LineSegment p4line = new LineSegment();
 			p4line.Point = MathSet.RotateAbout(CenterPoint, this.TopRightPoint, angle);
-			pg.Segments.Add(p4line);
+			pathFigure.Segments.Add(p4line);
 
 			// The closed figure runs start, left-bottom, end, top-right, so these points have to
 			// be opposite corners for the outline to form a box rather than a crossed shape.
 			PathGeometry polyLinePg = new PathGeometry();
 			polyLinePg.Figures = new PathFigureCollection();
-			pg.IsClosed = true;
-			polyLinePg.Figures.Add(pg);
+			pathFigure.IsClosed = true;
+			polyLinePg.Figures.Add(pathFigure);
 			
 
 			// The view box takes the size of the outline's bounds, and that size is also used for
