@@ -16,19 +16,19 @@ namespace CommonLib
             if (null == _client)
             {
                 string url = Common.GetConfigString("IXLANO_API", "URL", "");
-                BasicHttpBinding biding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+                BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
                 // In buffered mode WCF requires MaxBufferSize to equal MaxReceivedMessageSize.
-                biding.MaxBufferSize = int.MaxValue;
-                biding.MaxReceivedMessageSize = 2147483647;
-                biding.OpenTimeout = new System.TimeSpan(0, 1, 0);
-                biding.ReceiveTimeout = new System.TimeSpan(0, 10, 0);
-                biding.CloseTimeout = new System.TimeSpan(0, 5, 0);
-                biding.SendTimeout = new System.TimeSpan(0, 5, 0);
-                biding.TextEncoding = Encoding.UTF8;
-                biding.TransferMode = TransferMode.Buffered;
+                binding.MaxBufferSize = int.MaxValue;
+                binding.MaxReceivedMessageSize = 2147483647;
+                binding.OpenTimeout = new System.TimeSpan(0, 1, 0);
+                binding.ReceiveTimeout = new System.TimeSpan(0, 10, 0);
+                binding.CloseTimeout = new System.TimeSpan(0, 5, 0);
+                binding.SendTimeout = new System.TimeSpan(0, 5, 0);
+                binding.TextEncoding = Encoding.UTF8;
+                binding.TransferMode = TransferMode.Buffered;
 
                 // An empty URL makes EndpointAddress throw, leaving _client null.
-                _client = new ServiceDeepViewClient(biding, new System.ServiceModel.EndpointAddress(url));
+                _client = new ServiceDeepViewClient(binding, new System.ServiceModel.EndpointAddress(url));
             }
 
             return _client;
