@@ -19,7 +19,7 @@ namespace CommonLib
                 BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
                 // In buffered mode WCF requires MaxBufferSize to equal MaxReceivedMessageSize.
                 binding.MaxBufferSize = int.MaxValue;
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxReceivedMessageSize = int.MaxValue;
                 binding.OpenTimeout = new System.TimeSpan(0, 1, 0);
                 binding.ReceiveTimeout = new System.TimeSpan(0, 10, 0);
                 binding.CloseTimeout = new System.TimeSpan(0, 5, 0);
