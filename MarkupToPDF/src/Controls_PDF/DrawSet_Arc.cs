@@ -20,8 +20,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle pageSize = contentByte.PdfDocument.PageSize;
-
             iTextSharp.text.BaseColor fillColor = new iTextSharp.text.BaseColor(
                     color.Color.R,
                     color.Color.G,

@@ -22,8 +22,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.FillOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle pageSize = contentByte.PdfDocument.PageSize;
-
             iTextSharp.text.BaseColor fillColor = new iTextSharp.text.BaseColor(
                     color.Color.R,
                     color.Color.G,
@@ -68,8 +66,6 @@ namespace MarkupToPDF.Controls_PDF
             iTextSharp.text.pdf.PdfGState gState = new iTextSharp.text.pdf.PdfGState();
             gState.StrokeOpacity = (float)(opac);
             contentByte.SetGState(gState);
-
-            iTextSharp.text.Rectangle pageSize = contentByte.PdfDocument.PageSize;
 
             iTextSharp.text.BaseColor fillColor = new iTextSharp.text.BaseColor(
                     color.Color.R,

@@ -74,8 +74,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.FillOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle pageSize = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(color2);
 
             List<float> DashSet = new List<float>();

@@ -20,8 +20,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opacity;
             contentByte.SetGState(gState);
 
-            Rectangle rect = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(bs);
 
             if (DashSize.Count > 1)
@@ -47,8 +45,6 @@ namespace MarkupToPDF.Controls_PDF
             PdfGState gState = new PdfGState();
             gState.StrokeOpacity = (float)opac;
             contentByte.SetGState(gState);
-
-            Rectangle rect = contentByte.PdfDocument.PageSize;
 
             contentByte.SetColorStroke(bs);
 

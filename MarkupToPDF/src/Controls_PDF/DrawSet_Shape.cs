@@ -27,8 +27,6 @@ namespace MarkupToPDF.Controls_PDF
             // Set the alph
             contentByte.SetGState(gState);
 
-            Rectangle orgPageSize = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(bs);
 
             // A single dash value is ignored and the line stays solid; two or more values become
@@ -90,8 +88,6 @@ namespace MarkupToPDF.Controls_PDF
             // Set the alph
             contentByte.SetGState(gState);
 
-            Rectangle orgPageSize = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(bs);
 
             if (DashSize.Count > 1)
@@ -144,8 +140,6 @@ namespace MarkupToPDF.Controls_PDF
 
             // Set the alph
             contentByte.SetGState(gState);
-
-            Rectangle orgPageSize = contentByte.PdfDocument.PageSize;
 
             contentByte.SetColorStroke(bs);
 

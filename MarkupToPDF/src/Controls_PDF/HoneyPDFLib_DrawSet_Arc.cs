@@ -29,8 +29,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opac;  // 設定線條透明度
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle rec = contentByte.PdfDocument.PageSize;
-
             // 設定託尾標示顏色
             iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SetColorStroke(colors);

@@ -29,7 +29,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.FillOpacity = (float)opac;
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle rec = contentByte.PdfDocument.PageSize;
             iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SetColorFill(colors);
             contentByte.SetColorStroke(colors);
@@ -101,7 +100,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opac;  // 設定線條透明度
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle rec = contentByte.PdfDocument.PageSize;
             iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SetColorFill(colors);
             contentByte.SetColorStroke(colors);
@@ -168,7 +166,6 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opac;  // 設定線條透明度
             contentByte.SetGState(gState);
 
-            iTextSharp.text.Rectangle rec = contentByte.PdfDocument.PageSize;
             iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SetColorFill(colors);
             contentByte.SetColorStroke(colors);

@@ -130,7 +130,6 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.SetGState(gState);
 
 
-            iTextSharp.text.Rectangle rec = contentByte.PdfDocument.PageSize;
             // 設定線條顏色
             contentByte.SetColorStroke(colors);
 

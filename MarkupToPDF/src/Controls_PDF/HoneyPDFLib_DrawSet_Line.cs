@@ -23,8 +23,6 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.StrokeOpacity = (float)opacity;
             ((PdfContentByte)contentByte).SetGState(pdfcontrol);
 
-            Rectangle PageSize = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
@@ -60,8 +58,6 @@ namespace MarkupToPDF.Controls_PDF
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.StrokeOpacity = (float)opac;
             ((PdfContentByte)contentByte).SetGState(pdfcontrol);
-
-            Rectangle PageSize = contentByte.PdfDocument.PageSize;
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)

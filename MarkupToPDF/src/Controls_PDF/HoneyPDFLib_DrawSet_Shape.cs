@@ -27,8 +27,6 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.StrokeOpacity = (float)opac;
             ((PdfContentByte)contentByte).SetGState(pdfcontrol);
 
-            Rectangle PageSize = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
@@ -84,8 +82,6 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.FillOpacity = (float)opac;
             ((PdfContentByte)contentByte).SetGState(pdfcontrol);
 
-            Rectangle PageSize = contentByte.PdfDocument.PageSize;
-
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
@@ -134,7 +130,6 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.StrokeOpacity = (float)opac;
             pdfcontrol.FillOpacity = (float)opac;
             ((PdfContentByte)contentByte).SetGState(pdfcontrol);
-            Rectangle PageSize = contentByte.PdfDocument.PageSize;
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)

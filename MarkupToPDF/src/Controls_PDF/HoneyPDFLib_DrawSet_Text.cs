@@ -106,7 +106,6 @@ namespace MarkupToPDF.Controls_PDF
             iTextSharp.text.BaseColor iColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SaveState();
 
-            iTextSharp.text.Rectangle pageSize = contentByte.PdfDocument.PageSize;
             contentByte.SetColorStroke(iColor);
             //如果不是連續線
             if (DashSize.Count > 1)
