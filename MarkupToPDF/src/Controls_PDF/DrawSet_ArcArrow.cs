@@ -48,9 +48,9 @@ namespace MarkupToPDF.Controls_PDF
 
             // Head corners sit 3*lineSize back from p1 and 1*lineSize to each side, e.g. lineSize
             // 2 gives a head 6 deep and 4 wide.
-            contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * 1 * lineSize, p1.Y - dy * 3 *lineSize - pt2.Y * 1 * lineSize);
+            contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * lineSize, p1.Y - dy * 3 *lineSize - pt2.Y * lineSize);
             contentByte.LineTo(p1.X, p1.Y);
-            contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * 1 * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * 1 * lineSize);
+            contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * lineSize);
             contentByte.MoveTo((float)p1.X, (float)p1.Y);
 
             // The control point is pushed 10 units up or down off p2 so the curve bows and does

@@ -45,10 +45,10 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.NewPath();            
             lineSize = lineSize < 0.3 ? 0.3 : lineSize;
 
-            contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * 1 * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * 1 * lineSize);
-            contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * 1 * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * 1 * lineSize);
+            contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * lineSize);
+            contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * lineSize);
             contentByte.LineTo(p1.X , p1.Y );
-            contentByte.LineTo(p1.X - dx * 3 * lineSize - pt2.X * 1 * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * 1 * lineSize);
+            contentByte.LineTo(p1.X - dx * 3 * lineSize - pt2.X * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * lineSize);
             // Both fill and stroke use the same colour, so the head shows as one solid shape.
             contentByte.ClosePathFillStroke();                        
 

@@ -25,7 +25,7 @@ namespace MarkupToPDF.Controls_PDF
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1f));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             contentByte.SetLineWidth((float)lineSize);
@@ -51,7 +51,7 @@ namespace MarkupToPDF.Controls_PDF
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1f));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             contentByte.SetLineWidth((float)lineSize);

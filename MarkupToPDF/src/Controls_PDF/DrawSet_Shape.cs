@@ -34,7 +34,7 @@ namespace MarkupToPDF.Controls_PDF
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)(data * 1)));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 // The phase passed is the array length minus two, so for a two-value pattern the
                 // dash starts at offset zero.
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
@@ -93,7 +93,7 @@ namespace MarkupToPDF.Controls_PDF
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)(data * 1)));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
 
@@ -146,7 +146,7 @@ namespace MarkupToPDF.Controls_PDF
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)(data * 1)));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
 
@@ -157,8 +157,8 @@ namespace MarkupToPDF.Controls_PDF
             // The corners are turned by the angle of the first edge of pointSet so that the box
             // lies along its own axes before the ellipse is drawn.
             double rad = global::MarkupToPDF.Controls.Common.MathSet.AngleMethod(pointSet[0], pointSet[1]);
-            Point rotatedSp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, rad * 1);
-            Point rotatedEp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, rad * 1);
+            Point rotatedSp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, rad);
+            Point rotatedEp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, rad);
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             // The angle is negated for the PDF transform, then the whole ellipse is turned back by

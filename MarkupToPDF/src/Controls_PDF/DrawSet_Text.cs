@@ -101,7 +101,7 @@ namespace MarkupToPDF.Controls_PDF
                 byte[] unicodeBytes = encoding.GetBytes(text);
 
                 ColumnText.ShowTextAligned(contentByte, Element.ALIGN_CENTER, new Phrase(
-                        new Chunk(encoding.GetString(unicodeBytes), font)), (float)(pots[0].X), (float)(pots[0].Y), (float)(-Angle));
+                        new Chunk(encoding.GetString(unicodeBytes), font)), pots[0].X, pots[0].Y, (float)(-Angle));
             }
             else
             {

@@ -64,11 +64,11 @@ namespace MarkupToPDF.Controls_PDF
             // the line end.
             if (p1.X > p2.X)
             {
-                contentByte.MoveTo((float)(pRet1.x - (1.5)), (float)(pRet1.y));
+                contentByte.MoveTo((float)(pRet1.x - 1.5), (float)(pRet1.y));
             }
             else
             {
-                contentByte.MoveTo((float)(pRet1.x + (1.5)), (float)(pRet1.y));
+                contentByte.MoveTo((float)(pRet1.x + 1.5), (float)(pRet1.y));
             }
 
             contentByte.LineTo((float)(retLine3.x), (float)(retLine3.y));
@@ -129,11 +129,11 @@ namespace MarkupToPDF.Controls_PDF
 
             if (p1.X > p2.X)
             {
-                contentByte.MoveTo((float)(pRet.x - (1.5)), (float)(pRet.y));
+                contentByte.MoveTo((float)(pRet.x - 1.5), (float)(pRet.y));
             }
             else
             {
-                contentByte.MoveTo((float)(pRet.x + (1.5)), (float)(pRet.y));
+                contentByte.MoveTo((float)(pRet.x + 1.5), (float)(pRet.y));
             }
 
             contentByte.LineTo((float)(retLine3.x), (float)(retLine3.y));
@@ -177,15 +177,15 @@ namespace MarkupToPDF.Controls_PDF
 
             // Each tick is a segment 4*lineSize long, offset 1 unit outward along X and rotated
             // with the line, so it crosses the line across its direction at each end.
-            iTextSharp.awt.geom.Point Line11 = new iTextSharp.awt.geom.Point(p1.X - (1), p1.Y - lineSize * 2);
-            iTextSharp.awt.geom.Point Line12 = new iTextSharp.awt.geom.Point(p1.X - (1), p1.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point Line11 = new iTextSharp.awt.geom.Point(p1.X - 1, p1.Y - lineSize * 2);
+            iTextSharp.awt.geom.Point Line12 = new iTextSharp.awt.geom.Point(p1.X - 1, p1.Y + lineSize * 2);
 
             iTextSharp.awt.geom.Point Line13 = RotateAbout(new iTextSharp.awt.geom.Point(p1.X, p1.Y), Line11, tmpnn);
             iTextSharp.awt.geom.Point Line14 = RotateAbout(new iTextSharp.awt.geom.Point(p1.X, p1.Y), Line12, tmpnn);
 
 
-            iTextSharp.awt.geom.Point Line21 = new iTextSharp.awt.geom.Point(p2.X + (1), p2.Y - lineSize * 2);
-            iTextSharp.awt.geom.Point Line22 = new iTextSharp.awt.geom.Point(p2.X + (1), p2.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point Line21 = new iTextSharp.awt.geom.Point(p2.X + 1, p2.Y - lineSize * 2);
+            iTextSharp.awt.geom.Point Line22 = new iTextSharp.awt.geom.Point(p2.X + 1, p2.Y + lineSize * 2);
 
             iTextSharp.awt.geom.Point Line23 = RotateAbout(new iTextSharp.awt.geom.Point(p2.X, p2.Y), Line21, tmpnn);
             iTextSharp.awt.geom.Point Line24 = RotateAbout(new iTextSharp.awt.geom.Point(p2.X, p2.Y), Line22, tmpnn);

@@ -52,8 +52,8 @@ namespace MarkupToPDF.Controls_PDF
             // closing curve.
             for (i = 1; i < (n - 1); i++)
             {
-                double x = (double)(i * sindelta) * arcLength + p.X;
-                double y = (double)p.Y - (i * cosdelta * arcLength);
+                double x = i * sindelta * arcLength + p.X;
+                double y = p.Y - (i * cosdelta * arcLength);
 
                 length = Controls.Common.MathSet.DistanceTo(nPoint, new Point(x, y));
                 var calclatedLine = Controls.Common.MathSet.getMiddlePoint(nPoint, new Point(x, y));

@@ -46,7 +46,7 @@ namespace MarkupToPDF.Controls_PDF
                         
                         // The image is stretched to the box, so ScaledWidth equals rect.Width and
                         // the centering offsets below come to zero.
-                        image.ScaleAbsolute((float)rect.Width, rect.Height);
+                        image.ScaleAbsolute(rect.Width, rect.Height);
                         image.SetAbsolutePosition(rect.Left + (rect.Width - image.ScaledWidth) / 2, rect.Bottom + (rect.Height - image.ScaledHeight) / 2);
 
                         float centerx = (rect.Left + (rect.Width - image.ScaledWidth) / 2);
@@ -61,7 +61,7 @@ namespace MarkupToPDF.Controls_PDF
                         contentByte.Transform(matrix);
                         PdfGState pdfcontrol = new PdfGState();
                         pdfcontrol.FillOpacity = (float)opac;
-                        ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+                        contentByte.SetGState(pdfcontrol);
                         contentByte.AddImage(image);
                     }
                 }
@@ -86,7 +86,7 @@ namespace MarkupToPDF.Controls_PDF
                 newPointSet.Add(MathSet.RotateAbout(middlepoint, item, Angle));
             }
             var rect = GetPointsToRectX(newPointSet);
-            image.ScaleAbsolute((float)rect.Width, rect.Height);
+            image.ScaleAbsolute(rect.Width, rect.Height);
             // Unlike DrawSign the image hangs down from startPoint by its height, and the rotation
             // below pivots on startPoint rather than the centre.
             image.SetAbsolutePosition((float)startPoint.X, (float)startPoint.Y - rect.Height);
@@ -95,7 +95,7 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.Transform(matrix);
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.FillOpacity = (float)opac;
-            ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+            contentByte.SetGState(pdfcontrol);
             contentByte.AddImage(image);
             contentByte.RestoreState();
         }

@@ -21,13 +21,13 @@ namespace MarkupToPDF.Controls_PDF
 
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.StrokeOpacity = (float)opacity;
-            ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+            contentByte.SetGState(pdfcontrol);
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 // The phase passed is the dash count minus two, e.g. four entries give a phase of
                 // 2.
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
@@ -57,13 +57,13 @@ namespace MarkupToPDF.Controls_PDF
 
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.StrokeOpacity = (float)opac;
-            ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+            contentByte.SetGState(pdfcontrol);
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             if (lineSize < 3)

@@ -25,13 +25,13 @@ namespace MarkupToPDF.Controls_PDF
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.FillOpacity = (float)opac;
             pdfcontrol.StrokeOpacity = (float)opac;
-            ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+            contentByte.SetGState(pdfcontrol);
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             if (lineSize < 3)
@@ -80,13 +80,13 @@ namespace MarkupToPDF.Controls_PDF
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.StrokeOpacity = (float)opac;
             pdfcontrol.FillOpacity = (float)opac;
-            ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+            contentByte.SetGState(pdfcontrol);
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             if (lineSize < 3)
@@ -129,13 +129,13 @@ namespace MarkupToPDF.Controls_PDF
             PdfGState pdfcontrol = new PdfGState();
             pdfcontrol.StrokeOpacity = (float)opac;
             pdfcontrol.FillOpacity = (float)opac;
-            ((PdfContentByte)contentByte).SetGState(pdfcontrol);
+            contentByte.SetGState(pdfcontrol);
 
             contentByte.SetColorStroke(bs);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             if (lineSize < 3)
@@ -149,8 +149,8 @@ namespace MarkupToPDF.Controls_PDF
             // Only the first two points of pointSet are read, so fewer than two throws
             // ArgumentOutOfRangeException.
             double AngleTemp = MathSet.AngleMethod(pointSet[0], pointSet[1]);
-            Point spp = MathSet.RotateAbout(middlepoint, sp, AngleTemp * 1);
-            Point epp = MathSet.RotateAbout(middlepoint, ep, AngleTemp * 1);
+            Point spp = MathSet.RotateAbout(middlepoint, sp, AngleTemp);
+            Point epp = MathSet.RotateAbout(middlepoint, ep, AngleTemp);
             //轉向
             var matrix = new System.Drawing.Drawing2D.Matrix();
             // The ellipse is drawn in a frame rotated about the midpoint of sp and ep, so spp and

@@ -53,8 +53,8 @@ namespace MarkupToPDF.Controls_PDF
             double i = 1;
             while (i < m - 1)
             {
-                double x = (double)(i * p * arcLength) + tempPoint1.X;
-                double y = (double)(tempPoint1.Y) - i * q * arcLength;
+                double x = i * p * arcLength + tempPoint1.X;
+                double y = tempPoint1.Y - i * q * arcLength;
 
                 #region an arc
                 length = MathSet.DistanceTo(tempPoint2, new System.Windows.Point(x, y));
@@ -111,7 +111,7 @@ namespace MarkupToPDF.Controls_PDF
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
-                DashSize.ToList().ForEach(data => DashSet.Add((float)data * 1));
+                DashSize.ToList().ForEach(data => DashSet.Add((float)data));
                 contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             }
             // The stroke is drawn 2 units thinner than lineSize. A lineSize below 2 gives a
@@ -342,7 +342,7 @@ namespace MarkupToPDF.Controls_PDF
             ct.Canvas.Transform(temp);
             ct.Canvas.SetGState(gs);
 
-            font.Size -= (float)0.3;
+            font.Size -= 0.3f;
             ct.SetText(new iTextSharp.text.Phrase(new iTextSharp.text.Chunk(text, font)));
             ct.Alignment = Element.ALIGN_CENTER;
             // Leading is one unit more than the font size after scaling, which gives tight
@@ -495,7 +495,7 @@ namespace MarkupToPDF.Controls_PDF
             ct.Canvas.Transform(temp);
             ct.Canvas.SetGState(gs);
 
-            font.Size -= (float)0.3;
+            font.Size -= 0.3f;
             ct.SetText(new iTextSharp.text.Phrase(new iTextSharp.text.Chunk(text, font)));
             ct.Alignment = Element.ALIGN_CENTER;
             ct.SetLeading(font.CalculatedSize + 1, ct.MultipliedLeading);
@@ -599,9 +599,9 @@ namespace MarkupToPDF.Controls_PDF
             // A fresh UIElement has no content, so its RenderSize after Arrange is what sizes
             // tBox. Measure is then called on that size.
             System.Windows.UIElement mUIE = new System.Windows.UIElement();
-            mUIE.Arrange(new Rect((double)tRect.Left, tRect.Top, tRect.Width, tRect.Height));
+            mUIE.Arrange(new Rect(tRect.Left, tRect.Top, tRect.Width, tRect.Height));
 
-            var scaleFactor = ComputeScaleFactor(new System.Windows.Size((double)tRect.Width, (double)tRect.Height), mUIE.RenderSize);
+            var scaleFactor = ComputeScaleFactor(new System.Windows.Size(tRect.Width, tRect.Height), mUIE.RenderSize);
             tBox.Width = scaleFactor.Width * mUIE.RenderSize.Width;
             tBox.Height = scaleFactor.Height * mUIE.RenderSize.Height;
             mUIE.Measure(tBox);
@@ -609,7 +609,7 @@ namespace MarkupToPDF.Controls_PDF
             // The font size is the box height truncated to an int.
             int spareFontSize = (int)tBox.Height;
             float tempWidth = bf.GetWidthPoint(text, spareFontSize);
-            float tempHeight = bf.GetAscentPoint(text, (int)spareFontSize) - bf.GetDescentPoint(text, (int)spareFontSize);
+            float tempHeight = bf.GetAscentPoint(text, spareFontSize) - bf.GetDescentPoint(text, spareFontSize);
 
             // The template is made one unit taller than the glyph height so the baseline offset
             // set below fits inside it.

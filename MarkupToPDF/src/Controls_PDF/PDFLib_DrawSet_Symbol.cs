@@ -33,7 +33,7 @@ namespace MarkupToPDF.Controls_PDF
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
 
-            center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + img.ScaledWidth), (double)(vTextPosY + img.ScaledHeight)));
+            center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point(vTextPosX, vTextPosY), new Point(vTextPosX + img.ScaledWidth, vTextPosY + img.ScaledHeight));
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));
@@ -118,7 +118,7 @@ namespace MarkupToPDF.Controls_PDF
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
 
-            center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + img.ScaledWidth), (double)(vTextPosY + img.ScaledHeight)));
+            center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point(vTextPosX, vTextPosY), new Point(vTextPosX + img.ScaledWidth, vTextPosY + img.ScaledHeight));
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.RotateAt((float)Angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));
@@ -137,12 +137,12 @@ namespace MarkupToPDF.Controls_PDF
             try
             {
                 string logText = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "\t" + name + "\t" + text + "\r\n";
-                string logparh = Path.Combine(@"D:\finalpdf\error");
+                string logparh = @"D:\finalpdf\error";
                 if (!Directory.Exists(logparh))
                 {
                     Directory.CreateDirectory(logparh);
                 }
-                int Min = DateTime.Now.Minute / 1;
+                int Min = DateTime.Now.Minute;
                 String tempFile = logparh + "/Log_" + System.DateTime.Now.ToString("yyyy-MM-dd HH-") + Min + ".txt";
                 File.AppendAllText(tempFile, logText);
             }

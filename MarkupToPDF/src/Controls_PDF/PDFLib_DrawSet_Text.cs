@@ -139,7 +139,7 @@ namespace MarkupToPDF.Controls_PDF
                 vTextPosX = rect.Left + (rect.Width - tempImage.ScaledWidth) / 2;
                 vTextPosY = rect.Bottom + (rect.Height - tempImage.ScaledHeight) / 2;
 
-                center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point((double)vTextPosX, (double)vTextPosY), new Point((double)(vTextPosX + tempImage.ScaledWidth), (double)(vTextPosY + tempImage.ScaledHeight)));
+                center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(new Point(vTextPosX, vTextPosY), new Point(vTextPosX + tempImage.ScaledWidth, vTextPosY + tempImage.ScaledHeight));
 
                 System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
                 matrix.RotateAt((float)angle * -1, new System.Drawing.PointF((float)(center.X), (float)(center.Y)));
