@@ -81,7 +81,6 @@ namespace MarkupToPDF.Controls_PDF
             DashSize.ToList().ForEach(data => DashSet.Add(((float)data)*2));
             contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             contentByte.SetLineWidth((float)lineSize);
-            System.Windows.Point pointCenter = MathSet.FindCentroid(points);
             contentByte.NewPath();
 
             var area = MathSet.AreaOf(points);

@@ -91,7 +91,6 @@ namespace MarkupToPDF.Controls_PDF
             {
                 // 單行取中
                 float hei = font.BaseFont.GetAscentPoint(text, font.CalculatedSize) - font.BaseFont.GetDescentPoint(text, font.CalculatedSize);
-                var HS = (rect.Height - hei) * 0.5;
                 System.Drawing.PointF[] pots = new System.Drawing.PointF[]{
                         new System.Drawing.PointF((float)((rect.Left + rect.Right) * 0.5), (float)((rect.Top + rect.Bottom - hei) * 0.5))};
                 oneTransform.TransformPoints(pots);
@@ -113,7 +112,6 @@ namespace MarkupToPDF.Controls_PDF
                 columnText.Canvas.Transform(oneTransform);
                 columnText.Canvas.SetGState(gState);
 
-                float lineHeight = rect.Height / strs.Length;
                 float space = (float)(rect.Height - strs.Length * font.CalculatedSize) / (strs.Length + 2);
 
                 rect.Right += (float)(lineSize * 0.5);

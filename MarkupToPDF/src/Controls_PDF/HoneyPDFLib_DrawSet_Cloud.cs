@@ -153,17 +153,9 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.SetLineDash(DashSet.ToArray(), DashSet.Count - 2);
             contentByte.SetLineWidth((((float)lineSize) - 2f));
 
-            Point cent = MathSet.FindCentroid(points);
-
 
 
             contentByte.NewPath();
-
-            // 面積計算
-            double areaSize = Controls.Common.MathSet.AreaOf(points);
-
-            // This value is computed, but nothing shown reads it.
-            bool isNegative = areaSize < 0;
 
             int tx = points.Count;
             double TriAngle = 0;

@@ -117,7 +117,6 @@ namespace MarkupToPDF.Controls_PDF
             // The stroke is drawn 2 units thinner than lineSize. A lineSize below 2 gives a
             // negative width.
             contentByte.SetLineWidth((float)(lineSize - 2));
-            System.Windows.Point centroid = MathSet.FindCentroid(points);
 
             #region 旋轉,調整
             Matrix m = new Matrix();
@@ -129,10 +128,6 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.NewPath();
 
-            double orientation = MathSet.AreaOf(points);
-            // The sign of the signed area gives the winding direction. isClockWise is computed but
-            // is not read again in this method.
-            bool isClockWise = orientation < 0;
             #region arc loop
             int numPoints = points.Count;
             double boundAngle = 0;
@@ -666,7 +661,7 @@ namespace MarkupToPDF.Controls_PDF
 
                 #endregion
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // On failure, graphics state is restored before EndText. On success, EndText runs
                 // first, so both paths end the template text block and the saved state.

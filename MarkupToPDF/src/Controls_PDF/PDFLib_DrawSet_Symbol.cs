@@ -21,7 +21,6 @@ namespace MarkupToPDF.Controls_PDF
         public static void DrawApprovalImagePath(Point sp, Point ep, List<Point> pointSet, PdfContentByte contentByte, SolidColorBrush color, double Angle, double opac, string ApprovedImgPath)
         {
             contentByte.SaveState();
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             iTextSharp.text.Rectangle rect = GetPointsToRectX(pointSet);
@@ -29,7 +28,6 @@ namespace MarkupToPDF.Controls_PDF
             iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(new Uri(ApprovedImgPath));
             img.ScaleToFit(rect.Width, rect.Height);
             img.SetAbsolutePosition(rect.Left + (rect.Width - img.ScaledWidth) / 2, rect.Bottom + (rect.Height - img.ScaledHeight) / 2);
-            float hTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
 
@@ -50,7 +48,6 @@ namespace MarkupToPDF.Controls_PDF
         public static void DrawApprovalXamlData(Point sp, Point ep, List<Point> pointSet, PdfContentByte contentByte, SolidColorBrush color, double Angle, double opac, string xamlData)
         {
             contentByte.SaveState();
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             List<Point> rotatedPointSet = new List<Point>();
@@ -97,7 +94,6 @@ namespace MarkupToPDF.Controls_PDF
         public static void DrawCheckMark(Point sp, Point ep, List<Point> pointSet, PdfContentByte contentByte, SolidColorBrush color, double Angle, double opac, string ImgPath)
         {
             contentByte.SaveState();
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             Point center = global::MarkupToPDF.Controls.Common.MathSet.getMiddlePoint(sp, ep);
 
             iTextSharp.text.Rectangle rect = GetPointsToRectX(pointSet);
@@ -114,7 +110,6 @@ namespace MarkupToPDF.Controls_PDF
             sendReqLog("img.Width", img.Width.ToString());
             img.ScaleToFit(newWidth, newHeight);
             img.SetAbsolutePosition((float)center.X - newWidth / 2, (float)center.Y - newHeight / 2);
-            float hTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosX = rect.Left + (rect.Width - img.ScaledWidth) / 2;
             float vTextPosY = rect.Bottom + (rect.Height - img.ScaledHeight) / 2;
 
