@@ -12,7 +12,7 @@ namespace MarkupToPDF.Controls_PDF
     {
         public static void DrawLine(Point startP, Point endP, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, double opacity)
         {
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -20,7 +20,7 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opacity;
             contentByte.SetGState(gState);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
 
             if (DashSize.Count > 1)
             {
@@ -38,7 +38,7 @@ namespace MarkupToPDF.Controls_PDF
 
         public static void DrawLine(List<Point> list, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, double opac)
         {
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -46,7 +46,7 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opac;
             contentByte.SetGState(gState);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
 
             if (DashSize.Count > 1)
             {

@@ -16,7 +16,7 @@ namespace MarkupToPDF.Controls_PDF
         /// </summary>
         public static void DrawRectangle(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
         {
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
             PdfGState gState = new PdfGState();
@@ -27,7 +27,7 @@ namespace MarkupToPDF.Controls_PDF
             // Set the alph
             contentByte.SetGState(gState);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
 
             // A single dash value is ignored and the line stays solid; two or more values become
             // the on/off dash array.
@@ -66,7 +66,7 @@ namespace MarkupToPDF.Controls_PDF
 
             // PaintFill strokes or fills the built path, so it must run before RestoreState ends
             // the graphics state.
-            PaintFill(contentByte, PaintStyle, bs, opac);
+            PaintFill(contentByte, PaintStyle, pdfColor, opac);
 
             contentByte.RestoreState();
         }
@@ -77,7 +77,7 @@ namespace MarkupToPDF.Controls_PDF
         /// </summary>
         public static void DrawPolygon(List<System.Windows.Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac)
         {
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
             PdfGState gState = new PdfGState();
@@ -88,7 +88,7 @@ namespace MarkupToPDF.Controls_PDF
             // Set the alph
             contentByte.SetGState(gState);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
 
             if (DashSize.Count > 1)
             {
@@ -120,7 +120,7 @@ namespace MarkupToPDF.Controls_PDF
                 }
             }
 
-            PaintFill(contentByte, PaintStyle, bs, opac);
+            PaintFill(contentByte, PaintStyle, pdfColor, opac);
             contentByte.RestoreState();
         }
 
@@ -130,7 +130,7 @@ namespace MarkupToPDF.Controls_PDF
         /// </summary>
         public static void DrawCircle(Point sp, Point ep, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, double opac, double Angle, List<System.Windows.Point> pointSet)
         {
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
             PdfGState gState = new PdfGState();
@@ -141,7 +141,7 @@ namespace MarkupToPDF.Controls_PDF
             // Set the alph
             contentByte.SetGState(gState);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
 
             if (DashSize.Count > 1)
             {
@@ -170,7 +170,7 @@ namespace MarkupToPDF.Controls_PDF
 
             // Outline is always added, so an ellipse keeps its border whatever style the caller
             // passes.
-            PaintFill(contentByte, PaintStyle | global::MarkupToPDF.Controls.Common.PaintSet.Outline, bs, opac);
+            PaintFill(contentByte, PaintStyle | global::MarkupToPDF.Controls.Common.PaintSet.Outline, pdfColor, opac);
             contentByte.RestoreState();
         }
 
@@ -179,7 +179,7 @@ namespace MarkupToPDF.Controls_PDF
         /// Otherwise Fill, or else Hatch, fills it and also strokes it when Outline is set; Outline
         /// or None alone only strokes it.
         /// </summary>
-        public static void PaintFill(PdfContentByte contentByte, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, BaseColor bs, double opacity)
+        public static void PaintFill(PdfContentByte contentByte, global::MarkupToPDF.Controls.Common.PaintSet PaintStyle, BaseColor pdfColor, double opacity)
         {
             //19.08.06 Highlight 적용
             if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Highlight) == global::MarkupToPDF.Controls.Common.PaintSet.Highlight)
@@ -191,7 +191,7 @@ namespace MarkupToPDF.Controls_PDF
                 contentByte.SetColorFill(BaseColor.Yellow);
                 if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Fill) == global::MarkupToPDF.Controls.Common.PaintSet.Fill)
                 {
-                    contentByte.SetColorStroke(bs);
+                    contentByte.SetColorStroke(pdfColor);
                     // With Highlight and Fill together, the yellow fill is edged with the line
                     // color.
                     contentByte.ClosePathFillStroke();
@@ -211,10 +211,10 @@ namespace MarkupToPDF.Controls_PDF
                     textupGState.FillOpacity = (float)opacity;
                     contentByte.SetGState(textupGState);
 
-                    contentByte.SetColorFill(bs);
+                    contentByte.SetColorFill(pdfColor);
                     if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Outline) == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
                     {
-                        contentByte.SetColorStroke(bs);
+                        contentByte.SetColorStroke(pdfColor);
                         contentByte.ClosePathFillStroke();
                     }
                     else
@@ -227,7 +227,7 @@ namespace MarkupToPDF.Controls_PDF
                 {
                     // The hatch cell is an 8 by 8 tile repeated every 6 units, so neighboring
                     // tiles overlap; the diagonal runs past the tile and is clipped to it.
-                    PdfPatternPainter pattern2 = contentByte.CreatePattern(8, 8, 6, 6, bs);
+                    PdfPatternPainter pattern2 = contentByte.CreatePattern(8, 8, 6, 6, pdfColor);
                     pattern2.SetLineWidth(1);
 
                     pattern2.MoveTo(0, 0);
@@ -242,7 +242,7 @@ namespace MarkupToPDF.Controls_PDF
                     //21.01.11 펄은 라인색을 Outline일때만 적용
                     if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Outline) == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
                     {
-                        contentByte.SetColorStroke(bs);
+                        contentByte.SetColorStroke(pdfColor);
                         contentByte.ClosePathFillStroke();
                     }
                     else
@@ -252,14 +252,14 @@ namespace MarkupToPDF.Controls_PDF
                 //None, Fill외에 Outline으로 Parsing시 Line Color반영 수정 19.04.28. None을 default로 변경.
                 if (PaintStyle == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
                 {
-                    contentByte.SetColorStroke(bs);
+                    contentByte.SetColorStroke(pdfColor);
                     contentByte.ClosePathStroke();
                 }
 
                 //None, Fill외에 Outline으로 Parsing시 Line Color반영 수정
                 if (PaintStyle == global::MarkupToPDF.Controls.Common.PaintSet.None)
                 {
-                    contentByte.SetColorStroke(bs);
+                    contentByte.SetColorStroke(pdfColor);
                     contentByte.ClosePathStroke();
                 }
             }

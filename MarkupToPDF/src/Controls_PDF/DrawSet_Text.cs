@@ -22,7 +22,7 @@ namespace MarkupToPDF.Controls_PDF
                 text = "";
             }
 
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -77,13 +77,13 @@ namespace MarkupToPDF.Controls_PDF
                 for (int i = 1; i <= listTemp.Count; i++)
                     contentByte.LineTo(listTemp[i % listTemp.Count].X, listTemp[i % listTemp.Count].Y);
 
-                PaintFill(contentByte, PaintStyle, bs);
+                PaintFill(contentByte, PaintStyle, pdfColor);
             }
 
             Font font = Common.CommonFont.CreateFont(fontFamilly, fontstyle, fontweight, isUnderline, rect, text);
 
-            contentByte.SetColorStroke(bs);
-            contentByte.SetColorFill(bs);
+            contentByte.SetColorStroke(pdfColor);
+            contentByte.SetColorFill(pdfColor);
 
             string[] strs = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 
@@ -183,7 +183,7 @@ namespace MarkupToPDF.Controls_PDF
             }
         }
 
-        private static void PaintFill(PdfContentByte contentByte, PaintSet PaintStyle, BaseColor bs)
+        private static void PaintFill(PdfContentByte contentByte, PaintSet PaintStyle, BaseColor pdfColor)
         {
             if ((PaintStyle & PaintSet.Highlight) == PaintSet.Highlight)
             {
@@ -193,7 +193,7 @@ namespace MarkupToPDF.Controls_PDF
                 contentByte.SetColorFill(BaseColor.Yellow);
                 if ((PaintStyle & PaintSet.Fill) == PaintSet.Fill)
                 {
-                    contentByte.SetColorStroke(bs);
+                    contentByte.SetColorStroke(pdfColor);
                     contentByte.ClosePathFillStroke();
                 }
                 else
@@ -208,14 +208,14 @@ namespace MarkupToPDF.Controls_PDF
                     PdfGState gState = new PdfGState();
                     gState.FillOpacity = 0.7f;
                     contentByte.SetGState(gState);
-                    contentByte.SetColorStroke(bs);
+                    contentByte.SetColorStroke(pdfColor);
                     contentByte.SetColorFill(BaseColor.White);
                     contentByte.ClosePathFillStroke();
                 }
 
                 if ((PaintStyle & PaintSet.Hatch) == PaintSet.Hatch)
                 {
-                    PdfPatternPainter pattern = contentByte.CreatePattern(8, 8, 6, 6, bs);
+                    PdfPatternPainter pattern = contentByte.CreatePattern(8, 8, 6, 6, pdfColor);
                     pattern.SetLineWidth(1);
                     pattern.MoveTo(0, 0);
                     pattern.LineTo(100, 100);
@@ -229,7 +229,7 @@ namespace MarkupToPDF.Controls_PDF
 
                 if (PaintStyle == PaintSet.Outline)
                 {
-                    contentByte.SetColorStroke(bs);
+                    contentByte.SetColorStroke(pdfColor);
                     contentByte.ClosePathStroke();
                 }
             }

@@ -15,7 +15,7 @@ namespace MarkupToPDF.Controls_PDF
         {
             // The brush alpha goes into the colour as well as the graphics-state opacity set
             // below.
-            BaseColor bs = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -23,7 +23,7 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.StrokeOpacity = (float)opacity;
             contentByte.SetGState(pdfcontrol);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
@@ -51,7 +51,7 @@ namespace MarkupToPDF.Controls_PDF
 
         public static void DrawLine(List<Point> list, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, double opac)
         {
-            BaseColor bs = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -59,7 +59,7 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.StrokeOpacity = (float)opac;
             contentByte.SetGState(pdfcontrol);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();

@@ -18,7 +18,7 @@ namespace MarkupToPDF.Controls_PDF
 
         public static void DrawRectangle(List<Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, PaintSet PaintStyle ,double opac)
         {
-            BaseColor bs = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
             
@@ -27,7 +27,7 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.StrokeOpacity = (float)opac;
             contentByte.SetGState(pdfcontrol);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
@@ -62,7 +62,7 @@ namespace MarkupToPDF.Controls_PDF
 
             // PaintFill closes, fills and strokes the path, so it must come after the last LineTo
             // and before RestoreState.
-            PaintFill(contentByte, PaintStyle, bs);
+            PaintFill(contentByte, PaintStyle, pdfColor);
 
             contentByte.RestoreState();
         }
@@ -73,7 +73,7 @@ namespace MarkupToPDF.Controls_PDF
 
         public static void DrawPolygon(List<Point> points, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, PaintSet PaintStyle, double opac)
         {
-            BaseColor bs = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -82,7 +82,7 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.FillOpacity = (float)opac;
             contentByte.SetGState(pdfcontrol);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
@@ -111,7 +111,7 @@ namespace MarkupToPDF.Controls_PDF
                     contentByte.LineTo((float)points.First().X, (float)points.First().Y);
                 }
             }
-            PaintFill(contentByte, PaintStyle, bs);
+            PaintFill(contentByte, PaintStyle, pdfColor);
 
             contentByte.RestoreState();
         }
@@ -122,7 +122,7 @@ namespace MarkupToPDF.Controls_PDF
 
         public static void DrawCircle(Point sp, Point ep, double lineSize, PdfContentByte contentByte, DoubleCollection DashSize, SolidColorBrush color, PaintSet PaintStyle,double opac, double Angle,List<Point> pointSet)
         {
-            BaseColor bs = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
             contentByte.SaveState();
 
@@ -131,7 +131,7 @@ namespace MarkupToPDF.Controls_PDF
             pdfcontrol.FillOpacity = (float)opac;
             contentByte.SetGState(pdfcontrol);
 
-            contentByte.SetColorStroke(bs);
+            contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
             {
                 List<float> DashSet = new List<float>();
@@ -158,7 +158,7 @@ namespace MarkupToPDF.Controls_PDF
             matrix.RotateAt((float)Angle  * -1f, new System.Drawing.PointF((float)middlepoint.X, (float)middlepoint.Y));
             contentByte.Transform(matrix);
             contentByte.Ellipse((float)spp.X, (float)spp.Y, (float)epp.X, (float)epp.Y);
-            PaintFill(contentByte, PaintStyle, bs);
+            PaintFill(contentByte, PaintStyle, pdfColor);
             
             contentByte.RestoreState();
         }
@@ -167,18 +167,18 @@ namespace MarkupToPDF.Controls_PDF
 
         #region + PaintFill
 
-        public static void PaintFill(PdfContentByte contentByte, PaintSet PaintStyle,BaseColor bs)
+        public static void PaintFill(PdfContentByte contentByte, PaintSet PaintStyle,BaseColor pdfColor)
         {
             switch (PaintStyle)
             {
                 case PaintSet.Fill:
-                    contentByte.SetColorFill(bs);
+                    contentByte.SetColorFill(pdfColor);
                     contentByte.ClosePathFillStroke();
                     break;
                 case PaintSet.Hatch:
                     // The pattern cell is 8 by 8 and repeats every 6 units, so the single diagonal
                     // stroke is clipped to the cell and tiles into hatch lines.
-                    PdfPatternPainter p = contentByte.CreatePattern(8f, 8f, 6f, 6f, bs);
+                    PdfPatternPainter p = contentByte.CreatePattern(8f, 8f, 6f, 6f, pdfColor);
                     p.SetLineWidth(1);
                     p.MoveTo(0f, 0f);
                     p.LineTo(100f, 100f);

@@ -76,7 +76,7 @@ namespace MarkupToPDF.Controls_PDF
         public static void DrawDate(Point sp, Point ep, List<Point> pointSet, PdfContentByte contentByte, SolidColorBrush color, string text, double angle, double opac)
         {
             bool InvalidOpeation = false;
-            BaseColor bs = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SaveState();
 
             // CP1252 covers only Western characters, so the date text is expected to use that set.
@@ -127,8 +127,8 @@ namespace MarkupToPDF.Controls_PDF
                 {
                     hText.SetTextMatrix(0, bf.GetDescentPoint(text, fontSize));
                 }
-                hText.SetColorFill(bs);// 색상
-                hText.SetColorStroke(bs);
+                hText.SetColorFill(pdfColor);// 색상
+                hText.SetColorStroke(pdfColor);
 
                 hText.ShowText(text);
 
