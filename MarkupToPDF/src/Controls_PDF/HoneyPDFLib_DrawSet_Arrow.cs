@@ -47,33 +47,32 @@ namespace MarkupToPDF.Controls_PDF
 
             // Angle in degrees of the direction from p2 to p1; for example p1 at (10,0) and p2 at
             // (0,0) gives 0.
-            double tmpnn = (Math.Atan2(p1.Y - p2.Y, p1.X - p2.X) * 180 / Math.PI);
+            double angle = (Math.Atan2(p1.Y - p2.Y, p1.X - p2.X) * 180 / Math.PI);
 
-            iTextSharp.awt.geom.Point pRet = new iTextSharp.awt.geom.Point(p1.X, p1.Y);
-            iTextSharp.awt.geom.Point pRet1 = new iTextSharp.awt.geom.Point(p1.X, p1.Y);
+            iTextSharp.awt.geom.Point tip = new iTextSharp.awt.geom.Point(p1.X, p1.Y);
 
             // The two base corners sit lineSize to each side and 2*lineSize along Y from the tip.
             // Rotating them by the angle plus 90 makes the triangle extend back from p1 toward p2.
-            iTextSharp.awt.geom.Point retLine1 = new iTextSharp.awt.geom.Point(p1.X + lineSize, p1.Y + lineSize * 2);
-            iTextSharp.awt.geom.Point retLine2 = new iTextSharp.awt.geom.Point(p1.X - lineSize, p1.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point corner1 = new iTextSharp.awt.geom.Point(p1.X + lineSize, p1.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point corner2 = new iTextSharp.awt.geom.Point(p1.X - lineSize, p1.Y + lineSize * 2);
 
-            iTextSharp.awt.geom.Point retLine3 = RotateAbout(pRet, retLine1, tmpnn + 90);
-            iTextSharp.awt.geom.Point retLine4 = RotateAbout(pRet, retLine2, tmpnn + 90);
+            iTextSharp.awt.geom.Point rotatedCorner1 = RotateAbout(tip, corner1, angle + 90);
+            iTextSharp.awt.geom.Point rotatedCorner2 = RotateAbout(tip, corner2, angle + 90);
 
             // The tip is moved 1.5 units in X toward p2, so the stroked outline does not overshoot
             // the line end.
             if (p1.X > p2.X)
             {
-                contentByte.MoveTo((float)(pRet1.x - 1.5), (float)(pRet1.y));
+                contentByte.MoveTo((float)(tip.x - 1.5), (float)(tip.y));
             }
             else
             {
-                contentByte.MoveTo((float)(pRet1.x + 1.5), (float)(pRet1.y));
+                contentByte.MoveTo((float)(tip.x + 1.5), (float)(tip.y));
             }
 
-            contentByte.LineTo((float)(retLine3.x), (float)(retLine3.y));
+            contentByte.LineTo((float)(rotatedCorner1.x), (float)(rotatedCorner1.y));
 
-            contentByte.LineTo((float)(retLine4.x), (float)(retLine4.y));
+            contentByte.LineTo((float)(rotatedCorner2.x), (float)(rotatedCorner2.y));
 
             // Closes the triangle, then fills and strokes it in the current colour, giving a solid
             // head.
@@ -112,33 +111,33 @@ namespace MarkupToPDF.Controls_PDF
                 p2 = t;
             }
 
-            double tmpnn = (Math.Atan2(p1.Y - p2.Y, p1.X - p2.X) * 180 / Math.PI);
+            double angle = (Math.Atan2(p1.Y - p2.Y, p1.X - p2.X) * 180 / Math.PI);
 
-            iTextSharp.awt.geom.Point pRet = new iTextSharp.awt.geom.Point(p1.X, p1.Y);
+            iTextSharp.awt.geom.Point tip = new iTextSharp.awt.geom.Point(p1.X, p1.Y);
 
-            iTextSharp.awt.geom.Point retLine1 = new iTextSharp.awt.geom.Point(p1.X + lineSize, p1.Y + lineSize * 2);
-            iTextSharp.awt.geom.Point retLine2 = new iTextSharp.awt.geom.Point(p1.X - lineSize, p1.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point corner1 = new iTextSharp.awt.geom.Point(p1.X + lineSize, p1.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point corner2 = new iTextSharp.awt.geom.Point(p1.X - lineSize, p1.Y + lineSize * 2);
 
             // Rotating by the angle minus 270 is the same as plus 90, because 270 and -90 differ
             // by 360. The triangle geometry therefore matches SingleAllow with the roles of the
             // points as passed.
-            iTextSharp.awt.geom.Point retLine3 = RotateAbout(pRet, retLine1, tmpnn - 270);
-            iTextSharp.awt.geom.Point retLine4 = RotateAbout(pRet, retLine2, tmpnn - 270);
+            iTextSharp.awt.geom.Point rotatedCorner1 = RotateAbout(tip, corner1, angle - 270);
+            iTextSharp.awt.geom.Point rotatedCorner2 = RotateAbout(tip, corner2, angle - 270);
 
             contentByte.NewPath();
 
             if (p1.X > p2.X)
             {
-                contentByte.MoveTo((float)(pRet.x - 1.5), (float)(pRet.y));
+                contentByte.MoveTo((float)(tip.x - 1.5), (float)(tip.y));
             }
             else
             {
-                contentByte.MoveTo((float)(pRet.x + 1.5), (float)(pRet.y));
+                contentByte.MoveTo((float)(tip.x + 1.5), (float)(tip.y));
             }
 
-            contentByte.LineTo((float)(retLine3.x), (float)(retLine3.y));
+            contentByte.LineTo((float)(rotatedCorner1.x), (float)(rotatedCorner1.y));
 
-            contentByte.LineTo((float)(retLine4.x), (float)(retLine4.y));
+            contentByte.LineTo((float)(rotatedCorner2.x), (float)(rotatedCorner2.y));
 
 
 
@@ -173,31 +172,31 @@ namespace MarkupToPDF.Controls_PDF
 
             // Here the angle runs from p1 to p2, the opposite of the arrow methods, and is used
             // unrotated.
-            double tmpnn = (Math.Atan2(p2.Y - p1.Y, p2.X - p1.X) * 180 / Math.PI);
+            double angle = (Math.Atan2(p2.Y - p1.Y, p2.X - p1.X) * 180 / Math.PI);
 
             // Each tick is a segment 4*lineSize long, offset 1 unit outward along X and rotated
             // with the line, so it crosses the line across its direction at each end.
-            iTextSharp.awt.geom.Point Line11 = new iTextSharp.awt.geom.Point(p1.X - 1, p1.Y - lineSize * 2);
-            iTextSharp.awt.geom.Point Line12 = new iTextSharp.awt.geom.Point(p1.X - 1, p1.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point p11 = new iTextSharp.awt.geom.Point(p1.X - 1, p1.Y - lineSize * 2);
+            iTextSharp.awt.geom.Point p12 = new iTextSharp.awt.geom.Point(p1.X - 1, p1.Y + lineSize * 2);
 
-            iTextSharp.awt.geom.Point Line13 = RotateAbout(new iTextSharp.awt.geom.Point(p1.X, p1.Y), Line11, tmpnn);
-            iTextSharp.awt.geom.Point Line14 = RotateAbout(new iTextSharp.awt.geom.Point(p1.X, p1.Y), Line12, tmpnn);
+            iTextSharp.awt.geom.Point p11_rotate = RotateAbout(new iTextSharp.awt.geom.Point(p1.X, p1.Y), p11, angle);
+            iTextSharp.awt.geom.Point p12_rotate = RotateAbout(new iTextSharp.awt.geom.Point(p1.X, p1.Y), p12, angle);
 
 
-            iTextSharp.awt.geom.Point Line21 = new iTextSharp.awt.geom.Point(p2.X + 1, p2.Y - lineSize * 2);
-            iTextSharp.awt.geom.Point Line22 = new iTextSharp.awt.geom.Point(p2.X + 1, p2.Y + lineSize * 2);
+            iTextSharp.awt.geom.Point p21 = new iTextSharp.awt.geom.Point(p2.X + 1, p2.Y - lineSize * 2);
+            iTextSharp.awt.geom.Point p22 = new iTextSharp.awt.geom.Point(p2.X + 1, p2.Y + lineSize * 2);
 
-            iTextSharp.awt.geom.Point Line23 = RotateAbout(new iTextSharp.awt.geom.Point(p2.X, p2.Y), Line21, tmpnn);
-            iTextSharp.awt.geom.Point Line24 = RotateAbout(new iTextSharp.awt.geom.Point(p2.X, p2.Y), Line22, tmpnn);
+            iTextSharp.awt.geom.Point p21_rotate = RotateAbout(new iTextSharp.awt.geom.Point(p2.X, p2.Y), p21, angle);
+            iTextSharp.awt.geom.Point p22_rotate = RotateAbout(new iTextSharp.awt.geom.Point(p2.X, p2.Y), p22, angle);
 
 
             contentByte.NewPath();
-            contentByte.MoveTo((float)(Line13.x), (float)(Line13.y));
-            contentByte.LineTo((float)(Line14.x), (float)(Line14.y));
+            contentByte.MoveTo((float)(p11_rotate.x), (float)(p11_rotate.y));
+            contentByte.LineTo((float)(p12_rotate.x), (float)(p12_rotate.y));
 
             // The second MoveTo starts a separate subpath, so the two ticks are not joined.
-            contentByte.MoveTo((float)(Line23.x), (float)(Line23.y));
-            contentByte.LineTo((float)(Line24.x), (float)(Line24.y));
+            contentByte.MoveTo((float)(p21_rotate.x), (float)(p21_rotate.y));
+            contentByte.LineTo((float)(p22_rotate.x), (float)(p22_rotate.y));
 
             contentByte.ClosePathStroke();
             contentByte.RestoreState();
