@@ -20,14 +20,14 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
-            iTextSharp.text.BaseColor fillColor = new iTextSharp.text.BaseColor(
+            iTextSharp.text.BaseColor strokeColor = new iTextSharp.text.BaseColor(
                     color.Color.R,
                     color.Color.G,
                     color.Color.B,
                     color.Color.A
                     );
 
-            contentByte.SetColorStroke(fillColor);
+            contentByte.SetColorStroke(strokeColor);
             contentByte.SetLineWidth((float)lineSize);
 
 

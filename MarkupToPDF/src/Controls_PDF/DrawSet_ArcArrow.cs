@@ -19,14 +19,14 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
-            iTextSharp.text.BaseColor fillColor = new iTextSharp.text.BaseColor(
+            iTextSharp.text.BaseColor strokeColor = new iTextSharp.text.BaseColor(
                     color.Color.R,
                     color.Color.G,
                     color.Color.B,
                     color.Color.A
                     );
 
-            contentByte.SetColorStroke(fillColor);
+            contentByte.SetColorStroke(strokeColor);
             contentByte.SetLineWidth((float)lineSize);
 
 
@@ -39,7 +39,7 @@ namespace MarkupToPDF.Controls_PDF
             // coordinates.
             double dx = (p1.X - p2.X) / distance;
             double dy = (p1.Y - p2.Y) / distance;
-            Point pt2 = MathSet.RotateAbout(new Point(0, 0), new Point(dx, dy), 90);
+            Point normal = MathSet.RotateAbout(new Point(0, 0), new Point(dx, dy), 90);
             contentByte.NewPath();
 
             // Keeps the head at least 0.9 long and 0.6 wide even for hairline strokes; the stroke
@@ -48,9 +48,9 @@ namespace MarkupToPDF.Controls_PDF
 
             // Head corners sit 3*lineSize back from p1 and 1*lineSize to each side, e.g. lineSize
             // 2 gives a head 6 deep and 4 wide.
-            contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * lineSize, p1.Y - dy * 3 *lineSize - pt2.Y * lineSize);
+            contentByte.MoveTo(p1.X - dx * 3 *lineSize - normal.X * lineSize, p1.Y - dy * 3 *lineSize - normal.Y * lineSize);
             contentByte.LineTo(p1.X, p1.Y);
-            contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * lineSize);
+            contentByte.LineTo(p1.X - dx * 3 * lineSize + normal.X * lineSize, p1.Y - dy * 3 * lineSize + normal.Y * lineSize);
             contentByte.MoveTo((float)p1.X, (float)p1.Y);
 
             // The control point is pushed 10 units up or down off p2 so the curve bows and does

@@ -41,14 +41,14 @@ namespace MarkupToPDF.Controls_PDF
             double dx = (p1.X - p2.X) / distance;
             double dy = (p1.Y - p2.Y) / distance;
             // Perpendicular to the shaft, used to spread the two base corners of the head.
-            Point pt2 = MathSet.RotateAbout(new Point(0, 0), new Point(dx, dy), 90);            
+            Point normal = MathSet.RotateAbout(new Point(0, 0), new Point(dx, dy), 90);            
             contentByte.NewPath();            
             lineSize = lineSize < 0.3 ? 0.3 : lineSize;
 
-            contentByte.MoveTo(p1.X - dx * 3 *lineSize - pt2.X * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * lineSize);
-            contentByte.LineTo(p1.X - dx * 3 * lineSize + pt2.X * lineSize, p1.Y - dy * 3 * lineSize + pt2.Y * lineSize);
+            contentByte.MoveTo(p1.X - dx * 3 *lineSize - normal.X * lineSize, p1.Y - dy * 3 * lineSize - normal.Y * lineSize);
+            contentByte.LineTo(p1.X - dx * 3 * lineSize + normal.X * lineSize, p1.Y - dy * 3 * lineSize + normal.Y * lineSize);
             contentByte.LineTo(p1.X , p1.Y );
-            contentByte.LineTo(p1.X - dx * 3 * lineSize - pt2.X * lineSize, p1.Y - dy * 3 * lineSize - pt2.Y * lineSize);
+            contentByte.LineTo(p1.X - dx * 3 * lineSize - normal.X * lineSize, p1.Y - dy * 3 * lineSize - normal.Y * lineSize);
             // Both fill and stroke use the same colour, so the head shows as one solid shape.
             contentByte.ClosePathFillStroke();                        
 
