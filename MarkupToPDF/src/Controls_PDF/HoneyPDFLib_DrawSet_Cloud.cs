@@ -32,13 +32,13 @@ namespace MarkupToPDF.Controls_PDF
             double length = Controls.Common.MathSet.DistanceTo(p1, p2);
             // These are the unit direction components. Y is taken as p1 minus p2, so the y step
             // below is subtracted.
-            double sindelta = p2.X - p1.X;
-            double cosdelta = p1.Y - p2.Y;
+            double dx = p2.X - p1.X;
+            double dy = p1.Y - p2.Y;
 
 
             // If p1 equals p2 the length is zero, and these divisions give NaN or infinity.
-            sindelta = sindelta / length;
-            cosdelta = cosdelta / length;
+            dx = dx / length;
+            dy = dy / length;
             double n = length / arcLength;
             Point p = new Point(p1.X, p1.Y);
             double i = 1;
@@ -52,18 +52,18 @@ namespace MarkupToPDF.Controls_PDF
             // closing curve.
             for (i = 1; i < (n - 1); i++)
             {
-                double x = i * sindelta * arcLength + p.X;
-                double y = p.Y - (i * cosdelta * arcLength);
+                double x = i * dx * arcLength + p.X;
+                double y = p.Y - (i * dy * arcLength);
 
                 length = Controls.Common.MathSet.DistanceTo(nPoint, new Point(x, y));
-                var calclatedLine = Controls.Common.MathSet.getMiddlePoint(nPoint, new Point(x, y));
+                var middlePoint = Controls.Common.MathSet.getMiddlePoint(nPoint, new Point(x, y));
 
                 // The control point is at distance half a bump from the bump's midpoint, at
                 // boundAngle, which bulges the bump outward from the edge.
-                Point pRet_1 = Controls.Common.MathSet.RotateAbout(calclatedLine, new Point(calclatedLine.X + length / 2, calclatedLine.Y), boundAngle);
+                Point bulgePoint = Controls.Common.MathSet.RotateAbout(middlePoint, new Point(middlePoint.X + length / 2, middlePoint.Y), boundAngle);
 
 
-                contentByte.CurveTo((float)nPoint.X, (float)nPoint.Y, (float)pRet_1.X, (float)pRet_1.Y, (float)x, (float)y);
+                contentByte.CurveTo((float)nPoint.X, (float)nPoint.Y, (float)bulgePoint.X, (float)bulgePoint.Y, (float)x, (float)y);
                 nPoint = new Point(x, y);
             }
 
@@ -97,11 +97,11 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.MoveTo((float)p1.X, (float)p1.Y);
             double length = Controls.Common.MathSet.DistanceTo(p1, p2);
 
-            var calclatedLine = Controls.Common.MathSet.getMiddlePoint(p1, p2);
+            var middlePoint = Controls.Common.MathSet.getMiddlePoint(p1, p2);
 
 
-            Point pRet_1 = Controls.Common.MathSet.RotateAbout(calclatedLine, new Point(calclatedLine.X + length / 2, calclatedLine.Y), boundAngle);
-            contentByte.CurveTo((float)p1.X, (float)p1.Y, (float)pRet_1.X, (float)pRet_1.Y, (float)p2.X, (float)p2.Y);
+            Point bulgePoint = Controls.Common.MathSet.RotateAbout(middlePoint, new Point(middlePoint.X + length / 2, middlePoint.Y), boundAngle);
+            contentByte.CurveTo((float)p1.X, (float)p1.Y, (float)bulgePoint.X, (float)bulgePoint.Y, (float)p2.X, (float)p2.Y);
         }
 
 
@@ -157,17 +157,17 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.NewPath();
 
-            int tx = points.Count;
-            double TriAngle = 0;
+            int pointCount = points.Count;
+            double boundAngle = 0;
             // Draws a cloud edge for each consecutive pair of points. The edge from the last point
             // back to the first is added after the loop.
-            for (int ix = 0; ix < tx - 1; ix++)
+            for (int ix = 0; ix < pointCount - 1; ix++)
             {
                 var point1 = points[ix + 1];
-                TriAngle = returnAngle(points[ix], ref point1) + angleFix;
-                GenerateLineWithCloud(points[ix], points[ix + 1], arcLength, contentByte, TriAngle, angleFix);
+                boundAngle = returnAngle(points[ix], ref point1) + angleFix;
+                GenerateLineWithCloud(points[ix], points[ix + 1], arcLength, contentByte, boundAngle, angleFix);
 
-                if (ix + 1 < tx)
+                if (ix + 1 < pointCount)
                 {
                     nextPoint = points[ix];
                 }
@@ -177,8 +177,8 @@ namespace MarkupToPDF.Controls_PDF
 
 
             var pointLast = points[0];
-            TriAngle = returnAngle(points[points.Count - 1], ref pointLast) + angleFix;
-            GenerateLineWithCloud(points[points.Count - 1], points[0], arcLength, contentByte, TriAngle, angleFix);
+            boundAngle = returnAngle(points[points.Count - 1], ref pointLast) + angleFix;
+            GenerateLineWithCloud(points[points.Count - 1], points[0], arcLength, contentByte, boundAngle, angleFix);
 
             // When NotEofFill is false, the plain polygon outline is appended to the same path
             // alongside the cloud bumps.
@@ -207,14 +207,14 @@ namespace MarkupToPDF.Controls_PDF
                 // points beyond the tile are clipped.
                 case PaintSet.Hatch:
 
-                    PdfPatternPainter gray = contentByte.CreatePattern(6f, 6f, 4f, 4f, colors);
-                    gray.SetLineWidth(1);
-                    gray.MoveTo(0, 0);
-                    gray.LineTo(100, 100);
-                    gray.Stroke();
+                    PdfPatternPainter pattern = contentByte.CreatePattern(6f, 6f, 4f, 4f, colors);
+                    pattern.SetLineWidth(1);
+                    pattern.MoveTo(0, 0);
+                    pattern.LineTo(100, 100);
+                    pattern.Stroke();
 
-                    PatternColor psc1 = new PatternColor(gray);
-                    contentByte.SetColorFill(psc1);
+                    PatternColor patternColor = new PatternColor(pattern);
+                    contentByte.SetColorFill(patternColor);
 
                     contentByte.ClosePath();
 
