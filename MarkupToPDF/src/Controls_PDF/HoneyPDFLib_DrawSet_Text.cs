@@ -45,28 +45,28 @@ namespace MarkupToPDF.Controls_PDF
             // and the closing arc covers the rest.
             double m = length / arcLength;
 
-            System.Windows.Point tempPoint1 = new System.Windows.Point(p1.X, p1.Y);
-            System.Windows.Point tempPoint2 = new System.Windows.Point(0d, 0d);
-            tempPoint2 = tempPoint1;
-            contentByte.MoveTo((float)tempPoint1.X, (float)(tempPoint1.Y));
+            System.Windows.Point startPoint = new System.Windows.Point(p1.X, p1.Y);
+            System.Windows.Point prevPoint = new System.Windows.Point(0d, 0d);
+            prevPoint = startPoint;
+            contentByte.MoveTo((float)startPoint.X, (float)(startPoint.Y));
 
             double i = 1;
             while (i < m - 1)
             {
-                double x = i * p * arcLength + tempPoint1.X;
-                double y = tempPoint1.Y - i * q * arcLength;
+                double x = i * p * arcLength + startPoint.X;
+                double y = startPoint.Y - i * q * arcLength;
 
                 #region an arc
-                length = MathSet.DistanceTo(tempPoint2, new System.Windows.Point(x, y));
+                length = MathSet.DistanceTo(prevPoint, new System.Windows.Point(x, y));
                 double bulge = length / 2;
-                System.Windows.Point middlePoint = MathSet.getMiddlePoint(tempPoint2, new System.Windows.Point(x, y));
+                System.Windows.Point middlePoint = MathSet.getMiddlePoint(prevPoint, new System.Windows.Point(x, y));
                 // The control point lies half a chord away from the chord midpoint, rotated by
                 // boundAngle. Edges that share a boundAngle therefore bulge the same way.
                 System.Windows.Point bulgePoint = MathSet.RotateAbout(middlePoint, new System.Windows.Point(middlePoint.X + bulge, middlePoint.Y), boundAngle);
-                contentByte.CurveTo((float)tempPoint2.X, (float)tempPoint2.Y, (float)bulgePoint.X, (float)bulgePoint.Y, (float)x, (float)y);
+                contentByte.CurveTo((float)prevPoint.X, (float)prevPoint.Y, (float)bulgePoint.X, (float)bulgePoint.Y, (float)x, (float)y);
                 #endregion
 
-                tempPoint2 = new System.Windows.Point(x, y);
+                prevPoint = new System.Windows.Point(x, y);
                 i++;
             }
 
@@ -75,12 +75,12 @@ namespace MarkupToPDF.Controls_PDF
             // arc is drawn for every such edge.
             if (m > i || m > 0)
             {
-                double fixedAngle23 = 0;
-                System.Windows.Point tTemp23 = p2;
+                double closingAngle = 0;
+                System.Windows.Point endPoint = p2;
                 // The closing arc gets its own perpendicular angle from the last step point to p2,
                 // with the same 0 or 180 flip applied.
-                fixedAngle23 = returnAngle(tempPoint2, ref tTemp23) + fixAngle;
-                GenerateLineWithCloud_Closing(tempPoint2, p2, arcLength, contentByte, fixedAngle23);
+                closingAngle = returnAngle(prevPoint, ref endPoint) + fixAngle;
+                GenerateLineWithCloud_Closing(prevPoint, p2, arcLength, contentByte, closingAngle);
             }
         }
 
@@ -134,14 +134,14 @@ namespace MarkupToPDF.Controls_PDF
 
             for (int i = 0; i < numPoints - 1; i++)
             {
-                System.Windows.Point temppoint = points[i + 1];
-                boundAngle = returnAngle(points[i], ref temppoint) + fixAngle;
+                System.Windows.Point nextPoint = points[i + 1];
+                boundAngle = returnAngle(points[i], ref nextPoint) + fixAngle;
                 GenerateLineWithCloud(points[i], points[i + 1], arcLength, contentByte, boundAngle, fixAngle);
             }
 
             //最後一個點連到第一個點
-            System.Windows.Point tTemp = points.First<System.Windows.Point>();
-            boundAngle = returnAngle(points[points.Count - 1], ref tTemp) + fixAngle;
+            System.Windows.Point firstPoint = points.First<System.Windows.Point>();
+            boundAngle = returnAngle(points[points.Count - 1], ref firstPoint) + fixAngle;
             GenerateLineWithCloud(points[points.Count - 1], points[0], arcLength, contentByte, boundAngle, fixAngle);
             #endregion
 
