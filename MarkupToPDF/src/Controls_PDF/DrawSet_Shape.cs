@@ -184,9 +184,9 @@ namespace MarkupToPDF.Controls_PDF
             //19.08.06 Highlight 적용
             if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Highlight) == global::MarkupToPDF.Controls.Common.PaintSet.Highlight)
             {
-                PdfGState textupGState = new PdfGState();
-                textupGState.FillOpacity = 0.7f;
-                contentByte.SetGState(textupGState);
+                PdfGState gState = new PdfGState();
+                gState.FillOpacity = 0.7f;
+                contentByte.SetGState(gState);
 
                 contentByte.SetColorFill(BaseColor.Yellow);
                 if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Fill) == global::MarkupToPDF.Controls.Common.PaintSet.Fill)
@@ -207,9 +207,9 @@ namespace MarkupToPDF.Controls_PDF
                 if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Fill) == global::MarkupToPDF.Controls.Common.PaintSet.Fill)
                 {
                     //21.05.21 Transparency Opacity
-                    PdfGState textupGState = new PdfGState();
-                    textupGState.FillOpacity = (float)opacity;
-                    contentByte.SetGState(textupGState);
+                    PdfGState gState = new PdfGState();
+                    gState.FillOpacity = (float)opacity;
+                    contentByte.SetGState(gState);
 
                     contentByte.SetColorFill(pdfColor);
                     if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Outline) == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
@@ -227,18 +227,18 @@ namespace MarkupToPDF.Controls_PDF
                 {
                     // The hatch cell is an 8 by 8 tile repeated every 6 units, so neighboring
                     // tiles overlap; the diagonal runs past the tile and is clipped to it.
-                    PdfPatternPainter pattern2 = contentByte.CreatePattern(8, 8, 6, 6, pdfColor);
-                    pattern2.SetLineWidth(1);
+                    PdfPatternPainter pattern = contentByte.CreatePattern(8, 8, 6, 6, pdfColor);
+                    pattern.SetLineWidth(1);
 
-                    pattern2.MoveTo(0, 0);
-                    pattern2.LineTo(100, 100);
-                    pattern2.Stroke();
-                    contentByte.SetPatternFill(pattern2);
+                    pattern.MoveTo(0, 0);
+                    pattern.LineTo(100, 100);
+                    pattern.Stroke();
+                    contentByte.SetPatternFill(pattern);
 
-                    PatternColor pattern = new PatternColor(pattern2);
+                    PatternColor patternColor = new PatternColor(pattern);
 
-                    contentByte.SetPatternFill(pattern2);
-                    contentByte.SetColorFill(pattern);
+                    contentByte.SetPatternFill(pattern);
+                    contentByte.SetColorFill(patternColor);
                     //21.01.11 펄은 라인색을 Outline일때만 적용
                     if ((PaintStyle & global::MarkupToPDF.Controls.Common.PaintSet.Outline) == global::MarkupToPDF.Controls.Common.PaintSet.Outline)
                     {
@@ -266,30 +266,29 @@ namespace MarkupToPDF.Controls_PDF
         }
 
         /// <summary>
-        /// Returns the bounding box of the points, from the lowest X and Y to the highest. The
-        /// names width and height here hold the maximum coordinates.
+        /// Returns the bounding box of the points, from the lowest X and Y to the highest.
         /// </summary>
         public static iTextSharp.text.Rectangle GetPointsToRectX(List<System.Windows.Point> point)
         {
-            double x = 0;
-            double y = 0;
-            double width = 0;
-            double height = 0;
+            double minX = 0;
+            double minY = 0;
+            double maxX = 0;
+            double maxY = 0;
 
             List<double> xSet = point.Select((System.Windows.Point data) => data.X).ToList();
             List<double> ySet = point.Select((System.Windows.Point data) => data.Y).ToList();
 
-            x = xSet.Min();
-            width = xSet.Max();
+            minX = xSet.Min();
+            maxX = xSet.Max();
 
-            y = ySet.Min();
-            height = ySet.Max();
+            minY = ySet.Min();
+            maxY = ySet.Max();
 
             // Building the Rect from two corners turns the maximum coordinates into a real width
             // and height; for X 10 to 50 the width is 40.
-            System.Windows.Rect rrr = new System.Windows.Rect(new System.Windows.Point(x, y), new System.Windows.Point(width, height));
+            System.Windows.Rect rect = new System.Windows.Rect(new System.Windows.Point(minX, minY), new System.Windows.Point(maxX, maxY));
 
-            return new iTextSharp.text.Rectangle(new System.util.RectangleJ((float)rrr.X, (float)rrr.Y, (float)rrr.Width, (float)rrr.Height));
+            return new iTextSharp.text.Rectangle(new System.util.RectangleJ((float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height));
         }
 
 
