@@ -59,13 +59,13 @@ namespace MarkupToPDF.Controls_PDF
                     new System.Drawing.PointF((float)points[2].X,(float)points[2].Y),
                     new System.Drawing.PointF((float)points[3].X,(float)points[3].Y),};
             oneTransform.TransformPoints(pts);
-            var listTemp = pts.Select(param => new Point(param.X, param.Y)).ToList();
+            var rotatedPoints = pts.Select(param => new Point(param.X, param.Y)).ToList();
 
             // 填滿
             if ((PaintStyle & PaintSet.Hatch) == PaintSet.Hatch)
             {
                 double scale = 10f / (MarkupToPDF.scaleWidth > MarkupToPDF.scaleHeight ? MarkupToPDF.scaleWidth : MarkupToPDF.scaleHeight);
-                DrawSet_Cloud.DrawCloud(listTemp, lineSize, scale, contentByte, new DoubleCollection(99999), color,
+                DrawSet_Cloud.DrawCloud(rotatedPoints, lineSize, scale, contentByte, new DoubleCollection(99999), color,
                     new SolidColorBrush(System.Windows.Media.Color.FromRgb(255, 255, 255)), PaintStyle & ~PaintSet.Hatch | PaintSet.Fill, 0.7);
                 contentByte.RestoreState();
                 contentByte.SaveState();
@@ -73,9 +73,9 @@ namespace MarkupToPDF.Controls_PDF
             else if ((PaintStyle & PaintSet.Highlight) == PaintSet.Highlight || (PaintStyle & PaintSet.Fill) == PaintSet.Fill)
             {
                 contentByte.NewPath();
-                contentByte.MoveTo(listTemp[0].X, listTemp[0].Y);
-                for (int i = 1; i <= listTemp.Count; i++)
-                    contentByte.LineTo(listTemp[i % listTemp.Count].X, listTemp[i % listTemp.Count].Y);
+                contentByte.MoveTo(rotatedPoints[0].X, rotatedPoints[0].Y);
+                for (int i = 1; i <= rotatedPoints.Count; i++)
+                    contentByte.LineTo(rotatedPoints[i % rotatedPoints.Count].X, rotatedPoints[i % rotatedPoints.Count].Y);
 
                 PaintFill(contentByte, PaintStyle, pdfColor);
             }
@@ -91,16 +91,16 @@ namespace MarkupToPDF.Controls_PDF
             {
                 // 單行取中
                 float hei = font.BaseFont.GetAscentPoint(text, font.CalculatedSize) - font.BaseFont.GetDescentPoint(text, font.CalculatedSize);
-                System.Drawing.PointF[] pots = new System.Drawing.PointF[]{
+                System.Drawing.PointF[] textAnchor = new System.Drawing.PointF[]{
                         new System.Drawing.PointF((float)((rect.Left + rect.Right) * 0.5), (float)((rect.Top + rect.Bottom - hei) * 0.5))};
-                oneTransform.TransformPoints(pots);
+                oneTransform.TransformPoints(textAnchor);
 
                 System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
 
                 byte[] unicodeBytes = encoding.GetBytes(text);
 
                 ColumnText.ShowTextAligned(contentByte, Element.ALIGN_CENTER, new Phrase(
-                        new Chunk(encoding.GetString(unicodeBytes), font)), pots[0].X, pots[0].Y, (float)(-Angle));
+                        new Chunk(encoding.GetString(unicodeBytes), font)), textAnchor[0].X, textAnchor[0].Y, (float)(-Angle));
             }
             else
             {
@@ -146,10 +146,10 @@ namespace MarkupToPDF.Controls_PDF
                     new System.Drawing.PointF((float)points[2].X,(float)points[2].Y),
                     new System.Drawing.PointF((float)points[3].X,(float)points[3].Y),};
             oneTransform.TransformPoints(pts);
-            var listTemp = pts.Select(param => new Point(param.X, param.Y)).ToList();
+            var rotatedPoints = pts.Select(param => new Point(param.X, param.Y)).ToList();
 
             DrawString(sp, ep, lineSize, contentByte, color, PaintStyle, FontSize, fontFamilly, fontstyle, fontweight, isUnderline, text, size, opac, Angle);
-            DrawLeaderLine(ptHead, ptMid, bIsFixed, listTemp, lineSize, contentByte, color, opac);
+            DrawLeaderLine(ptHead, ptMid, bIsFixed, rotatedPoints, lineSize, contentByte, color, opac);
         }
 
         private static void DrawLeaderLine(Point start, Point mid, bool bIsFixed, List<Point> border, double LineSize, PdfContentByte contentByte, SolidColorBrush color, double opac)
@@ -160,7 +160,7 @@ namespace MarkupToPDF.Controls_PDF
                 newBorder.Add(new Point((border[i].X + border[(i + 1) % border.Count].X) * 0.5, (border[i].Y + border[(i + 1) % border.Count].Y) * 0.5)); // 中點
             }
 
-            Point? MaxNearpoint = null; // 與(x1,y1)距離最近的點
+            Point? nearestPoint = null; // 與(x1,y1)距離最近的點
             double min = double.MaxValue; // 最近距離
             // 尋找最近的邊(用中點判斷)
             foreach (Point p in newBorder)
@@ -172,14 +172,14 @@ namespace MarkupToPDF.Controls_PDF
                 if (newLen < min) // 若長度小於目前的最短長度
                 {
                     min = newLen;
-                    MaxNearpoint = p;
+                    nearestPoint = p;
                 }
             }
-            DrawSet_Arrow.SingleAllow(start, bIsFixed ? mid : MaxNearpoint.Value, LineSize, contentByte, color, opac, false);
-            DrawSet_Line.DrawLine(start, bIsFixed ? mid : MaxNearpoint.Value, LineSize, contentByte, new DoubleCollection(9999), color, opac);
+            DrawSet_Arrow.SingleAllow(start, bIsFixed ? mid : nearestPoint.Value, LineSize, contentByte, color, opac, false);
+            DrawSet_Line.DrawLine(start, bIsFixed ? mid : nearestPoint.Value, LineSize, contentByte, new DoubleCollection(9999), color, opac);
             if (bIsFixed)
             {
-                DrawSet_Line.DrawLine(mid, MaxNearpoint.Value, LineSize, contentByte, new DoubleCollection(9999), color, opac);
+                DrawSet_Line.DrawLine(mid, nearestPoint.Value, LineSize, contentByte, new DoubleCollection(9999), color, opac);
             }
         }
 
