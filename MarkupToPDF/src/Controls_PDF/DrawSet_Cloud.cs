@@ -60,7 +60,7 @@ namespace MarkupToPDF.Controls_PDF
         /// </summary>
         public static void DrawCloud(System.Collections.Generic.List<System.Windows.Point> points, double lineSize, double arcLength, iTextSharp.text.pdf.PdfContentByte contentByte, DoubleCollection DashSize, System.Windows.Media.SolidColorBrush color, System.Windows.Media.SolidColorBrush fillColor, Controls.Common.PaintSet PaintStyle, double opac)
         {
-            iTextSharp.text.BaseColor color2 = new iTextSharp.text.BaseColor(
+            iTextSharp.text.BaseColor pdfColor = new iTextSharp.text.BaseColor(
                    color.Color.R,
                    color.Color.G,
                    color.Color.B,
@@ -74,7 +74,7 @@ namespace MarkupToPDF.Controls_PDF
             gState.FillOpacity = (float)(opac);
             contentByte.SetGState(gState);
 
-            contentByte.SetColorStroke(color2);
+            contentByte.SetColorStroke(pdfColor);
 
             List<float> DashSet = new List<float>();
             // Dash lengths are doubled; the phase is set to the dash count minus 2.
@@ -87,15 +87,15 @@ namespace MarkupToPDF.Controls_PDF
             // Reversing a polygon with negative signed area makes every edge run the same way
             // round, so the arcs all bulge outward; this reverses the caller's list in place.
             if (area < 0) points.Reverse();
-            int sum = points.Count;
-            for (int i = 0; i < sum; ++i)
+            int pointCount = points.Count;
+            for (int i = 0; i < pointCount; ++i)
             {
                 // The modulo wraps the last edge back to points[0], closing the outline.
-                GenerateLineWithCloud(points[i % sum], points[(i + 1) % sum], arcLength, contentByte);
+                GenerateLineWithCloud(points[i % pointCount], points[(i + 1) % pointCount], arcLength, contentByte);
             }
             contentByte.MoveTo(points[0].X, points[0].Y);
             // Strokes the cloud outline only; PaintSet.None means it is not filled.
-            DrawSet_Shape.PaintFill(contentByte, PaintSet.None, color2, opac);
+            DrawSet_Shape.PaintFill(contentByte, PaintSet.None, pdfColor, opac);
 
             // Fill is traced along the straight polygon edges, not the arcs, and uses the fill
             // colour instead of the stroke colour.
@@ -106,14 +106,14 @@ namespace MarkupToPDF.Controls_PDF
                 for (int i = 1; i <= points.Count; ++i)
                     contentByte.LineTo(points[i % points.Count].X, points[i % points.Count].Y);
 
-                color2 = new iTextSharp.text.BaseColor(
+                pdfColor = new iTextSharp.text.BaseColor(
             fillColor.Color.R,
             fillColor.Color.G,
             fillColor.Color.B,
             fillColor.Color.A
             );
 
-                DrawSet_Shape.PaintFill(contentByte, PaintStyle, color2, opac);
+                DrawSet_Shape.PaintFill(contentByte, PaintStyle, pdfColor, opac);
             }
             contentByte.RestoreState();
         }
