@@ -65,10 +65,10 @@ namespace MarkupToPDF.Controls_PDF
             byte[] imData = null;
             using (DalroVan.DataModel.CIEntities ci = new DalroVan.DataModel.CIEntities(DalroVan.Common.ConnectStringBuilder.ProjectCIConnectString(projectNo).ToString()))
             {
-                var temp = ci.SIGN_INFO.Where(sin => sin.MEMBER_USER_ID == UserID);
-                if (temp.Count() > 0)
+                var signList = ci.SIGN_INFO.Where(sin => sin.MEMBER_USER_ID == UserID);
+                if (signList.Count() > 0)
                 {
-                    imData = Convert.FromBase64String(temp.First().SIGN_STR);
+                    imData = Convert.FromBase64String(signList.First().SIGN_STR);
                 }
             }
 
@@ -136,9 +136,9 @@ namespace MarkupToPDF.Controls_PDF
             imgSource.ScaleAbsolute(rect.Width, rect.Height);
             imgSource.SetAbsolutePosition((float)startPoint.X, (float)startPoint.Y - rect.Height);
 
-            iTextSharp.awt.geom.AffineTransform MrTransform = new iTextSharp.awt.geom.AffineTransform();
-            MrTransform.Rotate(Math.PI * Angle * -1 / 180, startPoint.X, startPoint.Y);
-            contentByte.Transform(MrTransform);
+            iTextSharp.awt.geom.AffineTransform transform = new iTextSharp.awt.geom.AffineTransform();
+            transform.Rotate(Math.PI * Angle * -1 / 180, startPoint.X, startPoint.Y);
+            contentByte.Transform(transform);
 
             PdfGState gState = new PdfGState();
             gState.FillOpacity = (float)opac;
