@@ -59,9 +59,9 @@ namespace MarkupToPDF.Controls_PDF
                         // the screen coordinates the markup angle was measured in.
                         matrix.RotateAt((float)Angle * -1f, new System.Drawing.PointF((float)middlepoint.X, (float)middlepoint.Y));
                         contentByte.Transform(matrix);
-                        PdfGState pdfcontrol = new PdfGState();
-                        pdfcontrol.FillOpacity = (float)opac;
-                        contentByte.SetGState(pdfcontrol);
+                        PdfGState gState = new PdfGState();
+                        gState.FillOpacity = (float)opac;
+                        contentByte.SetGState(gState);
                         contentByte.AddImage(image);
                     }
                 }
@@ -93,9 +93,9 @@ namespace MarkupToPDF.Controls_PDF
             var matrix = new System.Drawing.Drawing2D.Matrix();
             matrix.RotateAt((float)Angle * -1f, new System.Drawing.PointF((float)startPoint.X, (float)startPoint.Y));
             contentByte.Transform(matrix);
-            PdfGState pdfcontrol = new PdfGState();
-            pdfcontrol.FillOpacity = (float)opac;
-            contentByte.SetGState(pdfcontrol);
+            PdfGState gState = new PdfGState();
+            gState.FillOpacity = (float)opac;
+            contentByte.SetGState(gState);
             contentByte.AddImage(image);
             contentByte.RestoreState();
         }

@@ -19,9 +19,9 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.SaveState();
 
-            PdfGState pdfcontrol = new PdfGState();
-            pdfcontrol.StrokeOpacity = (float)opacity;
-            contentByte.SetGState(pdfcontrol);
+            PdfGState gState = new PdfGState();
+            gState.StrokeOpacity = (float)opacity;
+            contentByte.SetGState(gState);
 
             contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
@@ -55,9 +55,9 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.SaveState();
 
-            PdfGState pdfcontrol = new PdfGState();
-            pdfcontrol.StrokeOpacity = (float)opac;
-            contentByte.SetGState(pdfcontrol);
+            PdfGState gState = new PdfGState();
+            gState.StrokeOpacity = (float)opac;
+            contentByte.SetGState(gState);
 
             contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)

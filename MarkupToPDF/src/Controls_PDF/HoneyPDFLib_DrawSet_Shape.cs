@@ -22,10 +22,10 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.SaveState();
             
-            PdfGState pdfcontrol = new PdfGState();
-            pdfcontrol.FillOpacity = (float)opac;
-            pdfcontrol.StrokeOpacity = (float)opac;
-            contentByte.SetGState(pdfcontrol);
+            PdfGState gState = new PdfGState();
+            gState.FillOpacity = (float)opac;
+            gState.StrokeOpacity = (float)opac;
+            contentByte.SetGState(gState);
 
             contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
@@ -77,10 +77,10 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.SaveState();
 
-            PdfGState pdfcontrol = new PdfGState();
-            pdfcontrol.StrokeOpacity = (float)opac;
-            pdfcontrol.FillOpacity = (float)opac;
-            contentByte.SetGState(pdfcontrol);
+            PdfGState gState = new PdfGState();
+            gState.StrokeOpacity = (float)opac;
+            gState.FillOpacity = (float)opac;
+            contentByte.SetGState(gState);
 
             contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
@@ -126,10 +126,10 @@ namespace MarkupToPDF.Controls_PDF
 
             contentByte.SaveState();
 
-            PdfGState pdfcontrol = new PdfGState();
-            pdfcontrol.StrokeOpacity = (float)opac;
-            pdfcontrol.FillOpacity = (float)opac;
-            contentByte.SetGState(pdfcontrol);
+            PdfGState gState = new PdfGState();
+            gState.StrokeOpacity = (float)opac;
+            gState.FillOpacity = (float)opac;
+            contentByte.SetGState(gState);
 
             contentByte.SetColorStroke(pdfColor);
             if (DashSize.Count > 1)
