@@ -132,13 +132,13 @@ namespace MarkupToPDF.Controls_PDF
             try
             {
                 string logText = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss") + "\t" + name + "\t" + text + "\r\n";
-                string logparh = @"D:\finalpdf\error";
-                if (!Directory.Exists(logparh))
+                string logPath = @"D:\finalpdf\error";
+                if (!Directory.Exists(logPath))
                 {
-                    Directory.CreateDirectory(logparh);
+                    Directory.CreateDirectory(logPath);
                 }
-                int Min = DateTime.Now.Minute;
-                String tempFile = logparh + "/Log_" + System.DateTime.Now.ToString("yyyy-MM-dd HH-") + Min + ".txt";
+                int minute = DateTime.Now.Minute;
+                String tempFile = logPath + "/Log_" + System.DateTime.Now.ToString("yyyy-MM-dd HH-") + minute + ".txt";
                 File.AppendAllText(tempFile, logText);
             }
             catch (Exception)
