@@ -75,7 +75,7 @@ namespace MarkupToPDF.Controls_PDF
         /// </summary>
         public static void DrawDate(Point sp, Point ep, List<Point> pointSet, PdfContentByte contentByte, SolidColorBrush color, string text, double angle, double opac)
         {
-            bool InvalidOpeation = false;
+            bool exceptionThrown = false;
             BaseColor pdfColor = new BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SaveState();
 
@@ -103,13 +103,13 @@ namespace MarkupToPDF.Controls_PDF
             // tall gives size 0.
             int fontSize = (int)finalSize.Height;
 
-            float hTextPosX = bf.GetWidthPoint(text, fontSize);
+            float textWidth = bf.GetWidthPoint(text, fontSize);
 
             float vTextPosY = bf.GetAscentPoint(text, fontSize) - bf.GetDescentPoint(text, fontSize);
 
             float vTextPosX = bf.GetWidthPoint(text, fontSize);
 
-            PdfTemplate hText = contentByte.CreateTemplate(hTextPosX, vTextPosY + 1);
+            PdfTemplate hText = contentByte.CreateTemplate(textWidth, vTextPosY + 1);
 
             hText.BeginText();
             try
@@ -154,13 +154,13 @@ namespace MarkupToPDF.Controls_PDF
             }
             catch (Exception)
             {
-                InvalidOpeation = true;
+                exceptionThrown = true;
                 contentByte.RestoreState();
                 hText.EndText();
                 throw;
             }
 
-            if (!InvalidOpeation)
+            if (!exceptionThrown)
             {
                 hText.EndText();
                 contentByte.RestoreState();
