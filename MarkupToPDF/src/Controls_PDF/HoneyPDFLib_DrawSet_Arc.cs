@@ -30,8 +30,8 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.SetGState(gState);
 
             // 設定託尾標示顏色
-            iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            contentByte.SetColorStroke(colors);
+            iTextSharp.text.BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            contentByte.SetColorStroke(pdfColor);
 
             // The stroke is drawn two units thinner than lineSize, so a lineSize of 2 gives a
             // zero-width line.

@@ -29,9 +29,9 @@ namespace MarkupToPDF.Controls_PDF
             gState.FillOpacity = (float)opac;
             contentByte.SetGState(gState);
 
-            iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            contentByte.SetColorFill(colors);
-            contentByte.SetColorStroke(colors);
+            iTextSharp.text.BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            contentByte.SetColorFill(pdfColor);
+            contentByte.SetColorStroke(pdfColor);
             contentByte.SetLineWidth((float)lineSize);
 
             contentByte.NewPath();
@@ -99,9 +99,9 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opac;  // 設定線條透明度
             contentByte.SetGState(gState);
 
-            iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            contentByte.SetColorFill(colors);
-            contentByte.SetColorStroke(colors);
+            iTextSharp.text.BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            contentByte.SetColorFill(pdfColor);
+            contentByte.SetColorStroke(pdfColor);
             contentByte.SetLineWidth((float)lineSize);
 
             if (isFixPoint)
@@ -165,9 +165,9 @@ namespace MarkupToPDF.Controls_PDF
             gState.StrokeOpacity = (float)opac;  // 設定線條透明度
             contentByte.SetGState(gState);
 
-            iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
-            contentByte.SetColorFill(colors);
-            contentByte.SetColorStroke(colors);
+            iTextSharp.text.BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            contentByte.SetColorFill(pdfColor);
+            contentByte.SetColorStroke(pdfColor);
             contentByte.SetLineWidth(Math.Max(lineSize - 2f, 0f));
 
             // Here the angle runs from p1 to p2, the opposite of the arrow methods, and is used

@@ -119,7 +119,7 @@ namespace MarkupToPDF.Controls_PDF
                 angleFix = 180.0;
             }
 
-            iTextSharp.text.BaseColor colors = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
+            iTextSharp.text.BaseColor pdfColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
             contentByte.SaveState();
             iTextSharp.text.pdf.PdfGState gState = new iTextSharp.text.pdf.PdfGState();
 
@@ -131,7 +131,7 @@ namespace MarkupToPDF.Controls_PDF
 
 
             // 設定線條顏色
-            contentByte.SetColorStroke(colors);
+            contentByte.SetColorStroke(pdfColor);
 
 
 
@@ -201,13 +201,13 @@ namespace MarkupToPDF.Controls_PDF
             switch (PaintStyle)
             {
                 case PaintSet.Fill:
-                    HoneyPDFLib_DrawSet_Shape.PaintFill(contentByte, PaintStyle, colors);
+                    HoneyPDFLib_DrawSet_Shape.PaintFill(contentByte, PaintStyle, pdfColor);
                     break;
                 // Hatch fill uses a 6x6 pattern tile with a 4-unit step and a diagonal line;
                 // points beyond the tile are clipped.
                 case PaintSet.Hatch:
 
-                    PdfPatternPainter pattern = contentByte.CreatePattern(6f, 6f, 4f, 4f, colors);
+                    PdfPatternPainter pattern = contentByte.CreatePattern(6f, 6f, 4f, 4f, pdfColor);
                     pattern.SetLineWidth(1);
                     pattern.MoveTo(0, 0);
                     pattern.LineTo(100, 100);
