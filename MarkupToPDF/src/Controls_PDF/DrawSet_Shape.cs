@@ -156,9 +156,9 @@ namespace MarkupToPDF.Controls_PDF
 
             // The corners are turned by the angle of the first edge of pointSet so that the box
             // lies along its own axes before the ellipse is drawn.
-            double rad = global::MarkupToPDF.Controls.Common.MathSet.AngleMethod(pointSet[0], pointSet[1]);
-            Point rotatedSp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, rad);
-            Point rotatedEp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, rad);
+            double edgeAngle = global::MarkupToPDF.Controls.Common.MathSet.AngleMethod(pointSet[0], pointSet[1]);
+            Point rotatedSp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, sp, edgeAngle);
+            Point rotatedEp = global::MarkupToPDF.Controls.Common.MathSet.RotateAbout(center, ep, edgeAngle);
 
             System.Drawing.Drawing2D.Matrix matrix = new System.Drawing.Drawing2D.Matrix();
             // The angle is negated for the PDF transform, then the whole ellipse is turned back by

@@ -148,9 +148,9 @@ namespace MarkupToPDF.Controls_PDF
             Point middlepoint = MathSet.getMiddlePoint(sp, ep);
             // Only the first two points of pointSet are read, so fewer than two throws
             // ArgumentOutOfRangeException.
-            double AngleTemp = MathSet.AngleMethod(pointSet[0], pointSet[1]);
-            Point spp = MathSet.RotateAbout(middlepoint, sp, AngleTemp);
-            Point epp = MathSet.RotateAbout(middlepoint, ep, AngleTemp);
+            double edgeAngle = MathSet.AngleMethod(pointSet[0], pointSet[1]);
+            Point spp = MathSet.RotateAbout(middlepoint, sp, edgeAngle);
+            Point epp = MathSet.RotateAbout(middlepoint, ep, edgeAngle);
             //轉向
             var matrix = new System.Drawing.Drawing2D.Matrix();
             // The ellipse is drawn in a frame rotated about the midpoint of sp and ep, so spp and
