@@ -163,12 +163,12 @@ namespace MarkupToPDF.Controls_PDF
             System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(image);
             System.Windows.Media.Color col = color.Color;
 
-            for (int y = 0; y < bmp.Width; y++)
+            for (int x = 0; x < bmp.Width; x++)
             {
-                for (int x = 0; x < bmp.Height; x++)
+                for (int y = 0; y < bmp.Height; y++)
                 {
-                    System.Drawing.Color c = bmp.GetPixel(y, x);
-                    bmp.SetPixel(y, x, System.Drawing.Color.FromArgb(c.A, col.R, col.G, col.B));
+                    System.Drawing.Color c = bmp.GetPixel(x, y);
+                    bmp.SetPixel(x, y, System.Drawing.Color.FromArgb(c.A, col.R, col.G, col.B));
                 }
             }
 
