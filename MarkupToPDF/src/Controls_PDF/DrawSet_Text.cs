@@ -15,7 +15,7 @@ namespace MarkupToPDF.Controls_PDF
     public class DrawSet_Text
     {
         public static void DrawString(Point sp, Point ep, double lineSize, PdfContentByte contentByte, SolidColorBrush color, PaintSet PaintStyle, double FontSize
-            , FontFamily fontFamilly, System.Windows.FontStyle fontstyle, FontWeight fontweight, TextDecorationCollection isUnderline, string text, System.Drawing.SizeF size, double opac, double Angle)
+            , FontFamily fontFamily, System.Windows.FontStyle fontstyle, FontWeight fontweight, TextDecorationCollection isUnderline, string text, System.Drawing.SizeF size, double opac, double Angle)
         {
             if(string.IsNullOrWhiteSpace(text))
             {
@@ -80,7 +80,7 @@ namespace MarkupToPDF.Controls_PDF
                 PaintFill(contentByte, PaintStyle, pdfColor);
             }
 
-            Font font = Common.CommonFont.CreateFont(fontFamilly, fontstyle, fontweight, isUnderline, rect, text);
+            Font font = Common.CommonFont.CreateFont(fontFamily, fontstyle, fontweight, isUnderline, rect, text);
 
             contentByte.SetColorStroke(pdfColor);
             contentByte.SetColorFill(pdfColor);
@@ -133,7 +133,7 @@ namespace MarkupToPDF.Controls_PDF
 
         public static void DrawString_ArrowText(Point sp, Point ep, Point ptHead, Point ptMid, bool bIsFixed, double lineSize, PdfContentByte contentByte, SolidColorBrush color,
             PaintSet PaintStyle, double FontSize, bool isHighlight,
-            FontFamily fontFamilly, System.Windows.FontStyle fontstyle, FontWeight fontweight, TextDecorationCollection isUnderline, string text, System.Drawing.SizeF size, double opac, double Angle)
+            FontFamily fontFamily, System.Windows.FontStyle fontstyle, FontWeight fontweight, TextDecorationCollection isUnderline, string text, System.Drawing.SizeF size, double opac, double Angle)
         {
             Rect r = new Rect(sp, ep);
             List<Point> points = new List<Point> { r.TopLeft, r.BottomLeft, r.BottomRight, r.TopRight };
@@ -148,7 +148,7 @@ namespace MarkupToPDF.Controls_PDF
             oneTransform.TransformPoints(pts);
             var rotatedPoints = pts.Select(param => new Point(param.X, param.Y)).ToList();
 
-            DrawString(sp, ep, lineSize, contentByte, color, PaintStyle, FontSize, fontFamilly, fontstyle, fontweight, isUnderline, text, size, opac, Angle);
+            DrawString(sp, ep, lineSize, contentByte, color, PaintStyle, FontSize, fontFamily, fontstyle, fontweight, isUnderline, text, size, opac, Angle);
             DrawLeaderLine(ptHead, ptMid, bIsFixed, rotatedPoints, lineSize, contentByte, color, opac);
         }
 

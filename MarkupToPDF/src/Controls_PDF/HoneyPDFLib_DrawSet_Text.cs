@@ -198,7 +198,7 @@ namespace MarkupToPDF.Controls_PDF
         #endregion
 
         #region TEST
-        public static void DrawString(System.Windows.Point sp, System.Windows.Point ep, double lineSize, iTextSharp.text.pdf.PdfContentByte contentByte, System.Windows.Media.SolidColorBrush color, PaintSet PaintStyle, double FontSize, bool isHighlight, System.Windows.Media.FontFamily fontFamilly, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, System.String text, System.Drawing.SizeF size, double opac, double Angle)
+        public static void DrawString(System.Windows.Point sp, System.Windows.Point ep, double lineSize, iTextSharp.text.pdf.PdfContentByte contentByte, System.Windows.Media.SolidColorBrush color, PaintSet PaintStyle, double FontSize, bool isHighlight, System.Windows.Media.FontFamily fontFamily, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, System.String text, System.Drawing.SizeF size, double opac, double Angle)
         {
             iTextSharp.text.BaseColor iColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
@@ -353,7 +353,7 @@ namespace MarkupToPDF.Controls_PDF
             contentByte.RestoreState();
         }
 
-        public static void DrawString_ArrowText(System.Windows.Point sp, System.Windows.Point ep, double lineSize, iTextSharp.text.pdf.PdfContentByte contentByte, System.Windows.Media.SolidColorBrush color, PaintSet PaintStyle, double FontSize, bool isHighlight, System.Windows.Media.FontFamily fontFamilly, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, System.String text, System.Drawing.SizeF size, double opac, double Angle)
+        public static void DrawString_ArrowText(System.Windows.Point sp, System.Windows.Point ep, double lineSize, iTextSharp.text.pdf.PdfContentByte contentByte, System.Windows.Media.SolidColorBrush color, PaintSet PaintStyle, double FontSize, bool isHighlight, System.Windows.Media.FontFamily fontFamily, System.Windows.FontStyle fontstyle, System.Windows.FontWeight fontweight, System.Windows.TextDecorationCollection isUnderline, System.String text, System.Drawing.SizeF size, double opac, double Angle)
         {
             iTextSharp.text.BaseColor iColor = new iTextSharp.text.BaseColor(color.Color.R, color.Color.G, color.Color.B, color.Color.A);
 
